@@ -1,0 +1,908 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using PJManagers;
+using Utils;
+using System.IO;
+using Transitions;
+using log4net;
+using JalroVio;
+using System.Globalization;
+using System.Threading;
+using System.Linq;
+
+namespace JalroVio
+
+{
+    public partial class MainApplication : Form
+    {
+        #region "Constants"
+        public const string subkey = "SOFTWARE\\JalroVio";
+        public const string keyName = userRoot + "\\" + subkey;
+        private const string userRoot = "HKEY_CURRENT_USER";
+        private const int WS_MINIMIZEBOX = 0x00020000;
+        private const int CS_DBLCLKS = 0x0008;
+
+        RestQuery doRest = new RestQuery();
+        System.OperatingSystem os = Environment.OSVersion;
+        #endregion
+        #region "Menu Drag"
+        bool mouseDown;
+        private Point lastLocation;
+        #endregion
+        #region "Class Instances"
+        RegistrationManager regManager;
+        private AccountManager accInstance;
+        private CallManager callManager;
+        #endregion
+        #region "VoIP"
+        NetworkManager networkmgr = null;
+        private System.Windows.Forms.Timer reconnectTimer = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer searchContactTimer = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer searchHistoryTimer = new System.Windows.Forms.Timer();
+        private string filePath;
+        private string realm;
+        #endregion
+        #region "Network Error Dialog"
+        private bool isAborted = false;
+        #endregion
+        #region "Container"
+        private FlowLayoutPanel ContactsPanel;
+        private FlowLayoutPanel RecentHistoryPanel;
+        #endregion
+        #region "Tab Tab selection Label"
+        Label tabSelectionLabel;
+        #endregion
+        #region "Low memory panels"
+        private CustomFlowLayoutPanel FavoritesContactPanel;
+        private Views.HugeList<ContactDetails> CorporateContactsList;
+        private Views.HugeList<ContactDetails> AllContactsList;
+        private CustomFlowLayoutPanel callHistoryPanel;
+        #endregion
+        #region "Class Actions"
+        Task login = null;
+        CancellationTokenSource tokenSource;
+        CancellationToken token;
+        private ToastManager toastManager;
+        #endregion
+        #region "Colour Constants"
+        private Color signout_color = Color.FromArgb(251, 35, 35);
+        private Color Abort_color = Color.FromArgb(147, 147, 147);
+        private Color headerBar_color = Constants.ColorGaldeviaMain;
+        private Color calvitor_blue = Constants.ColorGaldeviaMain;
+        private Color calvitor_lightGray = Constants.ColorGaldeviaGrayBackground;
+        #endregion
+        #region "Toast Constants"
+        public Dictionary<int, global::Views.CallPanel> currentActiveCallPanelMap = new Dictionary<int, global::Views.CallPanel>();
+        global::Views.IncomingToast iToast;
+        private System.Windows.Forms.ToolTip tTip = new System.Windows.Forms.ToolTip();
+        #endregion
+        #region "Resources"
+        private Bitmap login_success_Bitmap, logout_success_Bitmap;
+        private Dictionary<string, object> sipCredentials = new Dictionary<string, object>();
+        #endregion
+        #region "Forms"
+        CustomFlowLayoutPanel previousContactPanelSearched;
+        public string userEmail;
+        public string userPassword;
+        public string accountInfo;
+        global::Views.ManualLogin manualLogin;
+        global::Views.SSOLoginView ssoLoginView;
+        global::Views.LoginTypeForm loginType;
+        global::Views.LoggingInView loggingInView;
+        global::Views.AdvancedSettings advSettings;
+        bool isAdvSettingsCreated = false;
+        #endregion
+        #region "DialPad"
+        public Dictionary<string, int> dict = new Dictionary<string, int>();
+        public List<char> allowedCharInCall = new List<char>();
+        private PictureBox ClearAll;
+        private PictureBox ClearDigit;
+        private Panel DialPadPanel;
+        private TextBox TargetTextBox;
+        private Button CallButton;
+        global::Views.DtmfPad DtmfPadImported;
+        #endregion
+        #region "Uncategorized"
+        private string callDisplayName, callDisplayExtension;
+        private int recentIndexRow;
+        private bool isLoggedIn;
+        private bool retry_netAvailable;
+        private bool isCallAnsweredFromToast;
+        private bool doAutoSignIn;
+        private System.Windows.Forms.Timer timerOutlookContacts;
+        private List<Button> TabButtons;
+        private List<Image> TabButtonsImages;
+        #endregion
+        #region "Phone Contacts"
+        List<ContactDetails> allContacts;
+        List<ContactDetails> outLookContacts;
+        private Label contactSearchingLabel;
+        #endregion
+        #region "Call History"
+        RecentHistory recHis;
+        TextBox CallHistorySearchBox;
+        TextBox contactSearch;
+        PictureBox searchIconInHistory;
+        PictureBox searchIconInContacts;
+        #endregion
+        #region "Contact Tabs"
+        CustomButton favoritesTab;
+        CustomButton corporateTab;
+        CustomButton allContactTab;
+        #endregion
+        #region "for restoring search result for the search"
+        Control previousFavoritesContactDetailsCtrl = null;
+        Control previousCorporatesContactDetailsCtrl = null;
+        Control previousAllContactDetailsCtrl = null;
+        Control previousRecentHistoryDetailsCtrl = null;
+        #endregion
+        #region "Voice Mail System"
+        Bitmap voiceMailIconWithBadge = Properties.Resources.win_voicemail_with_badge;
+        Bitmap voiceMailIconWithOutBadge = Properties.Resources.win_voicmail_icon_without_badge;
+        private Label voiceMailCountLabel;
+        private PictureBox VoiceMailIconContainer;
+        #endregion
+        #region "Controls"
+        private System.ComponentModel.IContainer components;
+        private FlowLayoutPanel MainContainer;
+        private Panel AppTitlePanel;
+        private Panel LoginStatusPanel;
+        private FlowLayoutPanel TabPanel;
+        private PictureBox UserAvatar;
+        private Label LoginStatusLabel;
+        private Panel TabBody;
+        private Panel SettingsPanel;
+        private CustomButton ContactButton;
+        private CustomButton RecentHistoryButton;
+        private CustomButton LoginSettingsButton;
+        private CustomButton DialPadButton;
+        private CustomButton VoicemailButton;
+        private CustomButton closeBtn;
+        private CustomButton minimize;
+        private Label LoginUserExtension;
+        private Label AppName;
+        private PictureBox LoginStatusIndicator;
+        private Panel TabAndTabBodyContainer;
+        private ToolStrip MenuOptions;
+        private ToolStripDropDownButton toolStripDropDownButton1;
+        private ToolStripMenuItem SignOut;
+        private ToolStripMenuItem Settings;
+        #endregion
+
+
+        public MainApplication()
+        {
+            CultureInfo installed_cultures = CultureInfo.InstalledUICulture;
+            CultureInfo current_ui_culture = CultureInfo.CurrentUICulture;
+            CultureInfo current_culture = CultureInfo.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.CurrentCulture;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.CurrentCulture;
+            log.Debug("CultureInfo CurrentUICulture :" + CultureInfo.CurrentUICulture);
+            log.Debug("CultureInfo CurrentCulture :" + CultureInfo.CurrentCulture);
+            InitializeComponent();
+            AppTitlePanel.BackColor = Color.Black;
+            closeBtn.BackColor = this.headerBar_color;
+            LoginStatusPanel.BackColor = this.headerBar_color;
+            MenuOptions.BackColor = this.headerBar_color;
+            initLocale();
+            MenuOptions.Renderer = new ToolStripCustomRenderer();
+            regManager = RegistrationManager.Instance;
+            regManager.getMainApplicationInstance = this;
+            //Browser emulator for current execution file for displaying advanced settings
+            //https://technet.microsoft.com/en-us/library/ee330730.aspx#browser_emulation
+
+            string fullPath = Environment.GetCommandLineArgs()[0];
+            string execFileName = Path.GetFileName(fullPath);
+            try
+            {
+                // Writes this executable's browser emulation mode under the current user so
+                // embedded browser views use the chosen engine; a failure is only logged.
+                RegistryKey browserEmulator = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", true);
+
+                // If FeatureControl itself is missing, bc is null and CreateSubKey throws into the
+                // catch below.
+                if (browserEmulator == null)
+                {
+                    RegistryKey bc = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
+                    browserEmulator = bc.CreateSubKey("FEATURE_BROWSER_EMULATION");
+                }
+                browserEmulator.SetValue(execFileName, Constants.IE11_Edge, RegistryValueKind.DWord);
+                browserEmulator.Close();
+            }
+            catch (Exception e)
+            {
+                log.Error("Registry", e);
+            }
+
+            #region "Data Storage"
+            // The trailing separator matters: GetDirectoryName then returns the data folder itself
+            // rather than its parent.
+            string dataStorgare = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Galdevia\\JalroVio\\data\\");
+            Directory.CreateDirectory(Path.GetDirectoryName(dataStorgare));
+            recHis = new RecentHistory(dataStorgare);
+            ManageFavorites.Init(dataStorgare);
+            #endregion
+
+            networkmgr = new NetworkManager();
+            // Reconnect attempts are spaced 10 seconds apart; the timer stays off until a
+            // disconnect enables it.
+            reconnectTimer.Interval = 10 * 1000;
+            reconnectTimer.Enabled = false;
+            reconnectTimer.Tick += OnTimedEvent;
+            #region "Favorites Icon loading"
+            favorites_selected_Bitmap = Properties.Resources.favorites_selected;
+            favorites_unselected_Bitmap = Properties.Resources.favorites_unselected;
+            #endregion
+            #region "Call Login and LogOut Resources"
+            login_success_Bitmap = Properties.Resources.loggedIn;
+            logout_success_Bitmap = Properties.Resources.loggedout;
+            #endregion
+
+            filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Galdevia\\JalroVio\\log\\");
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+            // Each start gets its own timestamped log file, for example
+            // PjsuaSip-20240101-093000.log.
+            filePath = filePath + "PjsuaSip" + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".log";
+
+
+            log.Debug("Loading JalroVio application ...");
+            log.Debug("Operation System Information");
+            log.Debug("----------------------------");
+            log.Debug("Service Pack = " + os.ServicePack);
+            log.Debug("Version = " + os.VersionString);
+            log.Debug("Platform = " + os.Platform);
+
+            this.toastManager = ToastManager.Instance;
+
+            //Auto login funcitonality
+            if ((Microsoft.Win32.Registry.GetValue(keyName, "staySignedIn", null) != null) && ((string)Microsoft.Win32.Registry.GetValue(keyName, "staySignedIn", "false") == "true"))
+            {
+                log.Debug("Auto login set to True. Initiate login process");
+                doAutoSignIn = true;
+            }
+
+            if ((Microsoft.Win32.Registry.GetValue(keyName, "isLastLoggedInTypeIsSSO", null) != null))
+            {
+                if (((string)Microsoft.Win32.Registry.GetValue(keyName, "isLastLoggedInTypeIsSSO", "false") == "true"))
+                {
+                    log.Debug("Last LoggedIn state was SSO. Loading SSO view");
+                    // An isManualLogout value of "true" clears the SSO cookies and shows the login
+                    // type choice; any other value reopens the SSO view with auto sign-in.
+                    if ((Microsoft.Win32.Registry.GetValue(keyName, "isManualLogout", null) != null))
+                    {
+                        if ((string)Microsoft.Win32.Registry.GetValue(keyName, "isManualLogout", "false") == "true")
+                        {
+                            log.Debug("Last Logout state was not Manual. Loading SSOLoginView");
+                            // This clears SSO session cookie if user manually logged out
+                            WinInetHelper.SupressCookiePersist();
+                            WinInetHelper.EndBrowserSession();
+                            this.loadLoginTypeForm();
+
+                        }
+                        else
+                        {
+                            log.Debug("Last Logout state was Manual. Loading Main Login view");
+                            this.loadSSOLoginView(true);
+                        }
+                    }
+                    else
+                    {
+                        log.Debug("Last Logout state was unknown. Loading Main Login view");
+                        WinInetHelper.SupressCookiePersist();
+                        WinInetHelper.EndBrowserSession();
+                        this.loadLoginTypeForm();
+                    }
+                }
+                else
+                {
+                    log.Debug("Last LoggedIn state was Manual. Loading Manual Login view");
+
+                    // Manual auto sign-in is tried only when a network is present; without one the
+                    // login type form is shown with a persistent no-network toast.
+                    if (Program.IsNetworkAvailable())
+                    {
+                        if (doAutoSignIn)
+                            this.loadManualLoginView(true);
+                        else
+                        {
+                            log.Debug("Last LoggedIn state was Manual,but auto signIn is false.");
+                            this.loadLoginTypeForm();
+                        }
+                    }
+                    else
+                    {
+                        //Load LoginTypeForm with Error toast - not connected to network
+                        this.loadLoginTypeForm();
+                        Constants.showToast(this.loginType, this.toastManager.showToastMessage(locale.Strings.no_network, ToastMessageType.Network, ToastBehaviourType.Persist));
+                    }
+
+                }
+            }
+            else
+            {
+                log.Debug("Last LoggedIn state was Unknown. Loading Login view");
+                this.loadLoginTypeForm();
+            }
+
+            this.tTip.AutoPopDelay = 5000;
+            this.tTip.InitialDelay = 200;
+            this.tTip.ReshowDelay = 500;
+            this.tTip.ShowAlways = true;
+
+            // Search waits 750 ms after typing; each handler stops its timer so a search runs once
+            // per pause.
+            searchContactTimer.Interval = 750;
+            searchContactTimer.Tick += new EventHandler(searchContactTimer_handler);
+
+            searchHistoryTimer.Interval = 750;
+            searchHistoryTimer.Tick += new EventHandler(searchHistoryTimer_handler);
+
+            setToolTip(this.closeBtn, locale.Strings.close);
+            setToolTip(this.minimize, locale.Strings.minimize);
+
+            setToolTip(this.ContactButton, locale.Strings.contacts);
+            setToolTip(this.RecentHistoryButton, locale.Strings.call_history);
+            setToolTip(this.DialPadButton, locale.Strings.dialpad);
+
+            this.ContactButton.Text = locale.Strings.contacts;
+            this.RecentHistoryButton.Text = locale.Strings.recents;
+            this.DialPadButton.Text = locale.Strings.dialpad;
+            this.VoicemailButton.Text = locale.Strings.voicemail;
+
+            // Creates the settings subkey on first run so later reads and writes under keyName
+            // have a key to use.
+            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MainApplication.subkey) == null)
+            {
+                log.Debug("Registry subkey empty, creating JalroVio subkey");
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(MainApplication.subkey);
+            }
+
+            string selectedRingTone;
+            if (Microsoft.Win32.Registry.GetValue(Constants.keyName, "RingToneSelected", null) != null)
+            {
+                selectedRingTone = (string)Microsoft.Win32.Registry.GetValue(Constants.keyName, "RingToneSelected", "");
+                // An empty stored ringtone keeps the default path.
+                if (!selectedRingTone.Equals(""))
+                {
+                    Constants.ringToneSelectedPath = selectedRingTone;
+                }
+            }
+
+            #region "Sparkle Auto Updater"
+            string appName = System.Windows.Forms.Application.ProductName;
+
+            var version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
+            string appVersion = version.ToString();
+            log.Debug("appName = " + appName + "appVersion = " + appVersion);
+            this.Text = appName;
+            WinSparkle.win_sparkle_set_appcast_url(Constants.sparkleXMLURL);
+            WinSparkle.win_sparkle_set_app_details("Galdevia", appName, appVersion);
+            WinSparkle.win_sparkle_init();
+            // With this false, WinSparkle is initialised but never asked to check for updates.
+            bool autoUpdateCheck = false;//Check manual and auto check - Current both are disabled
+            if (autoUpdateCheck)
+            {
+                WinSparkle.win_sparkle_check_update_without_ui();
+            }
+            else
+            {
+                log.Warn("Auto-update disabled!");
+            }
+            #endregion
+
+            #region "DialPad"
+            //DTMF
+            dict.Add("ABC", 2);
+            dict.Add("DEF", 3);
+            dict.Add("GHI", 4);
+            dict.Add("JKL", 5);
+            dict.Add("MNO", 6);
+            dict.Add("PQRS", 7);
+            dict.Add("TUV", 8);
+            dict.Add("WXYZ", 9);
+
+            //Allowed Chars - could be used for PSTN ones
+            allowedCharInCall.Add('*');
+            allowedCharInCall.Add('+');
+            allowedCharInCall.Add('#');
+
+            allowedCharInCall.Add('-');
+            allowedCharInCall.Add('.');
+            allowedCharInCall.Add('(');
+            allowedCharInCall.Add(')');
+            #endregion
+            contactSearchingLabel = new Label();
+            contactSearchingLabel.Text = "Searching...";
+            contactSearchingLabel.ForeColor = Constants.HeaderBar;
+            contactSearchingLabel.Font = Constants.Robo_14Reg_Font;
+            contactSearchingLabel.AutoSize = false;
+            contactSearchingLabel.Size = new Size(360, 30);
+            contactSearchingLabel.TextAlign = ContentAlignment.MiddleLeft;
+            contactSearchingLabel.Location = new Point(0, 110);
+            this.ResizeRedraw = true;
+            this.Resize += new EventHandler(MainApplication_Resize);
+        }
+        /// <summary>
+        /// Each resize starts a one-shot 1 ms timer so the full repaint happens after the resize
+        /// message has been handled.
+        /// </summary>
+        private void MainApplication_Resize(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+            t.Tick += new EventHandler(this.timer_Tick);
+            t.Interval = 1;
+            t.Start();
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Timer t = (System.Windows.Forms.Timer)sender;
+            t.Stop();
+            this.Invalidate(true);
+            if (this.DialPadPanel != null)
+            {
+                this.DialPadPanel.Invalidate(true);
+            }
+            // The timer disposes itself after its single tick, so resizes do not pile up timers.
+            t.Dispose();
+        }
+        #region "Localizablity"
+        private void initLocale()
+        {
+            log.Debug("initLocale");
+            this.AppName.Text = locale.Strings.jalrovio;
+            this.toolStripDropDownButton1.Text = locale.Strings.show_Menu;
+            this.SignOut.Text = locale.Strings.sign_out;
+            this.Settings.Text = locale.Strings.settings;
+            this.LoginStatusLabel.Text = locale.Strings.logged_out;
+        }
+        #endregion
+
+        #region "Form Load"
+        public void loadLoginTypeForm()
+        {
+            log.Debug("Loading loadLoginTypeForm");
+            if (loginType != null)
+            {
+                this.loginType.Show();
+            }
+            else
+            {
+                this.loginType = new global::Views.LoginTypeForm();
+                this.loginType.TopLevel = false;
+                // Hosted inside the container as a child form so it stays above the tab panels.
+                this.TabAndTabBodyContainer.Controls.Add(this.loginType);//Avoids getting covered with other transparent panels
+                this.loginType.BringToFront();
+                this.loginType.FormBorderStyle = FormBorderStyle.None;
+                this.loginType.Dock = DockStyle.Bottom;
+                this.loginType.Show();
+            }
+            if (!Program.IsNetworkAvailable())
+            {
+                Constants.showToast(this, this.toastManager.showToastMessage(locale.Strings.no_network, ToastMessageType.Network, ToastBehaviourType.Persist));
+            }
+            // Switching back to the login type choice discards the SSO view so the next SSO
+            // sign-in builds a fresh one.
+            if (this.ssoLoginView != null)
+            {
+                this.TabAndTabBodyContainer.Controls.Remove(this.ssoLoginView);
+                this.ssoLoginView.Dispose();
+                this.ssoLoginView = null;
+            }
+        }
+        public void loadManualLoginView(Boolean doAutoSignIn)
+        {
+            if (manualLogin == null)
+            {
+                this.manualLogin = new global::Views.ManualLogin(doAutoSignIn);
+                this.manualLogin.TopLevel = false;
+                this.TabAndTabBodyContainer.Controls.Add(this.manualLogin);//Avoids getting covered with other transparent panels
+                this.manualLogin.BringToFront();
+                this.manualLogin.FormBorderStyle = FormBorderStyle.None;
+                this.manualLogin.Dock = DockStyle.Bottom;
+                this.manualLogin.Show();
+            }
+            else
+            {
+                this.manualLogin.Show();
+            }
+            if (!Program.IsNetworkAvailable())
+            {
+                Constants.showToast(this, this.toastManager.showToastMessage(locale.Strings.no_network, ToastMessageType.Network, ToastBehaviourType.Persist));
+            }
+            // When auto sign-in is off the view is only shown and waits for the user.
+            if (doAutoSignIn)
+            {
+                this.manualLogin.doAutoSignIn();
+            }
+        }
+        public void loadSSOLoginView(Boolean doAutoSignIn)
+        {
+            if (this.ssoLoginView == null)
+            {
+                this.ssoLoginView = new global::Views.SSOLoginView(doAutoSignIn);
+
+                this.ssoLoginView.TopLevel = false;
+                this.TabAndTabBodyContainer.Controls.Add(this.ssoLoginView);//Avoids getting covered with other transparent panels
+                this.ssoLoginView.BringToFront();
+                this.ssoLoginView.FormBorderStyle = FormBorderStyle.None;
+                this.ssoLoginView.Dock = DockStyle.Bottom;
+            }
+            this.ssoLoginView.Show();
+            // Run is called on every show, including when the existing SSO view is reused.
+            this.ssoLoginView.Run();
+        }
+
+        #endregion
+        #region "LoginProgressPanel"
+
+        public void doManualLogin(string email, string password, string account)
+        {
+            log.Debug("doMaualLogin is invoked");
+            this.userEmail = email;
+            this.userPassword = password;
+            this.accountInfo = account;
+            Constants.isLastLoggedInTypeIsSSO = false;
+            isAborted = false;
+            // A fresh token source is made for each attempt because a cancelled source cannot be
+            // reused.
+            tokenSource = new CancellationTokenSource();
+            token = tokenSource.Token;
+            doRestSignIn();
+        }
+        public void doSSOLogin()
+        {
+            log.Debug("doSSOLogin is invoked");
+            Constants.isLastLoggedInTypeIsSSO = true;
+            isAborted = false;
+            tokenSource = new CancellationTokenSource();
+            token = tokenSource.Token;
+            doRestSignIn();
+        }
+        public void resetdoAutoSignIn()
+        {
+            log.Debug("doAutoSignIn : FALSE on abort");
+            doAutoSignIn = false;
+        }
+        public void doAbort()
+        {
+            log.Debug("doAbort invoked");
+            // Clearing the retry flag first keeps the reconnect path from starting another sign-in
+            // while the abort is in progress.
+            retry_netAvailable = false;//Abort connecting - disable retry action
+            isAborted = true;
+
+            if (tokenSource != null)
+            {
+                tokenSource.Cancel();
+            }
+            if (reconnectTimer.Enabled)
+            {
+                reconnectTimer.Stop();
+            }
+
+            try
+            {
+                log.Debug("Wait for all tasks to get cancelled");
+                // WaitAll is given the token that was just cancelled, so it throws straight away
+                // instead of blocking; the catch below absorbs that, tokenSource is then not
+                // disposed, and logoutHandler still runs.
+                Task.WaitAll(Constants.tasks.ToArray(), token);
+                if (tokenSource != null)
+                {
+                    tokenSource.Dispose();
+                }
+                tokenSource = null;
+            }
+            catch (Exception e)
+            {
+                log.Debug("\nException while aborting, Message: " + e.Message);
+                log.Debug("\nException while aborting, stack trace: " + e.StackTrace);
+            }
+            logoutHandler();
+            //Reset aborting to false
+            isAborted = false;
+        }
+        public void doLogout()
+        {
+            log.Debug("doLogout invoked");
+            isAborted = false;
+            retry_netAvailable = false;//doLogout - stop retrying
+            logoutHandler();
+        }
+        /// <summary>
+        /// Can be called from the login task's thread; it re-enters itself on the UI thread before
+        /// touching any control.
+        /// </summary>
+        public void createLoginProgressPanel()
+        {
+            if (this.InvokeRequired)
+            {
+                var method = new MethodInvoker(createLoginProgressPanel);
+                this.Invoke(method);
+                return;
+            }
+            log.Debug("create LoginProgressPanel ");
+
+            if (loggingInView == null)
+            {
+                loggingInView = new global::Views.LoggingInView();
+                loggingInView.TopLevel = false;
+                // The progress view is parented to whichever login view is in use; if that view is
+                // null it is left without a parent and only brought to front.
+                if (Constants.isLastLoggedInTypeIsSSO)
+                {
+                    if (ssoLoginView != null)
+                    {
+                        ssoLoginView.Controls.Add(loggingInView);//Avoids getting covered with other transparent panels
+                    }
+                }
+                else
+                {
+                    if (this.manualLogin != null)
+                    {
+                        this.manualLogin.Controls.Add(loggingInView);//Avoids getting covered with other transparent panels
+                    }
+                }
+            }
+            else
+            {
+                if (Constants.isLastLoggedInTypeIsSSO)
+                {
+                    if (ssoLoginView != null)
+                    {
+                        ssoLoginView.Controls.Add(loggingInView);//Avoids getting covered with other transparent panels
+                    }
+                }
+                else
+                {
+                    if (this.manualLogin != null)
+                    {
+                        this.manualLogin.Controls.Add(loggingInView);//Avoids getting covered with other transparent panels
+                    }
+                }
+            }
+            loggingInView.BringToFront();
+            loggingInView.FormBorderStyle = FormBorderStyle.None;
+            // Fill sizes the progress view to its host; Bottom would leave a gap at the top.
+            loggingInView.Dock = DockStyle.Fill; //Fill to resize the login view ; default Bottom leaves gap at top region
+            loggingInView.Show();
+
+        }
+        #endregion
+
+        #region "TabSelection"
+        public void addTabSelectionLabel()
+        {
+            tabSelectionLabel = new System.Windows.Forms.Label();
+            tabSelectionLabel.Size = new System.Drawing.Size(60, 4);
+            tabSelectionLabel.Name = "TabSelectionLabel";
+            tabSelectionLabel.Text = "";
+            tabSelectionLabel.Location = new System.Drawing.Point(30, 51);
+            tabSelectionLabel.BackColor = Color.Black;
+            tabSelectionLabel.AutoSize = false;
+            LoginSettingsButton.Controls.Add(tabSelectionLabel);
+        }
+        #endregion
+
+        /// <summary>
+        /// Adds the minimize style so the borderless window can still minimize from the taskbar,
+        /// and double-click messages to the window class.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams createparams = base.CreateParams;
+                createparams.Style = createparams.Style | WS_MINIMIZEBOX;
+                createparams.ClassStyle = createparams.ClassStyle | CS_DBLCLKS;
+                // ExStyle is replaced, not combined, so any base extended styles are dropped and
+                // only this bit is set.
+                createparams.ExStyle = 0x02000000;
+                return createparams;
+            }
+        }
+
+        private void Form1_MouseDown(object sender, MouseEventArgs e)
+        {
+            mouseDown = true;
+            lastLocation = e.Location;
+        }
+
+        private void Form1_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (mouseDown)
+            {
+                // Moves the window by the cursor's offset from where the drag began, keeping the
+                // grab point under the cursor.
+                this.Location =
+                    new Point((this.Location.X - lastLocation.X) + e.X, (this.Location.Y - lastLocation.Y) + e.Y);
+
+                this.Update();
+                if (DtmfPadImported != null)
+                {
+                    // The DTMF pad follows the window: 1 px right of its edge and 235 px above its
+                    // bottom.
+                    DtmfPadImported.Location = new Point(this.Location.X + this.Size.Width + 1, this.Location.Y + this.Size.Height - 235);
+                    DtmfPadImported.Update();
+                }
+
+            }
+        }
+
+        private void Form1_MouseUp(object sender, MouseEventArgs e)
+        {
+            mouseDown = false;
+        }
+
+        private void AppClickedFromTray(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.WindowState = FormWindowState.Normal;
+            }
+        }
+
+        private void showLoginToast()
+        {
+            if (!isAborted)
+            {
+                toastManager.showdownCurrentToastMessage();
+                log.Debug("showLoginToast in doRestSignIn");
+                // During the first sign-in the connecting toast goes on the login progress panel;
+                // during a retry it goes on TabBody.
+                if (!retry_netAvailable)
+                {
+                    // For SSO the progress panel is not created here, so loggingInView may still
+                    // be null when the toast is shown.
+                    if (!Constants.isLastLoggedInTypeIsSSO)
+                        createLoginProgressPanel();//This will be performed only for direct irrespective of netoworkstate and sso/direct
+                    Constants.showToast(loggingInView, toastManager.showToastMessage(locale.Strings.connecting, ToastMessageType.Application, ToastBehaviourType.Persist));
+
+                }
+                else
+                {
+                    // While in login and signout status panel
+                    Constants.showToast(TabBody, toastManager.showToastMessage(locale.Strings.connecting, ToastMessageType.Application, ToastBehaviourType.Persist));
+                }
+            }
+        }
+        public void searchContactTimer_handler(object obj, EventArgs e)
+        {
+            log.Debug("searchContactTimer_handler timer");
+            if (searchContactTimer.Enabled)
+            {
+                searchContactTimer.Stop();
+            }
+            contactSearch_Click();
+        }
+        public void searchHistoryTimer_handler(object obj, EventArgs e)
+        {
+            log.Debug("searchHistoryTimer_handler timer");
+            if (searchHistoryTimer.Enabled)
+            {
+                searchHistoryTimer.Stop();
+            }
+            searchTextChanged();
+        }
+        #region "REST API"
+        private void doRestSignIn()
+        {
+            //Dedicated function for Network issue - when user provide SSO page state to navigate probably its better this way
+            Action handleSSO = () =>
+            {
+                showLoginToast();
+            };
+            log.Debug("doRestSignIn");
+            if (this.InvokeRequired)
+            {
+                var method = new MethodInvoker(handleSSO);
+                this.Invoke(method);
+            }
+            else
+            {
+                log.Debug("InvokeNotRequired in doRestSignIn");
+                showLoginToast();
+            }
+
+            if (login != null)
+            {
+                //Reentrancy  issue with only stopped or running tasks - we make sure not to call the task when either of these cases remain TRUE
+                if (login.Status == TaskStatus.Canceled || login.Status == TaskStatus.Faulted || login.Status == TaskStatus.RanToCompletion)
+                {
+                    login.Dispose();
+                    login = null;
+                }
+            }
+            // The login work runs on a pool thread under the shared token; cancelling it before
+            // start skips both the body and the continuation, so no login is attempted.
+            login = Task.Factory.StartNew(() =>
+            {
+                if (!isAborted)
+                {
+                    if (!Constants.isLastLoggedInTypeIsSSO)
+                    {
+                        log.Debug("Calling Rest Api for manual login");
+                        sipCredentials = doRest.getSipCredentials(userEmail, userPassword, accountInfo, token);
+                    }
+                    else
+                    {
+                        log.Debug("Calling Rest Api for SSO login");
+                        sipCredentials = doRest.getSipCredentialsFromSSO(Constants.account_ID, Constants.owner_ID, Constants.auth_Token, Constants.server, token);
+                        // Only SSO responses carry the email; userEmail keeps its earlier value
+                        // when the key is absent.
+                        if (sipCredentials.ContainsKey("email"))
+                        {
+                            userEmail = sipCredentials["email"].ToString();
+                        }
+
+                    }
+                }
+                else
+                {
+                    // This branch runs when an abort was requested after the task was queued but
+                    // before its body ran; it resets the flags and logs out from the pool thread.
+                    log.Debug("Abort Successful");
+                    isAborted = false;
+                    retry_netAvailable = false;//doLogout - stop retrying
+                    logoutHandler();
+                    toastManager.showdownCurrentToastMessage();
+                }
+            }, token)
+            .ContinueWith((prevTask) =>
+            {
+                Action handleSip = () =>
+                {
+                    doLogin(sipCredentials);
+                };
+                // doLogin touches controls, so it is marshalled back to the UI thread when the
+                // continuation runs elsewhere.
+                if (this.InvokeRequired)
+                {
+                    var method = new MethodInvoker(handleSip);
+                    this.Invoke(method);
+                }
+                else
+                {
+                    log.Debug("InvokeNotRequired");
+                    doLogin(sipCredentials);
+                }
+            }, token, TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Current);
+            // Every login task is recorded so doAbort can wait on all of them before logging out.
+            Constants.tasks.Add(login);
+
+        }
+        #endregion
+
+        #region "Registry Updates to write the credentials in file"
+        private void writeRegistrySettings()
+        {
+            log.Debug("writeRegistrySettings");
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "LastUser", userEmail, RegistryValueKind.String);
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "LastUserAccount", accountInfo, RegistryValueKind.String);
+            // The password is stored encrypted; the email and account are stored as plain strings.
+            string passwd_encrypt = SecurityHandler.Encrypt(userPassword);
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "LastUserPasswd", passwd_encrypt, RegistryValueKind.String);
+        }
+        #endregion
+
+
+        /// <summary>
+        /// Null is ignored; a toast is docked at the bottom of TabBody above its other controls.
+        /// </summary>
+        public void showToast(Control toastControl)
+        {
+            if (toastControl != null)
+            {
+                TabBody.Controls.Add(toastControl);
+                toastControl.BringToFront();
+                toastControl.Dock = DockStyle.Bottom;
+            }
+        }
+    }
+}
