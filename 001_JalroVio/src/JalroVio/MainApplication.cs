@@ -20,6 +20,7 @@ namespace JalroVio
 {
     public partial class MainApplication : Form
     {
+        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         #region "Constants"
         public const string subkey = "SOFTWARE\\JalroVio";
         public const string keyName = userRoot + "\\" + subkey;
@@ -82,6 +83,7 @@ namespace JalroVio
         private System.Windows.Forms.ToolTip tTip = new System.Windows.Forms.ToolTip();
         #endregion
         #region "Resources"
+        public static Bitmap favorites_selected_Bitmap, favorites_unselected_Bitmap;
         private Bitmap login_success_Bitmap, logout_success_Bitmap;
         private Dictionary<string, object> sipCredentials = new Dictionary<string, object>();
         #endregion
@@ -190,6 +192,8 @@ namespace JalroVio
             LoginStatusPanel.BackColor = this.headerBar_color;
             MenuOptions.BackColor = this.headerBar_color;
             initLocale();
+            TabButtons = new List<Button> { ContactButton, RecentHistoryButton, DialPadButton, VoicemailButton };
+            addTabSelectionLabel();
             MenuOptions.Renderer = new ToolStripCustomRenderer();
             regManager = RegistrationManager.Instance;
             regManager.getMainApplicationInstance = this;
@@ -460,6 +464,7 @@ namespace JalroVio
             this.SignOut.Text = locale.Strings.sign_out;
             this.Settings.Text = locale.Strings.settings;
             this.LoginStatusLabel.Text = locale.Strings.logged_out;
+            this.LoginSettingsButton.Text = locale.Strings.login;
         }
         #endregion
 
@@ -891,6 +896,313 @@ namespace JalroVio
         }
         #endregion
 
+        #region "Window Buttons"
+        private void minimize_Click(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
+        }
+
+        /// <summary>
+        /// Signs out of SIP before the program ends; the stored sign-in choice is kept, so a
+        /// "stay signed in" user is signed in again on the next start.
+        /// </summary>
+        private void closeBtn_Click(object sender, EventArgs e)
+        {
+            log.Debug("closeBtn clicked, closing application");
+            logoutHandler();
+            this.Close();
+        }
+
+        private void SignOut_Click(object sender, EventArgs e)
+        {
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "isManualLogout", "true");
+            doLogout();
+        }
+        #endregion
+
+        #region "ToolTip"
+        public void setToolTip(Control control, string text)
+        {
+            tTip.SetToolTip(control, text);
+        }
+        #endregion
+
+        #region "Login"
+        /// <summary>
+        /// Runs on the UI thread with the REST result: "success" registers over SIP and shows the
+        /// tabs; any other result is shown to the user and signs out.
+        /// </summary>
+        private void doLogin(Dictionary<string, object> sipCredentials)
+        {
+            log.Debug("doLogin");
+            toastManager.showdownCurrentToastMessage();
+            object result;
+            string resultText = sipCredentials.TryGetValue("result", out result) ? result.ToString() : RestQuery.Constants.Constants.NetworkUnavailable;
+            if (resultText != "success")
+            {
+                log.Debug("Login failed with result: " + resultText);
+                logoutHandler();
+                Constants.showToast(this, toastManager.showToastMessage(loginErrorText(resultText), ToastMessageType.Application, ToastBehaviourType.StaticTimer));
+                return;
+            }
+
+            if (!Constants.isLastLoggedInTypeIsSSO)
+            {
+                writeRegistrySettings();
+            }
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "isLastLoggedInTypeIsSSO", Constants.isLastLoggedInTypeIsSSO ? "true" : "false");
+            Microsoft.Win32.Registry.SetValue(Constants.keyName, "isManualLogout", "false");
+
+            object mailbox;
+            if (sipCredentials.TryGetValue("mailbox", out mailbox))
+            {
+                Constants.VMNumber = mailbox.ToString();
+            }
+            realm = sipCredentials["realm"].ToString();
+            CallManager.Instance.setRealm(realm);
+            // The SIP log level is the one AdvancedSettings stored; 5 until it has stored one.
+            object sipLogLevel = Microsoft.Win32.Registry.GetValue(Constants.keyName, "siploglevel", 5);
+            regManager.Login(sipCredentials["userName"].ToString(), sipCredentials["userPassword"].ToString(), sipCredentials["domainName"].ToString(),
+                realm, filePath, (sipLogLevel != null) ? (int)sipLogLevel : 5, sipCredentials);
+
+            ContactHelper.getContactHelperInstance.setCorporateContacts(doRest.getContacts());
+            ManageFavorites.Instance().Read(userEmail);
+            recHis.writeToRecentHistory(fileType.callHistory, userEmail);
+            ApplyOutlookContactsSettings();
+            showSignedInView();
+        }
+
+        /// <summary>
+        /// The words the user reads for a failed REST sign-in result.
+        /// </summary>
+        internal static string loginErrorText(string result)
+        {
+            if (result == RestQuery.Constants.Constants.NetworkUnavailable)
+                return locale.Strings.no_network;
+            if (result.Contains("(401)"))
+                return locale.Strings.invalid_username_or_password;
+            if (result.Contains("(403)"))
+                return locale.Strings.access_denied;
+            if (result.Contains("(404)"))
+                return locale.Strings.user_not_found;
+            if (result.IndexOf("timed out", StringComparison.OrdinalIgnoreCase) >= 0 || result.IndexOf("timeout", StringComparison.OrdinalIgnoreCase) >= 0)
+                return locale.Strings.connectionTimeOut;
+            return locale.Strings.server_not_reachable;
+        }
+
+        /// <summary>
+        /// The signed-in user's number: presence_id of the SSO account data, else that of the
+        /// corporate contact with the user's e-mail.
+        /// </summary>
+        private string userExtension()
+        {
+            object presence;
+            if (sipCredentials.TryGetValue("presence_id", out presence) && presence != null)
+                return presence.ToString();
+            ContactDetails self = ContactHelper.getContactHelperInstance.getCorporateContacts().FirstOrDefault(x => string.Equals(x.email, userEmail, StringComparison.OrdinalIgnoreCase));
+            return (self != null && self.presence_id != null) ? self.presence_id : "";
+        }
+
+        private void showSignedInView()
+        {
+            if (loginType != null) loginType.Hide();
+            if (manualLogin != null) manualLogin.Hide();
+            if (ssoLoginView != null) ssoLoginView.Hide();
+            if (loggingInView != null) loggingInView.Hide();
+            LoginSettingsButton.Visible = false;
+            foreach (Button tab in TabButtons)
+            {
+                tab.Visible = true;
+            }
+            ContactButton_Click(ContactButton, EventArgs.Empty);
+        }
+
+        public void onRegistrationCallBack(string regStatusText, pjsip_status_code regStatus, bool regIsActive)
+        {
+            log.Debug("onRegistrationCallBack status: " + regStatus + " text: " + regStatusText + " active: " + regIsActive);
+            if (regIsActive)
+            {
+                isLoggedIn = true;
+                LoginStatusLabel.Text = locale.Strings.logged_in;
+                LoginUserExtension.Text = userExtension();
+                LoginStatusIndicator.Image = login_success_Bitmap;
+                return;
+            }
+            // A 503 from the registrar is tried again on the next port while ports are left.
+            if (regStatus == pjsip_status_code.PJSIP_SC_SERVICE_UNAVAILABLE && regManager.CanRetryOnServiceUnavailable())
+            {
+                regManager.LoginRetry();
+                return;
+            }
+            logoutHandler();
+            Constants.showToast(this, toastManager.showToastMessage(regStatusText, ToastMessageType.Network, ToastBehaviourType.StaticTimer));
+        }
+
+        /// <summary>
+        /// Ends calls and the SIP registration, forgets the contacts and shows the login choice.
+        /// May be called from the login task's thread.
+        /// </summary>
+        private void logoutHandler()
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(logoutHandler));
+                return;
+            }
+            log.Debug("logoutHandler");
+            isLoggedIn = false;
+            regManager.clearActiveCalls();
+            regManager.Logout();
+            ContactHelper.getContactHelperInstance.DropContacts();
+            currentActiveCallPanelMap.Clear();
+            TabBody.Controls.Clear();
+            ContactsPanel = null;
+            RecentHistoryPanel = null;
+            DialPadPanel = null;
+            foreach (Button tab in TabButtons)
+            {
+                tab.Visible = false;
+            }
+            LoginSettingsButton.Visible = true;
+            LoginSettingsButton.Controls.Add(tabSelectionLabel);
+            LoginStatusLabel.Text = locale.Strings.logged_out;
+            LoginUserExtension.Text = "";
+            LoginStatusIndicator.Image = logout_success_Bitmap;
+            if (loggingInView != null)
+            {
+                loggingInView.Hide();
+            }
+            loadLoginTypeForm();
+        }
+        #endregion
+
+        #region "Tabs"
+        /// <summary>
+        /// Shows body in TabBody and moves the selection bar under tab.
+        /// </summary>
+        private void selectTab(Button tab, Control body)
+        {
+            foreach (Button button in TabButtons)
+            {
+                button.ForeColor = (button == tab) ? calvitor_blue : Constants.ColorGaldeviaGrayText;
+            }
+            tab.Controls.Add(tabSelectionLabel);
+            tabSelectionLabel.Location = new Point((tab.Width - tabSelectionLabel.Width) / 2, tab.Height - tabSelectionLabel.Height);
+            if (!TabBody.Controls.Contains(body))
+            {
+                body.Dock = DockStyle.Fill;
+                TabBody.Controls.Add(body);
+            }
+            body.Show();
+            body.BringToFront();
+        }
+        #endregion
+
+        #region "Contacts"
+        private void ContactButton_Click(object sender, EventArgs e)
+        {
+            if (ContactsPanel == null)
+            {
+                ContactsPanel = new FlowLayoutPanel();
+            }
+            selectTab(ContactButton, ContactsPanel);
+        }
+
+        private void contactSearch_Click()
+        {
+        }
+
+        public void ApplyOutlookContactsSettings()
+        {
+        }
+        #endregion
+
+        #region "Calls"
+        private void DialPadButton_Click(object sender, EventArgs e)
+        {
+            if (DialPadPanel == null)
+            {
+                DialPadPanel = new Panel();
+            }
+            selectTab(DialPadButton, DialPadPanel);
+        }
+
+        private void VoicemailButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        public void onCallStateChange(callInformation ci)
+        {
+        }
+
+        public void onCallTerminated(string callLogData, callInformation ci)
+        {
+        }
+
+        public void onVoiceMailCountNotify(string count)
+        {
+        }
+
+        public void incomingCallback(callInformation ci)
+        {
+        }
+
+        public void onTransferstatus(callInformation ci, pjsip_status_code statusCode, string reason)
+        {
+        }
+        #endregion
+
+        #region "Recent History"
+        private void RecentHistoryButton_Click(object sender, EventArgs e)
+        {
+            if (RecentHistoryPanel == null)
+            {
+                RecentHistoryPanel = new FlowLayoutPanel();
+            }
+            selectTab(RecentHistoryButton, RecentHistoryPanel);
+        }
+
+        private void searchTextChanged()
+        {
+        }
+
+        public void updateRecentHistoryPanel()
+        {
+        }
+        #endregion
+
+        #region "Advanced Settings"
+        private void Settings_Click(object sender, EventArgs e)
+        {
+        }
+
+        public void cleadAdvancedSettingsInstance()
+        {
+        }
+        #endregion
+
+        #region "Network"
+        public void onNetworkAvailabilityChanged(bool isAvailable)
+        {
+        }
+
+        private void OnTimedEvent(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        /// <summary>
+        /// A short toast on the main window for views that have none of their own.
+        /// </summary>
+        public void toastHelperForExternalClass(string message)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => toastHelperForExternalClass(message)));
+                return;
+            }
+            Constants.showToast(this, toastManager.showToastMessage(message, ToastMessageType.Application, ToastBehaviourType.StaticTimer));
+        }
 
         /// <summary>
         /// Null is ignored; a toast is docked at the bottom of TabBody above its other controls.

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PJManagers;
 using JalroVio.Views;
+using Views;
 
 namespace PJManagers
 {

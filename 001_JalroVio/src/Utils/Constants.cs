@@ -63,6 +63,15 @@ namespace Utils
         readonly public static string sparkleXMLURL = "https://storage.googleapis.com/cyrotra/public/windows/office.xml";
 
         /// <summary>
+        /// The single sign-on page, and the title of the portal's browser tab that shows the token
+        /// in its address once the user has signed in.
+        /// </summary>
+        readonly public static string ssoLoginURL = "https://office.example/sso/login";
+        readonly public static string ssoPortalTitle = "JalroVio Sign In";
+
+        readonly public static string supportEmailAddress = "support@office.example";
+
+        /// <summary>
         /// Null means no ringtone has been chosen yet, so readers must check for null before using
         /// the path.
         /// </summary>

@@ -1,4 +1,3 @@
-using PJLibrary;
 using PJManagers;
 using System;
 using System.Collections.Generic;
@@ -10,16 +9,13 @@ using System.Timers;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using TransitionsLibrary;
 using Utils;
 using WMPLib;
 using JalroVio;
 using JalroVio.Account;
 using JalroVio.locale;
-using JalroVio.MainLogin;
 using System.Drawing.Drawing2D;
 using System.Reflection;
-using JalroVio.MainLogin;
 using JalroVio.Account;
 using JalroVio.locale;
 

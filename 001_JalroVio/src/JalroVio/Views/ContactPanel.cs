@@ -12,10 +12,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text;
 
-using JalroVio.Results;
-
-using Galdevia.OneXAgent;
-
 using log4net;
 using System.Drawing;
 using JalroVio.locale;

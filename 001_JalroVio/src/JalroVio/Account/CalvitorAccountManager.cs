@@ -1,0 +1,149 @@
+using log4net;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Web;
+using System.Web.Script.Serialization;
+using UCS;
+
+namespace JalroVio.Account
+{
+    /// <summary>
+    /// The single sign-on account: gets the portal's token from the browser, and reads the
+    /// account's data that only the zone server holds (speed dials, support address).
+    /// </summary>
+    class CalvitorAccountManager
+    {
+        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+        /// <summary>
+        /// A speed dial of the account, shown as a predefined favourite.
+        /// </summary>
+        public class ProfileSettingSpeedDial
+        {
+            public string name;
+            public string number;
+        }
+
+        private static readonly CalvitorAccountManager instance = new CalvitorAccountManager();
+        // The browser's address bar is searched once a second for this many seconds.
+        private const int TokenSearchSeconds = 120;
+        private const string TokenMarker = "auth_token=";
+
+        private string authToken;
+        // Bumped by Logout and by every new request, so a search that is no longer wanted stops.
+        private int requestNo;
+
+        private CalvitorAccountManager()
+        {
+        }
+
+        public static CalvitorAccountManager GetInstance()
+        {
+            return instance;
+        }
+
+        public string GetSupportEmailAddress()
+        {
+            return Utils.Constants.supportEmailAddress;
+        }
+
+        /// <summary>
+        /// Stops a pending token search and forgets the token.
+        /// </summary>
+        public void Logout()
+        {
+            Interlocked.Increment(ref requestNo);
+            authToken = null;
+        }
+
+        /// <summary>
+        /// Opens the sign-in page in the browser, then waits on a worker thread for the portal to
+        /// show the token in the address bar. The callback gets (auth_token, user, zoneServer,
+        /// error); on time-out only error is set. A search stopped by Logout calls nothing.
+        /// </summary>
+        public void RequestToken(Action<string, object, string, string> callback)
+        {
+            int myRequest = Interlocked.Increment(ref requestNo);
+            try
+            {
+                Process.Start(Utils.Constants.ssoLoginURL);
+            }
+            catch (Exception e)
+            {
+                log.Error("Cannot open the sign-in page in the browser", e);
+            }
+
+            Thread search = new Thread(() =>
+            {
+                for (int second = 0; second < TokenSearchSeconds; second++)
+                {
+                    if (myRequest != requestNo)
+                    {
+                        log.Debug("Token search stopped");
+                        return;
+                    }
+                    string address = AccHandler.FindByTitleAndMarker(Utils.Constants.ssoPortalTitle, TokenMarker);
+                    if (!string.IsNullOrEmpty(address) && address.Contains(TokenMarker))
+                    {
+                        string query = address.Substring(address.IndexOf('?') + 1);
+                        var values = HttpUtility.ParseQueryString(query);
+                        authToken = values["auth_token"];
+                        AccHandler.CloseByTitle(Utils.Constants.ssoPortalTitle);
+                        log.Debug("Token found for zone " + values["zone"]);
+                        callback(authToken, values["user"], values["zone"], null);
+                        return;
+                    }
+                    Thread.Sleep(1000);
+                }
+                log.Debug("No token within " + TokenSearchSeconds + " seconds");
+                if (myRequest == requestNo)
+                {
+                    callback(null, null, null, JalroVio.locale.Strings.cannot_login);
+                }
+            });
+            search.IsBackground = true;
+            search.Start();
+        }
+
+        /// <summary>
+        /// The account's speed dials from the zone server; none, or any error, gives an empty
+        /// array.
+        /// </summary>
+        public ProfileSettingSpeedDial[] GetPredefinedFavorites(string authToken)
+        {
+            List<ProfileSettingSpeedDial> speedDials = new List<ProfileSettingSpeedDial>();
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + Utils.Constants.server + "/v2/speed_dials");
+                request.Timeout = 15000;
+                request.Headers.Add("X-Auth-Token", authToken);
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    JavaScriptSerializer serializer = new JavaScriptSerializer();
+                    Dictionary<string, object> json = serializer.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
+                    object data;
+                    if (json.TryGetValue("data", out data) && data is object[])
+                    {
+                        foreach (Dictionary<string, object> entry in (object[])data)
+                        {
+                            ProfileSettingSpeedDial speedDial = new ProfileSettingSpeedDial();
+                            speedDial.name = Convert.ToString(entry["name"]);
+                            speedDial.number = Convert.ToString(entry["number"]);
+                            speedDials.Add(speedDial);
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                log.Error("Cannot read the predefined favorites", e);
+            }
+            return speedDials.ToArray();
+        }
+    }
+}

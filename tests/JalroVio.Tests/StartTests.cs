@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+using JalroVio.Properties;
+using Xunit;
+
+namespace JalroVio.Tests
+{
+    /// <summary>
+    /// The start job: the licence agreement is asked for until it is accepted.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void CheckEula_StoredAcceptanceCallsBackAtOnce_NoneShowsTheDialog()
+        {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            string before = Settings.Default.JalroVioLastEulaAccepted;
+            try
+            {
+                Settings.Default.JalroVioLastEulaAccepted = "Eula_002";
+                var accepted = new ApplicationContext();
+                bool? answer = null;
+                EULA.EULA.CheckEula(accepted, a => answer = a);
+                Assert.True(answer);
+                Assert.Null(accepted.MainForm);
+
+                Settings.Default.JalroVioLastEulaAccepted = "";
+                var asked = new ApplicationContext();
+                answer = null;
+                EULA.EULA.CheckEula(asked, a => answer = a);
+                Assert.Null(answer);
+                Assert.IsType<EULA.EULA>(asked.MainForm);
+                Assert.True(asked.MainForm.Visible);
+
+                // Declining (closing the dialog) answers false.
+                asked.MainForm.Close();
+                Assert.False(answer);
+            }
+            finally
+            {
+                Settings.Default.JalroVioLastEulaAccepted = before;
+                Settings.Default.Save();
+            }
+        }
+    }
+}
