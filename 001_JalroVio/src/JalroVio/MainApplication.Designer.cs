@@ -26,8 +26,8 @@ namespace JalroVio
             this.components = new System.ComponentModel.Container();
             this.AppTitlePanel = new System.Windows.Forms.Panel();
             this.AppName = new System.Windows.Forms.Label();
-            this.minimize = new Utils.CustomButton();
-            this.closeBtn = new Utils.CustomButton();
+            this.minimize = new global::Utils.CustomButton();
+            this.closeBtn = new global::Utils.CustomButton();
             this.LoginStatusPanel = new System.Windows.Forms.Panel();
             this.UserAvatar = new System.Windows.Forms.PictureBox();
             this.LoginStatusLabel = new System.Windows.Forms.Label();
@@ -41,11 +41,11 @@ namespace JalroVio
             this.TabAndTabBodyContainer = new System.Windows.Forms.Panel();
             this.TabBody = new System.Windows.Forms.Panel();
             this.TabPanel = new System.Windows.Forms.FlowLayoutPanel();
-            this.LoginSettingsButton = new Utils.CustomButton();
-            this.ContactButton = new Utils.CustomButton();
-            this.RecentHistoryButton = new Utils.CustomButton();
-            this.DialPadButton = new Utils.CustomButton();
-            this.VoicemailButton = new Utils.CustomButton();
+            this.LoginSettingsButton = new global::Utils.CustomButton();
+            this.ContactButton = new global::Utils.CustomButton();
+            this.RecentHistoryButton = new global::Utils.CustomButton();
+            this.DialPadButton = new global::Utils.CustomButton();
+            this.VoicemailButton = new global::Utils.CustomButton();
             this.AppTitlePanel.SuspendLayout();
             this.LoginStatusPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.UserAvatar)).BeginInit();
@@ -73,7 +73,7 @@ namespace JalroVio
             // 
             // AppName
             // 
-            this.AppName.Font = Utils.Constants.Robo_14Reg_Font;
+            this.AppName.Font = global::Utils.Constants.Robo_14Reg_Font;
             this.AppName.ForeColor = System.Drawing.Color.White;
             this.AppName.Location = new System.Drawing.Point(10, 0);
             this.AppName.Name = "AppName";
@@ -89,7 +89,7 @@ namespace JalroVio
             this.minimize.BackColor = System.Drawing.Color.Black;
             this.minimize.FlatAppearance.BorderSize = 0;
             this.minimize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.minimize.Font = Utils.Constants.Robo_14Reg_Font;
+            this.minimize.Font = global::Utils.Constants.Robo_14Reg_Font;
             this.minimize.ForeColor = System.Drawing.Color.White;
             this.minimize.Location = new System.Drawing.Point(300, 0);
             this.minimize.Margin = new System.Windows.Forms.Padding(0);
@@ -104,7 +104,7 @@ namespace JalroVio
             // 
             this.closeBtn.FlatAppearance.BorderSize = 0;
             this.closeBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.closeBtn.Font = Utils.Constants.Robo_14Reg_Font;
+            this.closeBtn.Font = global::Utils.Constants.Robo_14Reg_Font;
             this.closeBtn.ForeColor = System.Drawing.Color.White;
             this.closeBtn.Location = new System.Drawing.Point(330, 0);
             this.closeBtn.Margin = new System.Windows.Forms.Padding(0);
@@ -142,7 +142,7 @@ namespace JalroVio
             // 
             // LoginStatusLabel
             // 
-            this.LoginStatusLabel.Font = Utils.Constants.Robo_14Reg_Font;
+            this.LoginStatusLabel.Font = global::Utils.Constants.Robo_14Reg_Font;
             this.LoginStatusLabel.ForeColor = System.Drawing.Color.White;
             this.LoginStatusLabel.Location = new System.Drawing.Point(58, 10);
             this.LoginStatusLabel.Name = "LoginStatusLabel";
@@ -151,7 +151,7 @@ namespace JalroVio
             // 
             // LoginUserExtension
             // 
-            this.LoginUserExtension.Font = Utils.Constants.Robo_12Reg_Font;
+            this.LoginUserExtension.Font = global::Utils.Constants.Robo_12Reg_Font;
             this.LoginUserExtension.ForeColor = System.Drawing.Color.White;
             this.LoginUserExtension.Location = new System.Drawing.Point(58, 32);
             this.LoginUserExtension.Name = "LoginUserExtension";
@@ -226,7 +226,7 @@ namespace JalroVio
             // 
             // TabPanel
             // 
-            this.TabPanel.BackColor = Utils.Constants.ColorGaldeviaGrayBackground;
+            this.TabPanel.BackColor = global::Utils.Constants.ColorGaldeviaGrayBackground;
             this.TabPanel.Controls.Add(this.LoginSettingsButton);
             this.TabPanel.Controls.Add(this.ContactButton);
             this.TabPanel.Controls.Add(this.RecentHistoryButton);
@@ -243,7 +243,7 @@ namespace JalroVio
             // 
             this.LoginSettingsButton.FlatAppearance.BorderSize = 0;
             this.LoginSettingsButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.LoginSettingsButton.Font = Utils.Constants.Robo_13Reg_Font;
+            this.LoginSettingsButton.Font = global::Utils.Constants.Robo_13Reg_Font;
             this.LoginSettingsButton.Margin = new System.Windows.Forms.Padding(0);
             this.LoginSettingsButton.Name = "LoginSettingsButton";
             this.LoginSettingsButton.Size = new System.Drawing.Size(120, 55);
@@ -254,7 +254,7 @@ namespace JalroVio
             // 
             this.ContactButton.FlatAppearance.BorderSize = 0;
             this.ContactButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.ContactButton.Font = Utils.Constants.Robo_13Reg_Font;
+            this.ContactButton.Font = global::Utils.Constants.Robo_13Reg_Font;
             this.ContactButton.Margin = new System.Windows.Forms.Padding(0);
             this.ContactButton.Name = "ContactButton";
             this.ContactButton.Size = new System.Drawing.Size(90, 55);
@@ -267,7 +267,7 @@ namespace JalroVio
             // 
             this.RecentHistoryButton.FlatAppearance.BorderSize = 0;
             this.RecentHistoryButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.RecentHistoryButton.Font = Utils.Constants.Robo_13Reg_Font;
+            this.RecentHistoryButton.Font = global::Utils.Constants.Robo_13Reg_Font;
             this.RecentHistoryButton.Margin = new System.Windows.Forms.Padding(0);
             this.RecentHistoryButton.Name = "RecentHistoryButton";
             this.RecentHistoryButton.Size = new System.Drawing.Size(90, 55);
@@ -280,7 +280,7 @@ namespace JalroVio
             // 
             this.DialPadButton.FlatAppearance.BorderSize = 0;
             this.DialPadButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.DialPadButton.Font = Utils.Constants.Robo_13Reg_Font;
+            this.DialPadButton.Font = global::Utils.Constants.Robo_13Reg_Font;
             this.DialPadButton.Margin = new System.Windows.Forms.Padding(0);
             this.DialPadButton.Name = "DialPadButton";
             this.DialPadButton.Size = new System.Drawing.Size(90, 55);
@@ -293,7 +293,7 @@ namespace JalroVio
             // 
             this.VoicemailButton.FlatAppearance.BorderSize = 0;
             this.VoicemailButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.VoicemailButton.Font = Utils.Constants.Robo_13Reg_Font;
+            this.VoicemailButton.Font = global::Utils.Constants.Robo_13Reg_Font;
             this.VoicemailButton.Margin = new System.Windows.Forms.Padding(0);
             this.VoicemailButton.Name = "VoicemailButton";
             this.VoicemailButton.Size = new System.Drawing.Size(90, 55);

@@ -937,11 +937,17 @@ namespace JalroVio
             log.Debug("doLogin");
             toastManager.showdownCurrentToastMessage();
             object result;
-            string resultText = sipCredentials.TryGetValue("result", out result) ? result.ToString() : RestQuery.Constants.Constants.NetworkUnavailable;
+            string resultText = sipCredentials.TryGetValue("result", out result) ? result.ToString() : global::RestQuery.Constants.Constants.NetworkUnavailable;
             if (resultText != "success")
             {
                 log.Debug("Login failed with result: " + resultText);
                 logoutHandler();
+                // A manual sign-in stays on its view so the user can correct the details.
+                if (!Constants.isLastLoggedInTypeIsSSO && manualLogin != null)
+                {
+                    loginType.Hide();
+                    manualLogin.Show();
+                }
                 Constants.showToast(this, toastManager.showToastMessage(loginErrorText(resultText), ToastMessageType.Application, ToastBehaviourType.StaticTimer));
                 return;
             }
@@ -977,7 +983,7 @@ namespace JalroVio
         /// </summary>
         internal static string loginErrorText(string result)
         {
-            if (result == RestQuery.Constants.Constants.NetworkUnavailable)
+            if (result == global::RestQuery.Constants.Constants.NetworkUnavailable)
                 return locale.Strings.no_network;
             if (result.Contains("(401)"))
                 return locale.Strings.invalid_username_or_password;
@@ -1072,6 +1078,10 @@ namespace JalroVio
             {
                 loggingInView.Hide();
             }
+            if (manualLogin != null)
+            {
+                manualLogin.Hide();
+            }
             loadLoginTypeForm();
         }
         #endregion
@@ -1131,6 +1141,13 @@ namespace JalroVio
         {
         }
 
+        /// <summary>
+        /// The one dial path of every caller (dialpad, contacts, history, voicemail).
+        /// </summary>
+        public void makeOutgoingCall(string number, string displayName)
+        {
+        }
+
         public void onCallStateChange(callInformation ci)
         {
         }
@@ -1153,31 +1170,267 @@ namespace JalroVio
         #endregion
 
         #region "Recent History"
+        private Label noRecentCallsLabel;
+
         private void RecentHistoryButton_Click(object sender, EventArgs e)
         {
+            log.Debug("RecentHistoryButton clicked");
             if (RecentHistoryPanel == null)
             {
-                RecentHistoryPanel = new FlowLayoutPanel();
+                buildRecentHistoryPanel();
             }
             selectTab(RecentHistoryButton, RecentHistoryPanel);
         }
 
-        private void searchTextChanged()
+        /// <summary>
+        /// The tab body: the search row above the scrolling list of calls, filled from the user's
+        /// call-history file.
+        /// </summary>
+        private void buildRecentHistoryPanel()
         {
+            RecentHistoryPanel = new FlowLayoutPanel();
+            RecentHistoryPanel.FlowDirection = FlowDirection.TopDown;
+            RecentHistoryPanel.WrapContents = false;
+            RecentHistoryPanel.Margin = new Padding(0);
+            RecentHistoryPanel.BackColor = Color.White;
+
+            Panel searchRow = new Panel();
+            searchRow.Size = new Size(360, 40);
+            searchRow.Margin = new Padding(0);
+
+            searchIconInHistory = new PictureBox();
+            searchIconInHistory.Image = Properties.Resources.search;
+            searchIconInHistory.SizeMode = PictureBoxSizeMode.Zoom;
+            searchIconInHistory.Location = new Point(15, 10);
+            searchIconInHistory.Size = new Size(20, 20);
+
+            CallHistorySearchBox = new TextBox();
+            CallHistorySearchBox.BorderStyle = BorderStyle.None;
+            CallHistorySearchBox.Font = Constants.Robo_14Reg_Font;
+            CallHistorySearchBox.ForeColor = Constants.HeaderBar;
+            CallHistorySearchBox.Location = new Point(45, 12);
+            CallHistorySearchBox.Size = new Size(295, 20);
+            // Each key restarts the 750 ms wait; searchHistoryTimer_handler searches once typing pauses.
+            CallHistorySearchBox.TextChanged += (s, ev) =>
+            {
+                searchHistoryTimer.Stop();
+                searchHistoryTimer.Start();
+            };
+            setToolTip(CallHistorySearchBox, locale.Strings.search);
+
+            Label searchLine = new Label();
+            searchLine.BackColor = Constants.borderColor;
+            searchLine.Location = new Point(15, 39);
+            searchLine.Size = new Size(330, 1);
+
+            searchRow.Controls.Add(searchIconInHistory);
+            searchRow.Controls.Add(CallHistorySearchBox);
+            searchRow.Controls.Add(searchLine);
+
+            callHistoryPanel = new CustomFlowLayoutPanel();
+            callHistoryPanel.FlowDirection = FlowDirection.TopDown;
+            callHistoryPanel.WrapContents = false;
+            callHistoryPanel.AutoScroll = true;
+            callHistoryPanel.Margin = new Padding(0);
+            callHistoryPanel.Size = new Size(360, 400);
+
+            RecentHistoryPanel.Controls.Add(searchRow);
+            RecentHistoryPanel.Controls.Add(callHistoryPanel);
+            // The list takes the height that the search row leaves once the body is docked in TabBody.
+            RecentHistoryPanel.Resize += (s, ev) =>
+            {
+                callHistoryPanel.Size = new Size(RecentHistoryPanel.ClientSize.Width, Math.Max(0, RecentHistoryPanel.ClientSize.Height - searchRow.Height));
+            };
+            fillCallHistoryPanel();
         }
 
+        /// <summary>
+        /// One row per entry of the user's call-history file, newest (last written) first, then the
+        /// search box's filter applied.
+        /// </summary>
+        private void fillCallHistoryPanel()
+        {
+            callHistoryPanel.SuspendLayout();
+            // Disposing a row also removes it from the panel.
+            while (callHistoryPanel.Controls.Count > 0)
+            {
+                callHistoryPanel.Controls[0].Dispose();
+            }
+            string[] entries = recHis.readFromFile(fileType.callHistory, userEmail);
+            log.Debug("Call history entries: " + entries.Length);
+            for (recentIndexRow = entries.Length - 1; recentIndexRow >= 0; recentIndexRow--)
+            {
+                Control row = buildCallHistoryRow(entries[recentIndexRow]);
+                if (row != null)
+                {
+                    callHistoryPanel.Controls.Add(row);
+                }
+            }
+            noRecentCallsLabel = new Label();
+            noRecentCallsLabel.Text = locale.Strings.no_recent_calls;
+            noRecentCallsLabel.Font = Constants.Robo_14Reg_Font;
+            noRecentCallsLabel.ForeColor = Constants.ColorGaldeviaGrayText;
+            noRecentCallsLabel.TextAlign = ContentAlignment.MiddleCenter;
+            noRecentCallsLabel.Size = new Size(340, 60);
+            callHistoryPanel.Controls.Add(noRecentCallsLabel);
+            callHistoryPanel.ResumeLayout();
+            searchTextChanged();
+        }
+
+        /// <summary>
+        /// A row for "type@name@number@time@seconds"; a name holding '@' keeps its extra fields.
+        /// Null for an entry with fewer fields. Clicking anywhere on the row calls the number back.
+        /// </summary>
+        private Control buildCallHistoryRow(string entry)
+        {
+            string[] fields = entry.Split('@');
+            if (fields.Length < 5)
+            {
+                log.Warn("Call history entry skipped: " + entry);
+                return null;
+            }
+            string type = fields[0];
+            string name = string.Join("@", fields, 1, fields.Length - 4);
+            string number = fields[fields.Length - 3];
+            string time = fields[fields.Length - 2];
+            int seconds;
+            int.TryParse(fields[fields.Length - 1], out seconds);
+
+            string kind = (type == "incoming") ? locale.Strings.incoming : (type == "missed") ? locale.Strings.missed : locale.Strings.outgoing;
+            Color nameColor = (type == "missed") ? Constants.Calvitor_Red : Constants.HeaderBar;
+            if (type != "missed")
+            {
+                kind = kind + "  " + TimeSpan.FromSeconds(seconds).ToString(@"hh\:mm\:ss");
+            }
+
+            Panel row = new Panel();
+            row.Size = new Size(340, 56);
+            row.Margin = new Padding(0);
+            row.Cursor = Cursors.Hand;
+            // The search matches these two.
+            row.Tag = new string[] { name, number };
+
+            Label nameLabel = historyRowLabel(name, Constants.Robo_14Reg_Font, nameColor, new Point(15, 8), new Size(200, 20), ContentAlignment.MiddleLeft);
+            Label numberLabel = historyRowLabel(number, Constants.Robo_12Reg_Font, Constants.ColorGaldeviaGrayText, new Point(15, 30), new Size(200, 18), ContentAlignment.MiddleLeft);
+            Label timeLabel = historyRowLabel(time, Constants.Robo_11Reg_Font, Constants.ColorGaldeviaGrayText, new Point(215, 8), new Size(115, 20), ContentAlignment.MiddleRight);
+            Label kindLabel = historyRowLabel(kind, Constants.Robo_11Reg_Font, nameColor, new Point(215, 30), new Size(115, 18), ContentAlignment.MiddleRight);
+            Label splitter = new Label();
+            splitter.BackColor = Constants.borderColor;
+            splitter.Location = new Point(15, 55);
+            splitter.Size = new Size(315, 1);
+
+            row.Controls.Add(nameLabel);
+            row.Controls.Add(numberLabel);
+            row.Controls.Add(timeLabel);
+            row.Controls.Add(kindLabel);
+            row.Controls.Add(splitter);
+
+            EventHandler callBack = (s, ev) =>
+            {
+                log.Debug("Call history row clicked: " + number);
+                makeOutgoingCall(number, name);
+            };
+            row.Click += callBack;
+            foreach (Control c in row.Controls)
+            {
+                c.Click += callBack;
+            }
+            return row;
+        }
+
+        private static Label historyRowLabel(string text, Font font, Color color, Point location, Size size, ContentAlignment align)
+        {
+            Label label = new Label();
+            label.Text = text;
+            label.Font = font;
+            label.ForeColor = color;
+            label.AutoSize = false;
+            label.AutoEllipsis = true;
+            label.Location = location;
+            label.Size = size;
+            label.TextAlign = align;
+            return label;
+        }
+
+        /// <summary>
+        /// Shows the rows whose name or number holds the search text (any case); an empty box shows
+        /// them all.
+        /// </summary>
+        private void searchTextChanged()
+        {
+            if (callHistoryPanel == null || CallHistorySearchBox == null)
+            {
+                return;
+            }
+            string text = CallHistorySearchBox.Text.Trim();
+            log.Debug("Call history search: " + text);
+            int shown = 0;
+            callHistoryPanel.SuspendLayout();
+            foreach (Control row in callHistoryPanel.Controls)
+            {
+                string[] nameAndNumber = row.Tag as string[];
+                if (nameAndNumber == null)
+                {
+                    continue;
+                }
+                bool match = text.Length == 0
+                    || nameAndNumber[0].IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
+                    || nameAndNumber[1].IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                row.Visible = match;
+                if (match)
+                {
+                    shown++;
+                }
+            }
+            noRecentCallsLabel.Visible = (shown == 0);
+            callHistoryPanel.ResumeLayout();
+        }
+
+        /// <summary>
+        /// Rebuilds the rows from the file after a call was written (RecentHistory on a trim,
+        /// onCallTerminated after each call). Until the tab is built nothing is shown, so nothing
+        /// is done; the tab reads the file when it is built.
+        /// </summary>
         public void updateRecentHistoryPanel()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(updateRecentHistoryPanel));
+                return;
+            }
+            if (RecentHistoryPanel == null || callHistoryPanel == null)
+            {
+                return;
+            }
+            fillCallHistoryPanel();
         }
         #endregion
 
         #region "Advanced Settings"
+        /// <summary>
+        /// Opens the one AdvancedSettings window; while it is open, a second click brings it forward.
+        /// </summary>
         private void Settings_Click(object sender, EventArgs e)
         {
+            log.Debug("Settings clicked");
+            if (!isAdvSettingsCreated || advSettings == null || advSettings.IsDisposed)
+            {
+                advSettings = new global::Views.AdvancedSettings();
+                isAdvSettingsCreated = true;
+                advSettings.Show();
+            }
+            advSettings.BringToFront();
+            advSettings.Activate();
         }
 
+        /// <summary>
+        /// AdvancedSettings calls this as it closes, so the next Settings click opens a new window.
+        /// </summary>
         public void cleadAdvancedSettingsInstance()
         {
+            log.Debug("cleadAdvancedSettingsInstance");
+            advSettings = null;
+            isAdvSettingsCreated = false;
         }
         #endregion
 

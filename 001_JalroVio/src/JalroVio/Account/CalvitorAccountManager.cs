@@ -48,7 +48,7 @@ namespace JalroVio.Account
 
         public string GetSupportEmailAddress()
         {
-            return Utils.Constants.supportEmailAddress;
+            return global::Utils.Constants.supportEmailAddress;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace JalroVio.Account
             int myRequest = Interlocked.Increment(ref requestNo);
             try
             {
-                Process.Start(Utils.Constants.ssoLoginURL);
+                Process.Start(global::Utils.Constants.ssoLoginURL);
             }
             catch (Exception e)
             {
@@ -86,13 +86,13 @@ namespace JalroVio.Account
                         log.Debug("Token search stopped");
                         return;
                     }
-                    string address = AccHandler.FindByTitleAndMarker(Utils.Constants.ssoPortalTitle, TokenMarker);
+                    string address = AccHandler.FindByTitleAndMarker(global::Utils.Constants.ssoPortalTitle, TokenMarker);
                     if (!string.IsNullOrEmpty(address) && address.Contains(TokenMarker))
                     {
                         string query = address.Substring(address.IndexOf('?') + 1);
                         var values = HttpUtility.ParseQueryString(query);
                         authToken = values["auth_token"];
-                        AccHandler.CloseByTitle(Utils.Constants.ssoPortalTitle);
+                        AccHandler.CloseByTitle(global::Utils.Constants.ssoPortalTitle);
                         log.Debug("Token found for zone " + values["zone"]);
                         callback(authToken, values["user"], values["zone"], null);
                         return;
@@ -118,7 +118,7 @@ namespace JalroVio.Account
             List<ProfileSettingSpeedDial> speedDials = new List<ProfileSettingSpeedDial>();
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + Utils.Constants.server + "/v2/speed_dials");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + global::Utils.Constants.server + "/v2/speed_dials");
                 request.Timeout = 15000;
                 request.Headers.Add("X-Auth-Token", authToken);
                 using (WebResponse response = request.GetResponse())

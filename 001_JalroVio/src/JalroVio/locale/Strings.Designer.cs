@@ -539,6 +539,12 @@ namespace JalroVio.locale {
             }
         }
         
+        internal static string logged_in {
+            get {
+                return ResourceManager.GetString("logged_in", resourceCulture);
+            }
+        }
+        
         internal static string logged_out {
             get {
                 return ResourceManager.GetString("logged_out", resourceCulture);
@@ -854,6 +860,18 @@ namespace JalroVio.locale {
         internal static string show_Menu {
             get {
                 return ResourceManager.GetString("show_Menu", resourceCulture);
+            }
+        }
+        
+        internal static string sign_in_with_account {
+            get {
+                return ResourceManager.GetString("sign_in_with_account", resourceCulture);
+            }
+        }
+        
+        internal static string sign_in_with_sso {
+            get {
+                return ResourceManager.GetString("sign_in_with_sso", resourceCulture);
             }
         }
         
