@@ -172,14 +172,15 @@ namespace JalroVio
             // SettingsPanel
             // 
             this.SettingsPanel.Controls.Add(this.MenuOptions);
-            this.SettingsPanel.Location = new System.Drawing.Point(290, 15);
+            this.SettingsPanel.Location = new System.Drawing.Point(230, 15);
             this.SettingsPanel.Name = "SettingsPanel";
-            this.SettingsPanel.Size = new System.Drawing.Size(60, 30);
+            this.SettingsPanel.Size = new System.Drawing.Size(120, 30);
             this.SettingsPanel.TabIndex = 4;
             // 
             // MenuOptions
             // 
             this.MenuOptions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MenuOptions.CanOverflow = false;
             this.MenuOptions.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.MenuOptions.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripDropDownButton1});
@@ -188,6 +189,7 @@ namespace JalroVio
             // 
             // toolStripDropDownButton1
             // 
+            this.toolStripDropDownButton1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.Settings,
