@@ -199,7 +199,7 @@ namespace Views {
             this.BackLink.TabIndex = 10;
             this.BackLink.TabStop = true;
             this.BackLink.Text = JalroVio.locale.Strings.back_to_options;
-            this.BackLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.BackLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ManualLogin
             // 
