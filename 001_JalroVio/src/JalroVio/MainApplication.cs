@@ -634,7 +634,8 @@ namespace JalroVio
             }
             log.Debug("create LoginProgressPanel ");
 
-            if (loggingInView == null)
+            // The view is disposed together with the SSO view that hosted it.
+            if (loggingInView == null || loggingInView.IsDisposed)
             {
                 loggingInView = new global::Views.LoggingInView();
                 loggingInView.TopLevel = false;
@@ -974,7 +975,9 @@ namespace JalroVio
             ContactHelper.getContactHelperInstance.setCorporateContacts(doRest.getContacts());
             ManageFavorites.Instance().Read(userEmail);
             recHis.writeToRecentHistory(fileType.callHistory, userEmail);
+            setPredefinedFavorites(sipCredentials);
             ApplyOutlookContactsSettings();
+            retry_netAvailable = false;
             showSignedInView();
         }
 
@@ -1109,21 +1112,512 @@ namespace JalroVio
         #endregion
 
         #region "Contacts"
+        // The account's speed dials of the last sign-in (single sign-on only), shown first in Favorites.
+        private List<ContactDetails> predefinedFavorites = new List<ContactDetails>();
+        // Holds the three lists on top of each other; the shown one is in front.
+        private Panel contactListHost;
+        private Control shownContactList;
+
         private void ContactButton_Click(object sender, EventArgs e)
         {
             if (ContactsPanel == null)
             {
-                ContactsPanel = new FlowLayoutPanel();
+                buildContactsPanel();
             }
             selectTab(ContactButton, ContactsPanel);
         }
 
-        private void contactSearch_Click()
+        /// <summary>
+        /// The contacts view: the Favorites, Corporate and All buttons, the search box, and the
+        /// three lists. Favorites opens first when it has entries, else Corporate.
+        /// </summary>
+        private void buildContactsPanel()
         {
+            log.Debug("buildContactsPanel");
+            ContactsPanel = new FlowLayoutPanel();
+            ContactsPanel.Margin = new Padding(0);
+            ContactsPanel.BackColor = Color.White;
+            // Sized before the rows go in, so the flow lays them out at the tab's width.
+            ContactsPanel.Size = TabBody.ClientSize;
+
+            favoritesTab = contactTabButton(locale.Strings.favorites, locale.Strings.see_favorite_contacts);
+            corporateTab = contactTabButton(locale.Strings.corporate, locale.Strings.see_corporate_contacts);
+            allContactTab = contactTabButton(locale.Strings.all, locale.Strings.see_all_contacts);
+
+            contactSearch = new TextBox();
+            contactSearch.BorderStyle = BorderStyle.None;
+            contactSearch.BackColor = calvitor_lightGray;
+            contactSearch.Font = Constants.Robo_13Reg_Font;
+            contactSearch.AutoSize = false;
+            contactSearch.Size = new Size(328, 20);
+            contactSearch.Margin = new Padding(8, 8, 0, 4);
+            // Each change restarts the 750 ms timer, so the search runs once typing pauses.
+            contactSearch.TextChanged += (s, ev) =>
+            {
+                searchContactTimer.Stop();
+                searchContactTimer.Start();
+            };
+            setToolTip(contactSearch, locale.Strings.type_contact_name_or_email);
+
+            searchIconInContacts = new PictureBox();
+            searchIconInContacts.Image = Properties.Resources.search;
+            searchIconInContacts.SizeMode = PictureBoxSizeMode.CenterImage;
+            searchIconInContacts.Size = new Size(22, 22);
+            searchIconInContacts.Margin = new Padding(0, 6, 0, 4);
+            searchIconInContacts.Click += (s, ev) =>
+            {
+                contactSearch.Text = "";
+                searchContactTimer.Stop();
+                contactSearch_Click();
+            };
+            setToolTip(searchIconInContacts, locale.Strings.search);
+
+            Label separator = new Label();
+            separator.Size = new Size(360, 1);
+            separator.BackColor = Color.Beige;
+            separator.Margin = new Padding(0);
+
+            contactListHost = new Panel();
+            contactListHost.Margin = new Padding(0);
+            contactListHost.Width = 360;
+
+            FavoritesContactPanel = new CustomFlowLayoutPanel();
+            FavoritesContactPanel.AutoScroll = true;
+            FavoritesContactPanel.BackColor = Color.White;
+            FavoritesContactPanel.Dock = DockStyle.Fill;
+            CorporateContactsList = newContactList();
+            AllContactsList = newContactList();
+            contactListHost.Controls.Add(FavoritesContactPanel);
+            contactListHost.Controls.Add(CorporateContactsList);
+            contactListHost.Controls.Add(AllContactsList);
+
+            ContactsPanel.Controls.AddRange(new Control[] { favoritesTab, corporateTab, allContactTab, contactSearch, searchIconInContacts, separator, contactListHost });
+            contactListHost.Height = Math.Max(0, ContactsPanel.ClientSize.Height - contactListHost.Top);
+            ContactsPanel.SizeChanged += (s, ev) => contactListHost.Height = Math.Max(0, ContactsPanel.ClientSize.Height - contactListHost.Top);
+
+            previousFavoritesContactDetailsCtrl = previousCorporatesContactDetailsCtrl = previousAllContactDetailsCtrl = null;
+            CorporateContactsList.StorageSetItems(ContactHelper.getContactHelperInstance.getCorporateContacts());
+            AllContactsList.StorageSetItems(ContactHelper.getContactHelperInstance.getAllContacts().ToList());
+            fillFavorites();
+            showContactList(FavoritesContactPanel.Controls.OfType<Views.ContactPanel>().Any() ? favoritesTab : corporateTab);
         }
 
+        private CustomButton contactTabButton(string text, string tooltip)
+        {
+            CustomButton tab = new CustomButton();
+            tab.Text = text;
+            tab.Size = new Size(120, 35);
+            tab.Margin = new Padding(0);
+            tab.FlatStyle = FlatStyle.Flat;
+            tab.FlatAppearance.BorderSize = 0;
+            tab.Font = Constants.Robo_13Reg_Font;
+            tab.BackColor = Color.White;
+            tab.Click += (s, ev) => showContactList(tab);
+            setToolTip(tab, tooltip);
+            return tab;
+        }
+
+        /// <summary>
+        /// A list of contact rows drawn from one ContactPanel template; empty, it says no_contacts.
+        /// </summary>
+        private Views.HugeList<ContactDetails> newContactList()
+        {
+            Views.HugeList<ContactDetails> list = new Views.HugeList<ContactDetails>();
+            list.Dock = DockStyle.Fill;
+            list.InnerList.ItemHeight = Views.ContactPanel.CONTROL_HEIGHT;
+            list.InnerList.OnFactoryRequest += sender => newContactRow();
+            list.InnerList.OnSetupRequest += (sender, ctrl, index) => ((Views.ContactPanel)ctrl).Setup(list.StorageGetItem(index), index);
+            list.EmptyItem = noContactsLabel();
+            return list;
+        }
+
+        private Label noContactsLabel()
+        {
+            Label empty = new Label();
+            empty.Text = locale.Strings.no_contacts;
+            empty.Font = Constants.Robo_14Reg_Font;
+            empty.ForeColor = Constants.ColorGaldeviaGrayText;
+            empty.TextAlign = ContentAlignment.MiddleCenter;
+            empty.Size = new Size(340, 60);
+            return empty;
+        }
+
+        private Views.ContactPanel newContactRow()
+        {
+            Views.ContactPanel row = new Views.ContactListRow("ContactRow");
+            row.CommonClick += contactRow_Click;
+            row.ContactExtensionClick += contactNumber_Click;
+            row.ContactEmailClick += contactEmail_Click;
+            row.FavoritesIconClick += contactFavorite_Click;
+            return row;
+        }
+
+        /// <summary>
+        /// Brings the list of tab to the front and narrows it to the search box's text.
+        /// </summary>
+        private void showContactList(Button tab)
+        {
+            foreach (Button button in new Button[] { favoritesTab, corporateTab, allContactTab })
+            {
+                button.ForeColor = (button == tab) ? calvitor_blue : Constants.ColorGaldeviaGrayText;
+            }
+            if (tab == favoritesTab)
+                shownContactList = FavoritesContactPanel;
+            else if (tab == corporateTab)
+                shownContactList = CorporateContactsList;
+            else
+                shownContactList = AllContactsList;
+            shownContactList.BringToFront();
+            contactSearch_Click();
+        }
+
+        /// <summary>
+        /// Favorites: the account's speed dials, then the starred contacts of All, both narrowed to
+        /// the search box's text.
+        /// </summary>
+        private void fillFavorites()
+        {
+            string key = contactSearch.Text.Trim();
+            clearFavorites();
+            List<ContactDetails> favorites = predefinedFavorites.Where(p => (p.first_name + " " + p.presence_id).IndexOf(key, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+            List<ContactDetails> contacts = key.Length == 0 ? ContactHelper.getContactHelperInstance.getAllContacts() : ContactHelper.getContactHelperInstance.doSearch(key, false);
+            favorites.AddRange(contacts.Where(c => ManageFavorites.Instance().IsFavourite(c.id)));
+            for (int i = 0; i < favorites.Count; i++)
+            {
+                Views.ContactPanel row = newContactRow();
+                row.Setup(favorites[i], i);
+                // A speed dial of the account is a favorite that cannot be un-starred.
+                if (favorites[i].xtraPredefined)
+                {
+                    ((PictureBox)row.Controls["FavoritesIcon"]).Image = favorites_selected_Bitmap;
+                }
+                FavoritesContactPanel.Controls.Add(row);
+            }
+            if (favorites.Count == 0)
+            {
+                FavoritesContactPanel.Controls.Add(noContactsLabel());
+            }
+        }
+
+        private void clearFavorites()
+        {
+            List<Control> rows = FavoritesContactPanel.Controls.Cast<Control>().ToList();
+            FavoritesContactPanel.Controls.Clear();
+            foreach (Control row in rows)
+            {
+                row.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Narrows the list on show to the contacts matching the search box; an empty box brings
+        /// back the whole of every list a search had narrowed (the previous*ContactDetailsCtrl).
+        /// </summary>
+        private void contactSearch_Click()
+        {
+            if (ContactsPanel == null)
+            {
+                return;
+            }
+            string key = contactSearch.Text.Trim();
+            log.Debug("contactSearch_Click: " + key);
+            searchIconInContacts.Image = (key.Length == 0) ? Properties.Resources.search : Properties.Resources.search_close;
+            ContactHelper contacts = ContactHelper.getContactHelperInstance;
+            if (key.Length == 0)
+            {
+                if (previousFavoritesContactDetailsCtrl != null)
+                    fillFavorites();
+                if (previousCorporatesContactDetailsCtrl != null)
+                    CorporateContactsList.StorageSetItems(contacts.getCorporateContacts());
+                if (previousAllContactDetailsCtrl != null)
+                    AllContactsList.StorageSetItems(contacts.getAllContacts().ToList());
+                previousFavoritesContactDetailsCtrl = previousCorporatesContactDetailsCtrl = previousAllContactDetailsCtrl = null;
+                return;
+            }
+
+            contactListHost.Controls.Add(contactSearchingLabel);
+            contactSearchingLabel.BringToFront();
+            contactSearchingLabel.Update();
+            if (shownContactList == FavoritesContactPanel)
+            {
+                fillFavorites();
+                previousFavoritesContactDetailsCtrl = FavoritesContactPanel;
+            }
+            else if (shownContactList == CorporateContactsList)
+            {
+                CorporateContactsList.StorageSetItems(contacts.doSearch(key, true));
+                previousCorporatesContactDetailsCtrl = CorporateContactsList;
+            }
+            else
+            {
+                AllContactsList.StorageSetItems(contacts.doSearch(key, false));
+                previousAllContactDetailsCtrl = AllContactsList;
+            }
+            contactListHost.Controls.Remove(contactSearchingLabel);
+        }
+
+        private static Views.ContactPanel contactRowOf(object sender)
+        {
+            Control control = sender as Control;
+            while (control != null && !(control is Views.ContactPanel))
+            {
+                control = control.Parent;
+            }
+            return (Views.ContactPanel)control;
+        }
+
+        private static string contactDisplayName(ContactDetails contact)
+        {
+            return (contact.first_name + " " + contact.last_name).Trim();
+        }
+
+        private void callContact(string number, ContactDetails contact)
+        {
+            if (!string.IsNullOrEmpty(number))
+            {
+                makeOutgoingCall(number, contactDisplayName(contact));
+            }
+        }
+
+        private void sendMail(string email)
+        {
+            if (string.IsNullOrEmpty(email))
+            {
+                return;
+            }
+            try
+            {
+                Process.Start("mailto:" + email);
+            }
+            catch (Exception e)
+            {
+                log.Error("Cannot open mailto:" + email, e);
+            }
+        }
+
+        /// <summary>
+        /// The work, home or mobile number of the row, by the label clicked.
+        /// </summary>
+        private void contactNumber_Click(object sender, EventArgs e)
+        {
+            Views.ContactPanel row = contactRowOf(sender);
+            if (row == null)
+            {
+                return;
+            }
+            ContactDetails contact = row.ContactDetails;
+            string label = ((Control)sender).Name;
+            callContact(label == "HomeExtn" ? contact.homeNumber : label == "MobilePhoneExtn" ? contact.mobileNumber : contact.presence_id, contact);
+        }
+
+        private void contactEmail_Click(object sender, EventArgs e)
+        {
+            Views.ContactPanel row = contactRowOf(sender);
+            if (row != null)
+            {
+                sendMail(row.ContactDetails.email);
+            }
+        }
+
+        /// <summary>
+        /// Stars or un-stars the contact (kept per user by ManageFavorites). The lists are redrawn
+        /// after the click has finished, as the clicked row may be one that Favorites drops.
+        /// </summary>
+        private void contactFavorite_Click(object sender, EventArgs e)
+        {
+            Views.ContactPanel row = contactRowOf(sender);
+            if (row == null || row.ContactDetails.xtraPredefined)
+            {
+                return;
+            }
+            bool added = ManageFavorites.Instance().SwitchFavorite(row.ContactDetails.id);
+            log.Debug("Favorite " + row.ContactDetails.id + (added ? " added" : " removed"));
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                fillFavorites();
+                CorporateContactsList.Refresh();
+                AllContactsList.Refresh();
+            }));
+        }
+
+        /// <summary>
+        /// Slides the contact's details over the list it was clicked in; in Favorites they take the
+        /// place of the rows until back.
+        /// </summary>
+        private void contactRow_Click(object sender, EventArgs e)
+        {
+            Views.ContactPanel row = contactRowOf(sender);
+            if (row == null)
+            {
+                return;
+            }
+            Views.HugeList<ContactDetails> list = Views.OwnershipHelper.GetTopOwner(row, false, false, false, typeof(Views.HugeList<ContactDetails>)) as Views.HugeList<ContactDetails>;
+            Control details = contactDetailsView(row.ContactDetails, list);
+            if (list != null)
+            {
+                list.ShowDetails(details, true);
+                return;
+            }
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                clearFavorites();
+                details.Size = FavoritesContactPanel.ClientSize;
+                FavoritesContactPanel.Controls.Add(details);
+            }));
+        }
+
+        private Control contactDetailsView(ContactDetails contact, Views.HugeList<ContactDetails> list)
+        {
+            CustomFlowLayoutPanel details = new CustomFlowLayoutPanel();
+            details.BackColor = Color.White;
+            details.AutoScroll = true;
+            details.Margin = new Padding(0);
+
+            PictureBox back = new PictureBox();
+            back.Image = Properties.Resources.transfer_back_icon;
+            back.Size = new Size(25, 25);
+            back.Margin = new Padding(10, 12, 0, 0);
+            back.Cursor = Cursors.Hand;
+            back.Click += (s, e) =>
+            {
+                if (list != null)
+                    list.HideDetails(true);
+                else
+                    BeginInvoke(new MethodInvoker(fillFavorites));
+            };
+            setToolTip(back, locale.Strings.back);
+
+            Label name = new Label();
+            name.Text = contactDisplayName(contact);
+            name.Font = Constants.Robo_17Reg_Font;
+            name.ForeColor = Color.FromArgb(55, 55, 55);
+            name.AutoSize = false;
+            name.Size = new Size(300, 30);
+            name.TextAlign = ContentAlignment.MiddleLeft;
+            name.Margin = new Padding(10, 10, 0, 10);
+            details.Controls.Add(back);
+            details.Controls.Add(name);
+
+            addContactDetail(details, locale.Strings.work, contact.presence_id, locale.Strings.click_call_work_phone, (s, e) => callContact(contact.presence_id, contact));
+            addContactDetail(details, locale.Strings.mobile, contact.mobileNumber, locale.Strings.click_mobile_phone, (s, e) => callContact(contact.mobileNumber, contact));
+            addContactDetail(details, locale.Strings.home_label, contact.homeNumber, locale.Strings.click_home_phone, (s, e) => callContact(contact.homeNumber, contact));
+            addContactDetail(details, locale.Strings.email, contact.email, locale.Strings.click_send_email, (s, e) => sendMail(contact.email));
+            return details;
+        }
+
+        /// <summary>
+        /// A heading and the value under it, which does its action when clicked; nothing for an
+        /// empty value.
+        /// </summary>
+        private void addContactDetail(Control details, string heading, string value, string tooltip, EventHandler click)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return;
+            }
+            Label title = new Label();
+            title.Text = heading;
+            title.Font = Constants.RoboMedium_13Reg_Font;
+            title.ForeColor = Constants.Calvitor_Red;
+            title.AutoSize = false;
+            title.Size = new Size(320, 18);
+            title.Margin = new Padding(20, 8, 0, 0);
+
+            Label text = new Label();
+            text.Name = heading;
+            text.Text = value;
+            text.Font = Constants.Robo_15Reg_Font;
+            text.ForeColor = Color.FromArgb(55, 55, 55);
+            text.AutoSize = false;
+            text.Size = new Size(320, 22);
+            text.Margin = new Padding(20, 2, 0, 6);
+            text.Cursor = Cursors.Hand;
+            text.Click += click;
+            setToolTip(text, tooltip);
+            details.Controls.Add(title);
+            details.Controls.Add(text);
+        }
+
+        /// <summary>
+        /// Keeps the account's speed dials from the sign-in's credentials for Favorites.
+        /// </summary>
+        private void setPredefinedFavorites(Dictionary<string, object> credentials)
+        {
+            predefinedFavorites = new List<ContactDetails>();
+            object speedDials;
+            if (!credentials.TryGetValue("predefined_favorites", out speedDials) || !(speedDials is Account.CalvitorAccountManager.ProfileSettingSpeedDial[]))
+            {
+                return;
+            }
+            foreach (Account.CalvitorAccountManager.ProfileSettingSpeedDial speedDial in (Account.CalvitorAccountManager.ProfileSettingSpeedDial[])speedDials)
+            {
+                ContactDetails favorite = new ContactDetails();
+                favorite.type = "Predefined";
+                favorite.id = speedDial.number;
+                favorite.first_name = speedDial.name;
+                favorite.last_name = "";
+                favorite.presence_id = speedDial.number;
+                favorite.xtraPredefined = true;
+                predefinedFavorites.Add(favorite);
+            }
+        }
+
+        /// <summary>
+        /// With enableOutlookContacts "true" the Outlook contacts join All; otherwise they are
+        /// dropped. The lists on show follow.
+        /// </summary>
         public void ApplyOutlookContactsSettings()
         {
+            List<ContactDetails> outlook = new List<ContactDetails>();
+            if ((Microsoft.Win32.Registry.GetValue(Constants.keyName, "enableOutlookContacts", "false") as string) == "true")
+            {
+                outlook = readOutlookContacts();
+            }
+            log.Debug("ApplyOutlookContactsSettings: " + outlook.Count + " Outlook contacts");
+            ContactHelper.getContactHelperInstance.setOutlookContacts(outlook);
+            if (ContactsPanel != null)
+            {
+                AllContactsList.StorageSetItems(ContactHelper.getContactHelperInstance.getAllContacts().ToList());
+                fillFavorites();
+                contactSearch_Click();
+            }
+        }
+
+        private List<ContactDetails> readOutlookContacts()
+        {
+            List<ContactDetails> contacts = new List<ContactDetails>();
+            try
+            {
+                Microsoft.Office.Interop.Outlook.Application outlook = new Microsoft.Office.Interop.Outlook.Application();
+                Microsoft.Office.Interop.Outlook.NameSpace mapi = outlook.GetNamespace("MAPI");
+                mapi.Logon("", "", System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                foreach (object item in mapi.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderContacts).Items)
+                {
+                    // The folder may also hold distribution lists; only contacts are taken.
+                    Microsoft.Office.Interop.Outlook.ContactItem entry = item as Microsoft.Office.Interop.Outlook.ContactItem;
+                    if (entry == null)
+                    {
+                        continue;
+                    }
+                    ContactDetails contact = new ContactDetails();
+                    contact.type = "Outlook";
+                    contact.id = entry.EntryID;
+                    contact.first_name = entry.FirstName;
+                    contact.last_name = entry.LastName;
+                    // The search reads the work number and the e-mail of every contact.
+                    contact.presence_id = entry.BusinessTelephoneNumber ?? "";
+                    contact.email = entry.Email1Address ?? "";
+                    contact.mobileNumber = string.IsNullOrEmpty(entry.MobileTelephoneNumber) ? null : entry.MobileTelephoneNumber;
+                    contact.homeNumber = string.IsNullOrEmpty(entry.HomeTelephoneNumber) ? null : entry.HomeTelephoneNumber;
+                    contacts.Add(contact);
+                }
+            }
+            catch (Exception e)
+            {
+                log.Error("Cannot read the Outlook contacts", e);
+                Constants.showToast(this, toastManager.showToastMessage(locale.Strings.outlook_failed, ToastMessageType.Application, ToastBehaviourType.StaticTimer));
+            }
+            return contacts;
         }
         #endregion
 
@@ -1132,13 +1626,148 @@ namespace JalroVio
         {
             if (DialPadPanel == null)
             {
-                DialPadPanel = new Panel();
+                buildDialPadPanel();
             }
             selectTab(DialPadButton, DialPadPanel);
+            TargetTextBox.Focus();
+        }
+
+        /// <summary>
+        /// The number box with its two clear buttons, the twelve keys (1 to 9, *, 0, #) in rows of
+        /// three, and the call button under them.
+        /// </summary>
+        private void buildDialPadPanel()
+        {
+            DialPadPanel = new Panel();
+            DialPadPanel.Name = "DialPadPanel";
+            DialPadPanel.BackColor = Color.White;
+
+            TargetTextBox = new TextBox();
+            TargetTextBox.Name = "TargetTextBox";
+            TargetTextBox.BorderStyle = BorderStyle.None;
+            TargetTextBox.BackColor = Constants.ColorGaldeviaGrayBackground;
+            TargetTextBox.Font = Constants.Robo_23Reg_Font;
+            TargetTextBox.TextAlign = HorizontalAlignment.Center;
+            TargetTextBox.Location = new Point(40, 25);
+            TargetTextBox.Size = new Size(240, 30);
+            TargetTextBox.TextChanged += TargetTextBox_TextChanged;
+            DialPadPanel.Controls.Add(TargetTextBox);
+
+            ClearDigit = new PictureBox();
+            ClearDigit.Name = "ClearDigit";
+            ClearDigit.Image = Properties.Resources.dtmf_back;
+            ClearDigit.SizeMode = PictureBoxSizeMode.CenterImage;
+            ClearDigit.Location = new Point(285, 25);
+            ClearDigit.Size = new Size(30, 30);
+            ClearDigit.Click += ClearDigit_Click;
+            DialPadPanel.Controls.Add(ClearDigit);
+
+            ClearAll = new PictureBox();
+            ClearAll.Name = "ClearAll";
+            ClearAll.Image = Properties.Resources.close;
+            ClearAll.SizeMode = PictureBoxSizeMode.CenterImage;
+            ClearAll.Location = new Point(320, 25);
+            ClearAll.Size = new Size(30, 30);
+            ClearAll.Click += ClearAll_Click;
+            DialPadPanel.Controls.Add(ClearAll);
+
+            // Position 1 is '1', 10 is '*', 11 is '0' and 12 is '#'; 100 px apart, 70 px per row.
+            for (int position = 1; position <= 12; position++)
+            {
+                global::JalroVio.Utils.DialpadButton key = new global::JalroVio.Utils.DialpadButton();
+                key.Position = position;
+                key.Name = "DialpadKey" + position;
+                key.SpotColor = Constants.ColorGaldeviaDialpadPressed;
+                key.Size = new Size(80, 65);
+                key.Location = new Point(40 + ((position - 1) % 3) * 100, 75 + ((position - 1) / 3) * 70);
+                // A quick second press (0 then 0 in 1002) comes as a double click.
+                key.Click += DialpadKey_Click;
+                key.DoubleClick += DialpadKey_Click;
+                DialPadPanel.Controls.Add(key);
+            }
+
+            CallButton = new Button();
+            CallButton.Name = "CallButton";
+            CallButton.Text = locale.Strings.call;
+            CallButton.Font = Constants.Robo_15Reg_Font;
+            CallButton.ForeColor = Color.White;
+            CallButton.BackColor = Constants.ColorGaldeviaButton;
+            CallButton.FlatStyle = FlatStyle.Flat;
+            CallButton.FlatAppearance.BorderSize = 0;
+            CallButton.Location = new Point(130, 365);
+            CallButton.Size = new Size(100, 45);
+            CallButton.Click += CallButton_Click;
+            DialPadPanel.Controls.Add(CallButton);
+        }
+
+        private void DialpadKey_Click(object sender, EventArgs e)
+        {
+            char digit = ((global::JalroVio.Utils.DialpadButton)sender).Digit;
+            TargetTextBox.AppendText(digit.ToString());
+            DTMFPlayer.Play(digit);
+        }
+
+        /// <summary>
+        /// Typed or pasted letters become their key's digit through dict ("CALL" gives 2255); any
+        /// character that is neither a digit nor in allowedCharInCall is dropped.
+        /// </summary>
+        private void TargetTextBox_TextChanged(object sender, EventArgs e)
+        {
+            string number = "";
+            foreach (char c in TargetTextBox.Text)
+            {
+                if ((c >= '0' && c <= '9') || allowedCharInCall.Contains(c))
+                {
+                    number += c;
+                    continue;
+                }
+                foreach (KeyValuePair<string, int> letters in dict)
+                {
+                    if (letters.Key.IndexOf(char.ToUpperInvariant(c)) >= 0)
+                        number += letters.Value;
+                }
+            }
+            // Setting the text raises this handler once more, which then finds nothing to change.
+            if (number != TargetTextBox.Text)
+            {
+                TargetTextBox.Text = number;
+                TargetTextBox.SelectionStart = number.Length;
+            }
+        }
+
+        private void ClearDigit_Click(object sender, EventArgs e)
+        {
+            if (TargetTextBox.Text.Length > 0)
+            {
+                TargetTextBox.Text = TargetTextBox.Text.Substring(0, TargetTextBox.Text.Length - 1);
+                TargetTextBox.SelectionStart = TargetTextBox.Text.Length;
+            }
+        }
+
+        private void ClearAll_Click(object sender, EventArgs e)
+        {
+            TargetTextBox.Clear();
+        }
+
+        private void CallButton_Click(object sender, EventArgs e)
+        {
+            string number = TargetTextBox.Text.Trim();
+            if (number.Length == 0)
+            {
+                toastHelperForExternalClass(locale.Strings.cannot_call_empty_number);
+                return;
+            }
+            makeOutgoingCall(number, "");
         }
 
         private void VoicemailButton_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(Constants.VMNumber))
+            {
+                toastHelperForExternalClass(locale.Strings.voicemail_not_configured);
+                return;
+            }
+            makeOutgoingCall(Constants.VMNumber, locale.Strings.my_voicemail);
         }
 
         /// <summary>
@@ -1146,26 +1775,176 @@ namespace JalroVio
         /// </summary>
         public void makeOutgoingCall(string number, string displayName)
         {
+            log.Debug("makeOutgoingCall number: " + number);
+            if (string.IsNullOrEmpty(displayName))
+            {
+                displayName = contactName(number) ?? "";
+            }
+            global::Views.CallPanel panel = new global::Views.CallPanel("outgoing", displayName, number);
+            showCallPanel(panel);
+
+            // makeCall maps the panel under the new call's id; the SIP stack reports CALLING at once.
+            string error;
+            int callId = CallManager.Instance.makeCall("sip:" + number + "@" + CallManager.Instance.getRealm(), regManager.getAccountManager(), panel, out error);
+            if (callId == -1)
+            {
+                log.Debug("makeOutgoingCall failed: " + error);
+                panel.cleanUpCallPanel();
+                // makeCall refuses a second call without an error text.
+                toastHelperForExternalClass(error ?? (CallManager.Instance.isCallActive() ? locale.Strings.already_in_call : locale.Strings.GeneralError));
+            }
         }
 
+        /// <summary>
+        /// Lays a call panel over TabBody, below the tabs; it goes away when the panel is disposed
+        /// at the end of the call.
+        /// </summary>
+        private void showCallPanel(global::Views.CallPanel panel)
+        {
+            panel.TopLevel = false;
+            panel.FormBorderStyle = FormBorderStyle.None;
+            panel.StartPosition = FormStartPosition.Manual;
+            panel.Bounds = TabBody.Bounds;
+            panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            TabAndTabBodyContainer.Controls.Add(panel);
+            panel.BringToFront();
+            panel.Show();
+        }
+
+        /// <summary>
+        /// "First Last" of the contact whose number (presence_id) this is, or null.
+        /// </summary>
+        private string contactName(string number)
+        {
+            ContactDetails contact = ContactHelper.getContactHelperInstance.getAllContacts().FirstOrDefault(x => x.presence_id == number);
+            return (contact == null) ? null : (contact.first_name + " " + contact.last_name).Trim();
+        }
+
+        /// <summary>
+        /// Called on the SIP stack's thread. The panel is looked up on the UI thread, where makeCall
+        /// maps it (after the stack has already queued CALLING), and is handed ci on this thread:
+        /// CallPanel marshals its own updates.
+        /// </summary>
         public void onCallStateChange(callInformation ci)
         {
+            log.Debug("onCallStateChange callId: " + ci.callid + " state: " + ci.state);
+            global::Views.CallPanel panel = null;
+            Action findPanel = () =>
+            {
+                if (!currentActiveCallPanelMap.TryGetValue(ci.callid, out panel) && ci.state == pjsip_inv_state.PJSIP_INV_STATE_DISCONNECTED)
+                {
+                    // Signed out during the call: logoutHandler has dropped the panel from the map.
+                    foreach (global::Views.CallPanel left in TabAndTabBodyContainer.Controls.OfType<global::Views.CallPanel>().ToList())
+                    {
+                        left.Hide(); //EXPERIMENT
+                    }
+                    CallManager.Instance.removeActiveCallMap(ci.callid);
+                }
+            };
+            if (this.InvokeRequired)
+            {
+                this.Invoke(findPanel);
+            }
+            else
+            {
+                findPanel();
+            }
+            if (panel != null)
+            {
+                panel.onCallStateChange(ci);
+            }
         }
 
+        /// <summary>
+        /// Runs on the UI thread from CallPanel.ResetCallUI, which then closes the panel.
+        /// </summary>
         public void onCallTerminated(string callLogData, callInformation ci)
         {
+            log.Debug("onCallTerminated: " + callLogData);
+            recHis.writeToFile(fileType.callHistory, callLogData);
+            updateRecentHistoryPanel();
+            currentActiveCallPanelMap.Remove(ci.callid);
         }
 
+        /// <summary>
+        /// count is the number of new messages; above 0 it shows beside the badged icon.
+        /// </summary>
         public void onVoiceMailCountNotify(string count)
         {
+            log.Debug("onVoiceMailCountNotify count: " + count);
+            int messages;
+            int.TryParse(count.Trim(), out messages);
+            if (VoiceMailIconContainer == null)
+            {
+                VoiceMailIconContainer = new PictureBox();
+                VoiceMailIconContainer.Size = new Size(24, 24);
+                VoiceMailIconContainer.Location = new Point((VoicemailButton.Width - 24) / 2, 4);
+                VoiceMailIconContainer.SizeMode = PictureBoxSizeMode.Zoom;
+                VoiceMailIconContainer.BackColor = Color.Transparent;
+                VoiceMailIconContainer.Click += VoicemailButton_Click;
+
+                voiceMailCountLabel = new Label();
+                voiceMailCountLabel.AutoSize = false;
+                voiceMailCountLabel.Size = new Size(22, 16);
+                voiceMailCountLabel.Location = new Point(VoiceMailIconContainer.Right, 2);
+                voiceMailCountLabel.Font = Constants.Robo_11Reg_Font;
+                voiceMailCountLabel.ForeColor = Color.White;
+                voiceMailCountLabel.BackColor = Constants.Calvitor_Red;
+                voiceMailCountLabel.TextAlign = ContentAlignment.MiddleCenter;
+                voiceMailCountLabel.Click += VoicemailButton_Click;
+
+                VoicemailButton.TextAlign = ContentAlignment.BottomCenter;
+                VoicemailButton.Controls.Add(VoiceMailIconContainer);
+                VoicemailButton.Controls.Add(voiceMailCountLabel);
+                voiceMailCountLabel.BringToFront();
+            }
+            VoiceMailIconContainer.Image = (messages > 0) ? voiceMailIconWithBadge : voiceMailIconWithOutBadge;
+            voiceMailCountLabel.Text = (messages > 0) ? messages.ToString() : "";
+            voiceMailCountLabel.Visible = messages > 0;
         }
 
+        /// <summary>
+        /// A call came in: its panel rings over TabBody, 180 Ringing goes back, and the window comes
+        /// to the front.
+        /// </summary>
         public void incomingCallback(callInformation ci)
         {
+            log.Debug("incomingCallback callId: " + ci.callid + " from: " + ci.remoteUri);
+            // "Bob Baker" <sip:1002@realm>;tag=x gives the name Bob Baker and the number 1002.
+            string remote = ci.remoteUri ?? "";
+            int open = remote.IndexOf('<');
+            string name = (open > 0) ? remote.Substring(0, open).Trim().Trim('"').Trim() : "";
+            string address = (open >= 0) ? remote.Substring(open + 1) : remote;
+            address = address.Substring(address.IndexOf(':') + 1);
+            int end = address.IndexOfAny(new char[] { '@', '>', ';' });
+            string number = (end >= 0) ? address.Substring(0, end) : address;
+            name = contactName(number) ?? ((name.Length > 0) ? name : number);
+
+            global::Views.CallPanel panel = new global::Views.CallPanel("incoming", name, number, ci);
+            currentActiveCallPanelMap[ci.callid] = panel;
+            showCallPanel(panel);
+            CallManager.Instance.send180Ringing(ci.callid);
+
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                this.WindowState = FormWindowState.Normal;
+            }
+            this.Show();
+            this.BringToFront();
+            this.Activate();
         }
 
         public void onTransferstatus(callInformation ci, pjsip_status_code statusCode, string reason)
         {
+            log.Debug("onTransferstatus callId: " + ci.callid + " status: " + (int)statusCode + " " + reason);
+            if ((int)statusCode >= 200 && (int)statusCode < 300)
+            {
+                toastHelperForExternalClass(locale.Strings.transfer_successful);
+            }
+            else
+            {
+                toastHelperForExternalClass(locale.Strings.transfer_failed + " " + reason);
+            }
         }
         #endregion
 
@@ -1310,10 +2089,10 @@ namespace JalroVio
             // The search matches these two.
             row.Tag = new string[] { name, number };
 
-            Label nameLabel = historyRowLabel(name, Constants.Robo_14Reg_Font, nameColor, new Point(15, 8), new Size(200, 20), ContentAlignment.MiddleLeft);
-            Label numberLabel = historyRowLabel(number, Constants.Robo_12Reg_Font, Constants.ColorGaldeviaGrayText, new Point(15, 30), new Size(200, 18), ContentAlignment.MiddleLeft);
-            Label timeLabel = historyRowLabel(time, Constants.Robo_11Reg_Font, Constants.ColorGaldeviaGrayText, new Point(215, 8), new Size(115, 20), ContentAlignment.MiddleRight);
-            Label kindLabel = historyRowLabel(kind, Constants.Robo_11Reg_Font, nameColor, new Point(215, 30), new Size(115, 18), ContentAlignment.MiddleRight);
+            Label nameLabel = historyRowLabel(name, Constants.Robo_14Reg_Font, nameColor, new Point(15, 8), new Size(170, 20), ContentAlignment.MiddleLeft);
+            Label numberLabel = historyRowLabel(number, Constants.Robo_12Reg_Font, Constants.ColorGaldeviaGrayText, new Point(15, 30), new Size(170, 18), ContentAlignment.MiddleLeft);
+            Label timeLabel = historyRowLabel(time, Constants.Robo_11Reg_Font, Constants.ColorGaldeviaGrayText, new Point(185, 8), new Size(145, 20), ContentAlignment.MiddleRight);
+            Label kindLabel = historyRowLabel(kind, Constants.Robo_11Reg_Font, nameColor, new Point(185, 30), new Size(145, 18), ContentAlignment.MiddleRight);
             Label splitter = new Label();
             splitter.BackColor = Constants.borderColor;
             splitter.Location = new Point(15, 55);
@@ -1435,12 +2214,45 @@ namespace JalroVio
         #endregion
 
         #region "Network"
+        /// <summary>
+        /// NetworkManager's report, on the UI thread. A loss while signed in ends the SIP session
+        /// and starts the reconnect timer; OnTimedEvent signs in again once the network is back.
+        /// </summary>
         public void onNetworkAvailabilityChanged(bool isAvailable)
         {
+            log.Debug("onNetworkAvailabilityChanged: " + isAvailable);
+            if (isAvailable || !isLoggedIn)
+            {
+                return;
+            }
+            isLoggedIn = false;
+            regManager.clearActiveCalls();
+            regManager.Logout();
+            LoginStatusLabel.Text = locale.Strings.logged_out;
+            LoginStatusIndicator.Image = logout_success_Bitmap;
+            Constants.showToast(TabBody, toastManager.showToastMessage(locale.Strings.no_network, ToastMessageType.Network, ToastBehaviourType.Persist));
+            retry_netAvailable = true;
+            reconnectTimer.Start();
         }
 
         private void OnTimedEvent(object sender, EventArgs e)
         {
+            // An abort or sign-out has cleared the retry.
+            if (!retry_netAvailable)
+            {
+                reconnectTimer.Stop();
+                return;
+            }
+            if (!Program.IsNetworkAvailable())
+            {
+                log.Debug("Reconnect: network still unavailable");
+                return;
+            }
+            log.Debug("Reconnect: network available, signing in again");
+            reconnectTimer.Stop();
+            tokenSource = new CancellationTokenSource();
+            token = tokenSource.Token;
+            doRestSignIn();
         }
         #endregion
 

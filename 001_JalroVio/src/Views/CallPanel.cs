@@ -762,6 +762,7 @@ namespace Views
       if (ci.state == pjsip_inv_state.PJSIP_INV_STATE_CALLING)
       {
         this.CallState.Text = Strings.calling + "...";
+        this.CallState.Visible = true;
       }
       else if (ci.state == pjsip_inv_state.PJSIP_INV_STATE_CONFIRMED)
       {

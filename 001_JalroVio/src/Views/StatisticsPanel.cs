@@ -175,8 +175,10 @@ namespace Views
             log.Debug("sending data to graph packetLoss : " + this.PacketLossStats.Text + " Jitter : " + this.JitterStats.Text);
 
             // The argument order of loss then jitter must match the parameters of the page's
-            // updateGraphDataSets function.
-            this.WebBrowser.Document.InvokeScript("updateGraphDataSets", new object[] { this.PacketLossStats.Text, this.JitterStats.Text });
+            // updateGraphDataSets function. A browser without an engine (Mono) has no Document, and
+            // then only the labels are updated.
+            if (this.WebBrowser.Document != null)
+                this.WebBrowser.Document.InvokeScript("updateGraphDataSets", new object[] { this.PacketLossStats.Text, this.JitterStats.Text });
 
         }
 

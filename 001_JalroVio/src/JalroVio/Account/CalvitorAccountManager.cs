@@ -81,12 +81,13 @@ namespace JalroVio.Account
             {
                 for (int second = 0; second < TokenSearchSeconds; second++)
                 {
+                    string address = AccHandler.FindByTitleAndMarker(global::Utils.Constants.ssoPortalTitle, TokenMarker);
+                    // Checked after the search, so an address found after Logout is not used.
                     if (myRequest != requestNo)
                     {
                         log.Debug("Token search stopped");
                         return;
                     }
-                    string address = AccHandler.FindByTitleAndMarker(global::Utils.Constants.ssoPortalTitle, TokenMarker);
                     if (!string.IsNullOrEmpty(address) && address.Contains(TokenMarker))
                     {
                         string query = address.Substring(address.IndexOf('?') + 1);
@@ -127,9 +128,10 @@ namespace JalroVio.Account
                     JavaScriptSerializer serializer = new JavaScriptSerializer();
                     Dictionary<string, object> json = serializer.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
                     object data;
-                    if (json.TryGetValue("data", out data) && data is object[])
+                    // The serializer gives a JSON array nested in a dictionary as an ArrayList.
+                    if (json.TryGetValue("data", out data) && data is System.Collections.IList)
                     {
-                        foreach (Dictionary<string, object> entry in (object[])data)
+                        foreach (Dictionary<string, object> entry in (System.Collections.IList)data)
                         {
                             ProfileSettingSpeedDial speedDial = new ProfileSettingSpeedDial();
                             speedDial.name = Convert.ToString(entry["name"]);
