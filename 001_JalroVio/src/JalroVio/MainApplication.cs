@@ -1796,17 +1796,18 @@ namespace JalroVio
         }
 
         /// <summary>
-        /// Lays a call panel over TabBody, below the tabs; it goes away when the panel is disposed
-        /// at the end of the call.
+        /// Lays a call panel on the window over TabBody, below the tabs, which stay usable; it goes
+        /// away when the panel is disposed at the end of the call. It is kept out of
+        /// TabAndTabBodyContainer, whose stacking order the sign-in views rely on.
         /// </summary>
         private void showCallPanel(global::Views.CallPanel panel)
         {
             panel.TopLevel = false;
             panel.FormBorderStyle = FormBorderStyle.None;
             panel.StartPosition = FormStartPosition.Manual;
-            panel.Bounds = TabBody.Bounds;
+            panel.Bounds = this.RectangleToClient(TabBody.RectangleToScreen(TabBody.ClientRectangle));
             panel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            TabAndTabBodyContainer.Controls.Add(panel);
+            this.Controls.Add(panel);
             panel.BringToFront();
             panel.Show();
         }
@@ -1834,9 +1835,9 @@ namespace JalroVio
                 if (!currentActiveCallPanelMap.TryGetValue(ci.callid, out panel) && ci.state == pjsip_inv_state.PJSIP_INV_STATE_DISCONNECTED)
                 {
                     // Signed out during the call: logoutHandler has dropped the panel from the map.
-                    foreach (global::Views.CallPanel left in TabAndTabBodyContainer.Controls.OfType<global::Views.CallPanel>().ToList())
+                    foreach (global::Views.CallPanel left in this.Controls.OfType<global::Views.CallPanel>().ToList())
                     {
-                        left.Hide(); //EXPERIMENT
+                        left.cleanUpCallPanel();
                     }
                     CallManager.Instance.removeActiveCallMap(ci.callid);
                 }
