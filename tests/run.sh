@@ -27,6 +27,8 @@ for i in $(seq 1 60); do
 done
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# A home of their own, so the registry, settings and data the tests use start empty.
+export HOME=$(mktemp -d)
 result=$(mktemp --suffix=.xml)
 status=0
 mono "$runner" tests/JalroVio.Tests/bin/Debug/net48/JalroVio.Tests.dll -noshadow -xml "$result" || status=$?
