@@ -522,33 +522,34 @@ internal class SipCall
     #endregion
 
     #region Stream
-    /// <summary>RTP counted from CONFIRMED: 50 packets and 8000 bytes a second each way, nothing lost.
+    /// <summary>RTP counted per whole second from CONFIRMED: 50 packets and 8000 bytes a second each way,
+    /// and Endpoint.rtpLossPerSecond more lost each way (none unless a test plays a lossy network).
     /// Jitter and round-trip time are one sample per connected second, in a small repeating pattern.</summary>
     internal StreamStat getStreamStat(uint med_idx)
     {
         int seconds;
-        uint packets;
+        uint packets, lost;
         lock (ep.sync)
         {
             requireMedia("Call::getStreamStat()");
             if (med_idx != 0)
                 throw Endpoint.Error("Call::getStreamStat()", "Invalid value (PJ_EINVAL)", 70004);
-            double elapsed = (DateTime.UtcNow - confirmedAt).TotalSeconds;
-            seconds = (int)elapsed;
-            packets = (uint)(elapsed * 50);
+            seconds = (int)(DateTime.UtcNow - confirmedAt).TotalSeconds;
+            packets = (uint)seconds * 50;
+            lost = (uint)seconds * ep.rtpLossPerSecond;
         }
         StreamStat stat = new StreamStat();
-        fill(stat.rtcp.txStat, packets, seconds, 2000, 250, 5);
-        fill(stat.rtcp.rxStat, packets, seconds, 1500, 300, 4);
+        fill(stat.rtcp.txStat, packets, lost, seconds, 2000, 250, 5);
+        fill(stat.rtcp.rxStat, packets, lost, seconds, 1500, 300, 4);
         samples(stat.rtcp.rttUsec, seconds, 40000, 1000, 3);
         return stat;
     }
 
-    private static void fill(RtcpStreamStat stat, uint packets, int seconds, int baseUsec, int stepUsec, int period)
+    private static void fill(RtcpStreamStat stat, uint packets, uint lost, int seconds, int baseUsec, int stepUsec, int period)
     {
         stat.pkt = packets;
         stat.bytes = packets * 160;
-        stat.loss = 0;
+        stat.loss = lost;
         stat.discard = 0;
         samples(stat.jitterUsec, seconds, baseUsec, stepUsec, period);
     }

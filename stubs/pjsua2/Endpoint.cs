@@ -39,6 +39,10 @@ public class Endpoint : IDisposable
         new Codec("G722/16000/1", 9, "G722/8000", 128)
     };
 
+    /// <summary>RTP packets the network loses each way per connected second of a call; 0 (nothing lost)
+    /// unless a test plays a lossy network.</summary>
+    internal uint rtpLossPerSecond;
+
     /// <summary>Until libInit: pjsua2's defaults, which name no log file.</summary>
     internal EpConfig config { get; private set; } = new EpConfig();
 

@@ -92,8 +92,21 @@ internal class SipConnection
         new Thread(ReadLoop) { IsBackground = true, Name = "pjsua2 " + peer }.Start();
     }
 
+    /// <summary>Closes with a reset, so no TIME_WAIT keeps the port from the next sign-in's listener
+    /// (Mono's ReuseAddress would also let two listeners share the port).</summary>
     internal void close()
     {
+        try
+        {
+            if (client.Client != null)
+                client.Client.LingerState = new LingerOption(true, 0);
+        }
+        catch (ObjectDisposedException)
+        {
+        }
+        catch (SocketException)
+        {
+        }
         client.Close();
     }
 
