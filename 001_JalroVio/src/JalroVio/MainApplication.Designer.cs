@@ -24,6 +24,7 @@ namespace JalroVio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.TrayIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.AppTitlePanel = new System.Windows.Forms.Panel();
             this.AppName = new System.Windows.Forms.Label();
             this.minimize = new global::Utils.CustomButton();
@@ -55,6 +56,13 @@ namespace JalroVio
             this.TabAndTabBodyContainer.SuspendLayout();
             this.TabPanel.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // TrayIcon
+            // 
+            this.TrayIcon.Icon = global::JalroVio.Properties.Resources.windows_calvitor;
+            this.TrayIcon.Text = "JalroVio";
+            this.TrayIcon.Visible = true;
+            this.TrayIcon.Click += new System.EventHandler(this.AppClickedFromTray);
             // 
             // AppTitlePanel
             // 
@@ -330,5 +338,7 @@ namespace JalroVio
         }
 
         #endregion
+
+        private System.Windows.Forms.NotifyIcon TrayIcon;
     }
 }
