@@ -496,6 +496,9 @@ namespace JalroVio
             if (this.ssoLoginView != null)
             {
                 this.TabAndTabBodyContainer.Controls.Remove(this.ssoLoginView);
+                // Stops its pending token search, which would otherwise call back into the
+                // disposed view.
+                this.ssoLoginView.Logout();
                 this.ssoLoginView.Dispose();
                 this.ssoLoginView = null;
             }
@@ -960,11 +963,9 @@ namespace JalroVio
             Microsoft.Win32.Registry.SetValue(Constants.keyName, "isLastLoggedInTypeIsSSO", Constants.isLastLoggedInTypeIsSSO ? "true" : "false");
             Microsoft.Win32.Registry.SetValue(Constants.keyName, "isManualLogout", "false");
 
+            // "0" is the mailbox REST gives when the user has none.
             object mailbox;
-            if (sipCredentials.TryGetValue("mailbox", out mailbox))
-            {
-                Constants.VMNumber = mailbox.ToString();
-            }
+            Constants.VMNumber = (sipCredentials.TryGetValue("mailbox", out mailbox) && mailbox.ToString() != "0") ? mailbox.ToString() : "";
             realm = sipCredentials["realm"].ToString();
             CallManager.Instance.setRealm(realm);
             // The SIP log level is the one AdvancedSettings stored; 5 until it has stored one.
@@ -1065,9 +1066,20 @@ namespace JalroVio
             ContactHelper.getContactHelperInstance.DropContacts();
             currentActiveCallPanelMap.Clear();
             TabBody.Controls.Clear();
+            foreach (Control tabBody in new Control[] { ContactsPanel, RecentHistoryPanel, DialPadPanel })
+            {
+                if (tabBody != null)
+                {
+                    tabBody.Dispose();
+                }
+            }
             ContactsPanel = null;
             RecentHistoryPanel = null;
             DialPadPanel = null;
+            if (VoiceMailIconContainer != null)
+            {
+                onVoiceMailCountNotify("0");
+            }
             foreach (Button tab in TabButtons)
             {
                 tab.Visible = false;
@@ -1818,7 +1830,7 @@ namespace JalroVio
         private string contactName(string number)
         {
             ContactDetails contact = ContactHelper.getContactHelperInstance.getAllContacts().FirstOrDefault(x => x.presence_id == number);
-            return (contact == null) ? null : (contact.first_name + " " + contact.last_name).Trim();
+            return (contact == null) ? null : contactDisplayName(contact);
         }
 
         /// <summary>

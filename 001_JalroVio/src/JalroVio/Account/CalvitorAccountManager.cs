@@ -2,11 +2,10 @@ using log4net;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
 using System.Threading;
 using System.Web;
 using System.Web.Script.Serialization;
+using RestQuery.RestClient;
 using UCS;
 
 namespace JalroVio.Account
@@ -33,7 +32,6 @@ namespace JalroVio.Account
         private const int TokenSearchSeconds = 120;
         private const string TokenMarker = "auth_token=";
 
-        private string authToken;
         // Bumped by Logout and by every new request, so a search that is no longer wanted stops.
         private int requestNo;
 
@@ -52,12 +50,11 @@ namespace JalroVio.Account
         }
 
         /// <summary>
-        /// Stops a pending token search and forgets the token.
+        /// Stops a pending token search.
         /// </summary>
         public void Logout()
         {
             Interlocked.Increment(ref requestNo);
-            authToken = null;
         }
 
         /// <summary>
@@ -83,7 +80,7 @@ namespace JalroVio.Account
                 {
                     string address = AccHandler.FindByTitleAndMarker(global::Utils.Constants.ssoPortalTitle, TokenMarker);
                     // Checked after the search, so an address found after Logout is not used.
-                    if (myRequest != requestNo)
+                    if (myRequest != Volatile.Read(ref requestNo))
                     {
                         log.Debug("Token search stopped");
                         return;
@@ -92,16 +89,15 @@ namespace JalroVio.Account
                     {
                         string query = address.Substring(address.IndexOf('?') + 1);
                         var values = HttpUtility.ParseQueryString(query);
-                        authToken = values["auth_token"];
                         AccHandler.CloseByTitle(global::Utils.Constants.ssoPortalTitle);
                         log.Debug("Token found for zone " + values["zone"]);
-                        callback(authToken, values["user"], values["zone"], null);
+                        callback(values["auth_token"], values["user"], values["zone"], null);
                         return;
                     }
                     Thread.Sleep(1000);
                 }
                 log.Debug("No token within " + TokenSearchSeconds + " seconds");
-                if (myRequest == requestNo)
+                if (myRequest == Volatile.Read(ref requestNo))
                 {
                     callback(null, null, null, JalroVio.locale.Strings.cannot_login);
                 }
@@ -110,42 +106,39 @@ namespace JalroVio.Account
             search.Start();
         }
 
+        private class SpeedDialList
+        {
+            public ProfileSettingSpeedDial[] data;
+        }
+
         /// <summary>
         /// The account's speed dials from the zone server; none, or any error, gives an empty
         /// array.
         /// </summary>
         public ProfileSettingSpeedDial[] GetPredefinedFavorites(string authToken)
         {
-            List<ProfileSettingSpeedDial> speedDials = new List<ProfileSettingSpeedDial>();
-            try
+            ProfileSettingSpeedDial[] speedDials = new ProfileSettingSpeedDial[0];
+            Dictionary<string, object> request = new Dictionary<string, object>();
+            request.Add("URL", "https://" + global::Utils.Constants.server + "/v2/speed_dials");
+            request.Add("RequestMethod", "GET");
+            request.Add("auth_token", authToken);
+            // The reply text, or the error's message, which does not parse.
+            VLCRestClient.processRequest(request, delegate (string response)
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + global::Utils.Constants.server + "/v2/speed_dials");
-                request.Timeout = 15000;
-                request.Headers.Add("X-Auth-Token", authToken);
-                using (WebResponse response = request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                try
                 {
-                    JavaScriptSerializer serializer = new JavaScriptSerializer();
-                    Dictionary<string, object> json = serializer.Deserialize<Dictionary<string, object>>(reader.ReadToEnd());
-                    object data;
-                    // The serializer gives a JSON array nested in a dictionary as an ArrayList.
-                    if (json.TryGetValue("data", out data) && data is System.Collections.IList)
+                    SpeedDialList list = new JavaScriptSerializer().Deserialize<SpeedDialList>(response);
+                    if (list != null && list.data != null)
                     {
-                        foreach (Dictionary<string, object> entry in (System.Collections.IList)data)
-                        {
-                            ProfileSettingSpeedDial speedDial = new ProfileSettingSpeedDial();
-                            speedDial.name = Convert.ToString(entry["name"]);
-                            speedDial.number = Convert.ToString(entry["number"]);
-                            speedDials.Add(speedDial);
-                        }
+                        speedDials = list.data;
                     }
                 }
-            }
-            catch (Exception e)
-            {
-                log.Error("Cannot read the predefined favorites", e);
-            }
-            return speedDials.ToArray();
+                catch (Exception e)
+                {
+                    log.Error("Cannot read the predefined favorites: " + response, e);
+                }
+            });
+            return speedDials;
         }
     }
 }
