@@ -59,11 +59,11 @@ app.MapPut("/v1/user_auth", async (HttpRequest req) =>
     }
     string token = Convert.ToHexStringLower(RandomNumberGenerator.GetBytes(32));
     tokens[token] = ((string)account["id"], (string)user["id"]);
-    return Reply(new JsonObject { ["account_id"] = (string)account["id"], ["owner_id"] = (string)user["id"], ["account_name"] = (string)account["name"] }, token);
+    return Reply(new JsonObject { ["account_id"] = (string)account["id"], ["owner_id"] = (string)user["id"] }, token);
 });
 
 app.MapGet("/v1/accounts/{id}", (string id, HttpRequest req) =>
-    Authorized(req, id) is JsonNode account ? Reply(Pick(account, "id", "name", "realm"), Token(req)) : Error(401, "invalid_token"));
+    Authorized(req, id) is JsonNode account ? Reply(Pick(account, "realm"), Token(req)) : Error(401, "invalid_token"));
 
 app.MapGet("/v1/accounts/{id}/users", (string id, HttpRequest req) =>
     Authorized(req, id) is JsonNode account
@@ -92,7 +92,7 @@ app.MapGet("/v1/accounts/{id}/devices/{device}", (string id, string device, Http
         return Error(401, "invalid_token");
     }
     JsonNode found = account["devices"].AsArray().FirstOrDefault(d => (string)d["id"] == device);
-    return found != null ? Reply(found.DeepClone(), Token(req)) : Error(404, "bad_identifier");
+    return found != null ? Reply(Pick(found, "sip", "media"), Token(req)) : Error(404, "bad_identifier");
 });
 
 app.MapGet("/v1/accounts/{id}/vmboxes", (string id, HttpRequest req) =>
@@ -173,14 +173,9 @@ JsonObject Without(JsonNode node, string key)
 static string Md5Hex(string text) => Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(text)));
 
 static IResult Reply(JsonNode data, string token) =>
-    Results.Text(new JsonObject { ["data"] = data, ["auth_token"] = token, ["status"] = "success" }.ToJsonString(), "application/json");
+    Results.Text(new JsonObject { ["data"] = data, ["auth_token"] = token }.ToJsonString(), "application/json");
 
+// The client never reads an error's body (a non-2xx status reaches it as a WebException); the message
+// is for whoever looks at the reply by hand.
 static IResult Error(int code, string message) =>
-    Results.Text(new JsonObject
-    {
-        ["data"] = new JsonObject { ["message"] = message },
-        ["error"] = code.ToString(),
-        ["message"] = message,
-        ["status"] = "error",
-        ["auth_token"] = ""
-    }.ToJsonString(), "application/json", statusCode: code);
+    Results.Text(new JsonObject { ["error"] = code.ToString(), ["message"] = message }.ToJsonString(), "application/json", statusCode: code);

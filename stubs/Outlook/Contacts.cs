@@ -45,11 +45,6 @@ namespace Microsoft.Office.Interop.Outlook
             }
         }
 
-        public int Count
-        {
-            get { return contacts.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return contacts.GetEnumerator();
@@ -60,7 +55,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         public string FirstName { get; }
         public string LastName { get; }
-        public string FullName { get; }
         public string Email1Address { get; }
         public string BusinessTelephoneNumber { get; }
         public string MobileTelephoneNumber { get; }
@@ -72,7 +66,6 @@ namespace Microsoft.Office.Interop.Outlook
         {
             FirstName = Field(fields, "FirstName");
             LastName = Field(fields, "LastName");
-            FullName = (FirstName + " " + LastName).Trim();
             Email1Address = Field(fields, "Email1Address");
             BusinessTelephoneNumber = Field(fields, "BusinessTelephoneNumber");
             MobileTelephoneNumber = Field(fields, "MobileTelephoneNumber");

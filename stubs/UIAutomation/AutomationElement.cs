@@ -21,7 +21,7 @@ namespace System.Windows.Automation
         public static readonly AutomationProperty ControlTypeProperty = new AutomationProperty("AutomationElementIdentifiers.ControlTypeProperty");
         public static readonly AutomationProperty IsWindowPatternAvailableProperty = new AutomationProperty("AutomationElementIdentifiers.IsWindowPatternAvailableProperty");
         // The value of a property the element does not support.
-        public static readonly object NotSupported = new object();
+        static readonly object NotSupported = new object();
 
         public static AutomationElement RootElement
         {
@@ -115,11 +115,6 @@ namespace System.Windows.Automation
         internal AutomationElementCollection(List<AutomationElement> elements)
         {
             this.elements = elements;
-        }
-
-        public int Count
-        {
-            get { return elements.Count; }
         }
 
         public IEnumerator GetEnumerator()

@@ -1,6 +1,6 @@
 // Stand-in for the Windows Media Player COM interop (Interop.WMPLib from wmp.dll): WindowsMediaPlayer with
-// URL and controls.play()/stop(). There is no audio engine: play and stop only record the state and write
-// a line to standard error.
+// URL and controls.play()/stop(). There is no audio engine: play and stop only write a line to standard
+// error.
 using System;
 
 namespace WMPLib
@@ -16,8 +16,6 @@ namespace WMPLib
         public string URL { get; set; }
 
         public IWMPControls controls { get; }
-
-        internal bool playing;
 
         public WindowsMediaPlayer()
         {
@@ -35,13 +33,11 @@ namespace WMPLib
 
             public void play()
             {
-                player.playing = true;
                 Console.Error.WriteLine("WMPLib stand-in: play " + player.URL);
             }
 
             public void stop()
             {
-                player.playing = false;
                 Console.Error.WriteLine("WMPLib stand-in: stop " + player.URL);
             }
         }

@@ -87,12 +87,3 @@ int win_sparkle_check_update_without_ui(void)
     check("without UI");
     return 1;
 }
-
-int win_sparkle_cleanup(void)
-{
-    replace(&appcast_url, NULL);
-    replace(&company_name, NULL);
-    replace(&app_name, NULL);
-    replace(&app_version, NULL);
-    return 1;
-}

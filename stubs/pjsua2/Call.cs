@@ -145,7 +145,6 @@ internal class SipCall
     private DateTime confirmedAt;
     private TimeSpan connectedFor;
     private AudioMedia media;
-    private pjsua_call_media_status mediaStatus;
     private Endpoint.Codec codec;
     private Timer answerTimer;
     private CallInfo reported;
@@ -278,7 +277,6 @@ internal class SipCall
             codec = ep.bestCodec();
         confirmedAt = DateTime.UtcNow;
         media = new AudioMedia(ep, "call " + id);
-        mediaStatus = pjsua_call_media_status.PJSUA_CALL_MEDIA_ACTIVE;
         setState(pjsip_inv_state.PJSIP_INV_STATE_CONFIRMED, code, Endpoint.StatusText(code));
         ep.Log("pjsua_media.c", "Call " + id + " audio stream started, codec " + (codec != null ? codec.id : "none"));
         postMediaState();
@@ -307,7 +305,6 @@ internal class SipCall
         {
             ep.audDevManager().removePort(media);
             media = null;
-            mediaStatus = pjsua_call_media_status.PJSUA_CALL_MEDIA_NONE;
         }
         setState(pjsip_inv_state.PJSIP_INV_STATE_DISCONNECTED, code, reason);
     }
@@ -360,10 +357,10 @@ internal class SipCall
             lastStatusCode = (pjsip_status_code)lastStatus,
             lastReason = lastReason,
             remOfferer = incoming,
-            connectDuration = new TimeVal { sec = (int)connected.TotalSeconds, msec = connected.Milliseconds }
+            connectDuration = new TimeVal { sec = (int)connected.TotalSeconds }
         };
         if (media != null)
-            ci.media.Add(new CallMediaInfo { index = 0, type = pjmedia_type.PJMEDIA_TYPE_AUDIO, status = mediaStatus });
+            ci.media.Add(new CallMediaInfo { type = pjmedia_type.PJMEDIA_TYPE_AUDIO });
         return ci;
     }
 
@@ -452,7 +449,6 @@ internal class SipCall
             requireConfirmed("Call::setHold()");
             ep.LogMsg("TX", "INVITE " + Endpoint.BareUri(remoteContact) + " SIP/2.0", "call " + id + " re-INVITE, a=sendonly (hold)");
             ep.LogMsg("RX", "SIP/2.0 200 OK", "call " + id + ", a=recvonly");
-            mediaStatus = pjsua_call_media_status.PJSUA_CALL_MEDIA_LOCAL_HOLD;
             postMediaState();
         }
     }
@@ -462,11 +458,9 @@ internal class SipCall
         lock (ep.sync)
         {
             requireConfirmed("Call::reinvite()");
-            if ((flag & (uint)pjsua_call_flag.PJSUA_CALL_UNHOLD) != 0)
-                mediaStatus = pjsua_call_media_status.PJSUA_CALL_MEDIA_ACTIVE;
-            bool held = mediaStatus == pjsua_call_media_status.PJSUA_CALL_MEDIA_LOCAL_HOLD;
-            ep.LogMsg("TX", "INVITE " + Endpoint.BareUri(remoteContact) + " SIP/2.0", "call " + id + " re-INVITE, a=" + (held ? "sendonly (hold)" : "sendrecv"));
-            ep.LogMsg("RX", "SIP/2.0 200 OK", "call " + id + ", a=" + (held ? "recvonly" : "sendrecv"));
+            bool unhold = (flag & (uint)pjsua_call_flag.PJSUA_CALL_UNHOLD) != 0;
+            ep.LogMsg("TX", "INVITE " + Endpoint.BareUri(remoteContact) + " SIP/2.0", "call " + id + " re-INVITE" + (unhold ? ", a=sendrecv (unhold)" : ""));
+            ep.LogMsg("RX", "SIP/2.0 200 OK", "call " + id + (unhold ? ", a=sendrecv" : ""));
             postMediaState();
         }
     }

@@ -98,24 +98,14 @@ public class AuthCredInfoVector : List<AuthCredInfo>
 {
 }
 
+/// <summary>Only the user name is kept: it goes into the REGISTER's Authorization line of the log. No
+/// registrar challenges this stand-in, so scheme, realm and secret have nothing to answer.</summary>
 public class AuthCredInfo
 {
-    public string scheme { get; set; } = "";
-    public string realm { get; set; } = "";
     public string username { get; set; } = "";
-    public int dataType { get; set; }
-    public string data { get; set; } = "";
-
-    public AuthCredInfo()
-    {
-    }
 
     public AuthCredInfo(string param_scheme, string param_realm, string param_user_name, int param_data_type, string param_data)
     {
-        scheme = param_scheme;
-        realm = param_realm;
         username = param_user_name;
-        dataType = param_data_type;
-        data = param_data;
     }
 }

@@ -24,8 +24,7 @@ public enum pj_file_access
 
 public enum pjmedia_codec_priority
 {
-    PJMEDIA_CODEC_PRIO_HIGHEST = 255,
-    PJMEDIA_CODEC_PRIO_NORMAL = 128
+    PJMEDIA_CODEC_PRIO_HIGHEST = 255
 }
 
 public enum pj_qos_type
@@ -42,23 +41,17 @@ public enum pj_qos_flag
 
 public enum pj_qos_wmm_prio
 {
-    PJ_QOS_WMM_PRIO_BULK_EFFORT = 0,
     PJ_QOS_WMM_PRIO_VOICE = 3
 }
 
 public enum pjsip_transport_type_e
 {
-    PJSIP_TRANSPORT_UDP = 1,
-    PJSIP_TRANSPORT_TCP = 2,
-    PJSIP_TRANSPORT_TLS = 3
+    PJSIP_TRANSPORT_TCP = 2
 }
 
+/// <summary>Only the type: src's OnTransportStateParam casts the state to it.</summary>
 public enum pjsip_transport_state
 {
-    PJSIP_TP_STATE_CONNECTED = 0,
-    PJSIP_TP_STATE_DISCONNECTED = 1,
-    PJSIP_TP_STATE_SHUTDOWN = 2,
-    PJSIP_TP_STATE_DESTROY = 3
 }
 
 public enum pjmedia_srtp_use
@@ -80,15 +73,7 @@ public enum pjsip_inv_state
 
 public enum pjmedia_type
 {
-    PJMEDIA_TYPE_NONE = 0,
     PJMEDIA_TYPE_AUDIO = 1
-}
-
-public enum pjsua_call_media_status
-{
-    PJSUA_CALL_MEDIA_NONE = 0,
-    PJSUA_CALL_MEDIA_ACTIVE = 1,
-    PJSUA_CALL_MEDIA_LOCAL_HOLD = 2
 }
 
 public enum pjsua_call_flag
@@ -109,13 +94,7 @@ public enum pjsip_status_code
     PJSIP_SC_NULL = 0,
     PJSIP_SC_RINGING = 180,
     PJSIP_SC_OK = 200,
-    PJSIP_SC_NOT_FOUND = 404,
-    PJSIP_SC_TEMPORARILY_UNAVAILABLE = 480,
-    PJSIP_SC_CALL_TSX_DOES_NOT_EXIST = 481,
-    PJSIP_SC_BUSY_HERE = 486,
     PJSIP_SC_REQUEST_TERMINATED = 487,
-    PJSIP_SC_BAD_EVENT = 489,
-    PJSIP_SC_NOT_IMPLEMENTED = 501,
     PJSIP_SC_SERVICE_UNAVAILABLE = 503,
     PJSIP_SC_DECLINE = 603
 }

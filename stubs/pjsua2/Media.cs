@@ -21,10 +21,6 @@ public class AudioMedia : Media
     /// <summary>Port name as the log shows it, e.g. "call 0", "capture device".</summary>
     internal string name { get; private set; }
 
-    /// <summary>Last level given to adjustTxLevel / adjustRxLevel (1.0 = unchanged).</summary>
-    internal float txLevelAdjust { get; private set; } = 1.0f;
-    internal float rxLevelAdjust { get; private set; } = 1.0f;
-
     internal AudioMedia(Endpoint ep, string name)
     {
         this.ep = ep;
@@ -36,14 +32,13 @@ public class AudioMedia : Media
         return media as AudioMedia;
     }
 
+    /// <summary>No sound passes through the bridge, so a level has nothing to act on.</summary>
     public void adjustTxLevel(float level)
     {
-        txLevelAdjust = level;
     }
 
     public void adjustRxLevel(float level)
     {
-        rxLevelAdjust = level;
     }
 
     public void startTransmit(AudioMedia sink)

@@ -145,7 +145,6 @@ public class CallInfo
 public class TimeVal
 {
     public int sec { get; set; }
-    public int msec { get; set; }
 }
 
 public class CallMediaInfoVector : List<CallMediaInfo>
@@ -154,10 +153,7 @@ public class CallMediaInfoVector : List<CallMediaInfo>
 
 public class CallMediaInfo
 {
-    public uint index { get; set; }
     public pjmedia_type type { get; set; }
-    /// <summary>ACTIVE while media flows, LOCAL_HOLD after setHold until a reinvite with PJSUA_CALL_UNHOLD.</summary>
-    public pjsua_call_media_status status { get; set; }
 }
 
 public class CallSetting
