@@ -21,10 +21,18 @@ display=:97
 Xvfb $display -screen 0 1024x768x24 >/dev/null 2>&1 &
 pids+=($!)
 export DISPLAY=$display
+socket=/tmp/.X11-unix/X${display#:}
+for i in $(seq 1 50); do
+  [ -e $socket ] && break
+  sleep 0.2
+done
+[ -e $socket ] || { echo "Xvfb did not start on $display" >&2; exit 1; }
 for i in $(seq 1 60); do
   curl -s -o /dev/null https://127.0.0.1/v2/auth/tokeninfo && break
   sleep 0.5
 done
+curl -s -o /dev/null https://127.0.0.1/v2/auth/tokeninfo \
+  || { echo "the stub server does not answer on https://127.0.0.1 (see /tmp/officeserver.log)" >&2; exit 1; }
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 # A home of their own, so the registry, settings and data the tests use start empty.

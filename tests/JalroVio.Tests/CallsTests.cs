@@ -1,18 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PJManagers;
 using Utils;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
@@ -30,6 +29,10 @@ namespace JalroVio.Tests
         readonly MainApplication app;
         readonly RecentHistory recHis;
 
+        /// <summary>Carol's call to 1001, as the far party's requests carry it.</summary>
+        const string CarolsCall = "From: \"Carol Cooper\" <sip:1003@localhost>;tag=c1\r\nTo: <sip:1001@localhost>\r\nCall-ID: calls-test\r\n"
+            + "Contact: <sip:1003@127.0.0.1:5099;transport=tcp>\r\n";
+
         public CallsTests()
         {
             Registry.SetValue(Constants.keyName, "staySignedIn", "false");
@@ -38,7 +41,7 @@ namespace JalroVio.Tests
             RegistrationManager.Instance.Logout();
             RegistrationManager.Instance.Login("user_1001", "sip1001pw", "localhost", "localhost", sipLog, 5, null);
             CallManager.Instance.setRealm("localhost");
-            recHis = Field<RecentHistory>("recHis");
+            recHis = Field<RecentHistory>(app, "recHis");
             recHis.writeToRecentHistory(fileType.callHistory, user);
         }
 
@@ -49,24 +52,26 @@ namespace JalroVio.Tests
             app.Dispose();
             File.Delete(sipLog);
             File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Galdevia\\JalroVio\\data\\", user + "_contacts.bin"));
-            Registry.SetValue(Constants.keyName, "staySignedIn", staySignedIn ?? "false");
+            RestoreRegistry("staySignedIn", staySignedIn);
         }
 
-        T Field<T>(string name)
+        /// <summary>The far party: a connection to the stand-in's SIP transport.</summary>
+        static TcpClient FarParty()
         {
-            return (T)typeof(MainApplication).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
+            return new TcpClient("127.0.0.1", (int)Endpoint.instance().sipPort);
         }
 
-        /// <summary>Pumps the UI thread (the stand-in's callbacks Invoke onto it) until done.</summary>
-        static void Until(Func<bool> done)
+        /// <summary>Sends a plain SIP request to 1001 as the far party does.</summary>
+        static void Send(TcpClient party, string method, string headers, string body = "")
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 10000, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            byte[] bytes = Encoding.UTF8.GetBytes(method + " sip:1001@127.0.0.1 SIP/2.0\r\nVia: SIP/2.0/TCP 127.0.0.1:5099\r\n" + headers
+                + "Content-Length: " + Encoding.UTF8.GetByteCount(body) + "\r\n\r\n" + body);
+            party.GetStream().Write(bytes, 0, bytes.Length);
+        }
+
+        static CallSession Session(int id)
+        {
+            return Field<Dictionary<int, CallSession>>(CallManager.Instance, "ActiveCallMap")[id];
         }
 
         static string Text(Control panel, string name)
@@ -84,39 +89,39 @@ namespace JalroVio.Tests
             app.makeOutgoingCall("1002", "");
             id = app.currentActiveCallPanelMap.Keys.Single();
             global::Views.CallPanel panel = app.currentActiveCallPanelMap[id];
-            Until(() => Text(panel, "CallState") == locale.Strings.connected);
+            Assert.True(WaitFor(() => Text(panel, "CallState") == locale.Strings.connected));
             return panel;
         }
 
         [Fact]
-        public void OutgoingCall_RingsConnectsCountsRtp_SecondDialRefused_EndsIntoTheHistory()
+        public void OutgoingCall_RingsConnects_MuteStopsTheMicrophone_SecondDialRefused_EndsIntoTheHistory()
         {
             ContactHelper.getContactHelperInstance.setCorporateContacts(new List<ContactDetails>
             {
                 new ContactDetails { id = "b", type = "Corporate", first_name = "Bob", last_name = "Baker", presence_id = "1002", email = "bob@example.com" }
             });
-            app.makeOutgoingCall("1002", "");
-            int id = app.currentActiveCallPanelMap.Keys.Single();
-            global::Views.CallPanel panel = app.currentActiveCallPanelMap[id];
+            int id;
+            global::Views.CallPanel panel = ConnectedCall(out id);
             Assert.Equal("Bob Baker", Text(panel, "UserName"));
-            Until(() => Text(panel, "CallState") == locale.Strings.calling + "...");
-            Until(() => Text(panel, "CallState") == locale.Strings.connected);
+
+            // Mute is local: the microphone stops transmitting to the call's audio; unmute joins them again.
+            AudioMedia capture = Endpoint.instance().audDevManager().getCaptureDevMedia();
+            AudioMedia audio = AudioMedia.typecastFromMedia(Session(id).getMedia(0));
+            Control mute = panel.Controls.Find("CallMuteButton", true)[0];
+            Assert.True(WaitFor(() => capture.isTransmittingTo(audio)));
+            panel.CallMuteButton_click(mute, EventArgs.Empty);
+            Assert.False(capture.isTransmittingTo(audio));
+            panel.CallMuteButton_click(mute, EventArgs.Empty);
+            Assert.True(capture.isTransmittingTo(audio));
 
             app.makeOutgoingCall("1003", "");
             Assert.True(Toast(locale.Strings.already_in_call));
             Assert.Equal(new[] { panel }, app.currentActiveCallPanelMap.Values);
 
-            Until(() => panel.Controls.Find("callTimer", true)[0].Text == "00:00:02");
-            CallManager.Instance.init_TxRx();
-            Dictionary<string, string> stats = CallManager.Instance.getCallStatistics(id);
-            long packets = long.Parse(stats["TotalPacketsRx"]);
-            Assert.InRange(packets, 50, 150);
-            Assert.Equal((160 * packets).ToString(), stats["TotalBytesRx"]);
-            Assert.Equal("0", stats["TxPacketLostPercent"]);
-            Assert.Equal("G722/16000/1", stats["CodecName"]);
-
+            TimeSpan shown;
+            Assert.True(WaitFor(() => TimeSpan.TryParse(Text(panel, "callTimer"), out shown) && shown.TotalSeconds >= 2));
             panel.CallEndButton_click(null, EventArgs.Empty);
-            Until(() => panel.IsDisposed);
+            Assert.True(WaitFor(() => panel.IsDisposed));
             Assert.Empty(app.currentActiveCallPanelMap);
             Assert.False(CallManager.Instance.isCallActive());
             string entry = recHis.readFromFile(fileType.callHistory, user).Single();
@@ -125,21 +130,20 @@ namespace JalroVio.Tests
         }
 
         /// <summary>
-        /// A full report (every fifth request) takes the loss over the packets sent plus lost since
-        /// the last one, and the jitter as the sum of the four samples between, over 5.
+        /// A full report (every fifth request) names the codec, takes the loss over the packets sent
+        /// plus lost since the last one, and the jitter as the sum of the four samples between, over 5.
         /// </summary>
         [Fact]
-        public void CallStatistics_LossPercentAndJitterOverTheFiveRequestCycle()
+        public void CallStatistics_CodecLossPercentAndJitterOverTheFiveRequestCycle()
         {
             Endpoint.instance().rtpLossPerSecond = 3;
             int id;
             ConnectedCall(out id);
-            CallSession call = ((Dictionary<int, CallSession>)typeof(CallManager).GetField("ActiveCallMap", BindingFlags.NonPublic | BindingFlags.Instance)
-                .GetValue(CallManager.Instance))[id];
+            CallSession call = Session(id);
 
             // The stand-in's figures step once a connected second: take the six requests in one.
             int second = call.getInfo().connectDuration.sec;
-            Until(() => call.getInfo().connectDuration.sec >= Math.Max(second + 1, 2));
+            Assert.True(WaitFor(() => call.getInfo().connectDuration.sec >= Math.Max(second + 1, 2)));
             CallManager.Instance.init_TxRx();
             Dictionary<string, string> first = new Dictionary<string, string>(CallManager.Instance.getCallStatistics(id));
             for (int i = 0; i < 4; i++)
@@ -150,11 +154,12 @@ namespace JalroVio.Tests
             // 3 lost besides 50 sent a second: 3 / 53 = 5.66 %.
             Assert.Equal(5.66.ToString(), first["TxPacketLostPercent"]);
             Assert.Equal("0", first["JitterTx"]);
+            Assert.Equal("G722/16000/1", first["CodecName"]);
             // Nothing sent since the first report: no percentage.
             Assert.Equal("0", sixth["TxPacketLostPercent"]);
             Assert.Equal(Math.Round(4 * lastMs / 5.0, 2).ToString(), sixth["JitterTx"]);
             CallManager.Instance.EndCall(id);
-            Until(() => !CallManager.Instance.isCallActive());
+            Assert.True(WaitFor(() => !CallManager.Instance.isCallActive()));
         }
 
         [Fact]
@@ -169,23 +174,27 @@ namespace JalroVio.Tests
         }
 
         [Fact]
-        public void MessageWaiting_ShowsTheNewMessageCount_NoneHidesIt()
+        public void MessageWaiting_NotifyShowsTheNewMessageCount_NoneHidesIt()
         {
-            AccountManager acc = RegistrationManager.Instance.getAccountManager();
-            acc.onMwiInfo(new OnMwiInfoParam { rdata = new SipRxData { wholeMsg = "NOTIFY sip:1001@localhost SIP/2.0\r\n\r\nMessages-Waiting: yes\r\nVoice-Message: 12/7 (1/0)\r\n" } });
-            Until(() => Field<Label>("voiceMailCountLabel") != null && Field<Label>("voiceMailCountLabel").Text == "12");
-            Assert.Same(Field<Bitmap>("voiceMailIconWithBadge"), Field<PictureBox>("VoiceMailIconContainer").Image);
+            const string summary = "From: <sip:*97@localhost>;tag=v1\r\nTo: <sip:1001@localhost>\r\nCall-ID: mwi-test\r\n"
+                + "Event: message-summary\r\nSubscription-State: active\r\nContent-Type: application/simple-message-summary\r\n";
+            using (TcpClient voicemail = FarParty())
+            {
+                Send(voicemail, "NOTIFY", summary + "CSeq: 1 NOTIFY\r\n", "Messages-Waiting: yes\r\nVoice-Message: 3/7 (0/0)\r\n");
+                Assert.True(WaitFor(() => Field<Label>(app, "voiceMailCountLabel") != null && Field<Label>(app, "voiceMailCountLabel").Text == "3"));
+                Assert.Same(Field<Bitmap>(app, "voiceMailIconWithBadge"), Field<PictureBox>(app, "VoiceMailIconContainer").Image);
 
-            acc.onMwiInfo(new OnMwiInfoParam { rdata = new SipRxData { wholeMsg = "Messages-Waiting: no\r\nVoice-Message: 0/7\r\n" } });
-            Until(() => Field<Label>("voiceMailCountLabel").Text == "");
-            Assert.Same(Field<Bitmap>("voiceMailIconWithOutBadge"), Field<PictureBox>("VoiceMailIconContainer").Image);
+                Send(voicemail, "NOTIFY", summary + "CSeq: 2 NOTIFY\r\n", "Messages-Waiting: no\r\nVoice-Message: 0/7 (0/0)\r\n");
+                Assert.True(WaitFor(() => Field<Label>(app, "voiceMailCountLabel").Text == ""));
+                Assert.Same(Field<Bitmap>(app, "voiceMailIconWithOutBadge"), Field<PictureBox>(app, "VoiceMailIconContainer").Image);
+            }
         }
 
         [Fact]
         public void IncomingCall_Rings_IsAnswered_EndsOnTheCallersBye()
         {
             StringBuilder got = new StringBuilder();
-            using (TcpClient caller = new TcpClient("127.0.0.1", (int)Endpoint.instance().sipPort))
+            using (TcpClient caller = FarParty())
             {
                 Func<string> received = () =>
                 {
@@ -196,25 +205,35 @@ namespace JalroVio.Tests
                     }
                     return got.ToString();
                 };
-                string dialog = "From: \"Carol Cooper\" <sip:1003@localhost>;tag=c1\r\nTo: <sip:1001@localhost>\r\nCall-ID: calls-test\r\n";
-                byte[] invite = Encoding.UTF8.GetBytes("INVITE sip:1001@127.0.0.1 SIP/2.0\r\nVia: SIP/2.0/TCP 127.0.0.1:5099\r\n" + dialog
-                    + "CSeq: 1 INVITE\r\nContact: <sip:1003@127.0.0.1:5099;transport=tcp>\r\nContent-Length: 0\r\n\r\n");
-                caller.GetStream().Write(invite, 0, invite.Length);
+                Send(caller, "INVITE", CarolsCall + "CSeq: 1 INVITE\r\n");
 
-                Until(() => received().Contains("SIP/2.0 180 Ringing"));
+                Assert.True(WaitFor(() => received().Contains("SIP/2.0 180 Ringing")));
                 global::Views.CallPanel panel = app.currentActiveCallPanelMap.Values.Single();
                 Assert.Equal("Carol Cooper", Text(panel, "UserName"));
                 Assert.Equal("1003", Text(panel, "UserExtension"));
 
                 panel.CallAnswerButton_click(null, EventArgs.Empty);
-                Until(() => received().Contains("SIP/2.0 200 OK") && Text(panel, "CallState") == locale.Strings.connected);
+                Assert.True(WaitFor(() => received().Contains("SIP/2.0 200 OK") && Text(panel, "CallState") == locale.Strings.connected));
 
-                byte[] bye = Encoding.UTF8.GetBytes("BYE sip:1001@127.0.0.1 SIP/2.0\r\nVia: SIP/2.0/TCP 127.0.0.1:5099\r\n" + dialog + "CSeq: 2 BYE\r\nContent-Length: 0\r\n\r\n");
-                caller.GetStream().Write(bye, 0, bye.Length);
-                Until(() => panel.IsDisposed);
+                Send(caller, "BYE", CarolsCall + "CSeq: 2 BYE\r\n");
+                Assert.True(WaitFor(() => panel.IsDisposed));
             }
             Assert.False(CallManager.Instance.isCallActive());
             Assert.StartsWith("incoming@Carol Cooper@1003@", recHis.readFromFile(fileType.callHistory, user).Single());
+        }
+
+        [Fact]
+        public void IncomingCall_CancelledBeforeAnswer_IsMissedInTheHistory()
+        {
+            using (TcpClient caller = FarParty())
+            {
+                Send(caller, "INVITE", CarolsCall + "CSeq: 1 INVITE\r\n");
+                Assert.True(WaitFor(() => app.currentActiveCallPanelMap.Count == 1));
+                Send(caller, "CANCEL", CarolsCall + "CSeq: 1 CANCEL\r\n");
+                Assert.True(WaitFor(() => app.currentActiveCallPanelMap.Count == 0));
+            }
+            Assert.False(CallManager.Instance.isCallActive());
+            Assert.StartsWith("missed@Carol Cooper@1003@", recHis.readFromFile(fileType.callHistory, user).Single());
         }
 
         [Fact]
@@ -223,7 +242,7 @@ namespace JalroVio.Tests
             int id;
             global::Views.CallPanel panel = ConnectedCall(out id);
             CallManager.Instance.TransferCall(id, "sip:1003@localhost");
-            Until(() => Toast(locale.Strings.transfer_successful) && panel.IsDisposed);
+            Assert.True(WaitFor(() => Toast(locale.Strings.transfer_successful) && panel.IsDisposed));
             Assert.False(CallManager.Instance.isCallActive());
             Assert.Contains("Refer-To: sip:1003@localhost", File.ReadAllText(sipLog));
         }

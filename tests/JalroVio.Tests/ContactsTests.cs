@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Utils;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
@@ -18,11 +19,6 @@ namespace JalroVio.Tests
     [Collection("Program")]
     public class ContactsTests
     {
-        static T Field<T>(MainApplication app, string name)
-        {
-            return (T)typeof(MainApplication).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
-        }
-
         static string[] Shown(Views.HugeList<ContactDetails> list)
         {
             return Enumerable.Range(0, list.InnerList.ItemCount).Select(i => list.StorageGetItem(i).first_name).ToArray();
@@ -111,7 +107,7 @@ namespace JalroVio.Tests
                 Environment.SetEnvironmentVariable("JALROVIO_STUBS", stubsBefore);
                 for (int i = 0; i < keys.Length; i++)
                 {
-                    Registry.SetValue(Constants.keyName, keys[i], before[i] ?? "false");
+                    RestoreRegistry(keys[i], before[i]);
                 }
                 Directory.Delete(stubs, true);
             }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Utils;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
@@ -20,11 +21,6 @@ namespace JalroVio.Tests
         {
             string type = (i % 3 == 0) ? "missed" : (i % 3 == 1) ? "outgoing" : "incoming";
             return type + "@Caller " + i + "@" + (1000 + i) + "@2024-01-01 10:00:" + i.ToString("00") + "@" + i;
-        }
-
-        static T Field<T>(MainApplication app, string name)
-        {
-            return (T)typeof(MainApplication).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
         }
 
         // The caller names of the rows the tab shows, top to bottom.

@@ -1,10 +1,9 @@
 using System;
-using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
@@ -18,7 +17,9 @@ namespace JalroVio.Tests
         [Fact]
         public void NetworkLoss_EndsSip_ThenTheTimerSignsInAgain()
         {
-            object staySignedIn = Registry.GetValue(global::Utils.Constants.keyName, "staySignedIn", null);
+            // The sign-in stores the user and the login type; all are put back after.
+            string[] keys = { "staySignedIn", "isLastLoggedInTypeIsSSO", "isManualLogout", "LastUser", "LastUserAccount", "LastUserPasswd" };
+            object[] before = keys.Select(k => Registry.GetValue(global::Utils.Constants.keyName, k, null)).ToArray();
             Registry.SetValue(global::Utils.Constants.keyName, "staySignedIn", "false");
             var app = new MainApplication();
             try
@@ -42,24 +43,9 @@ namespace JalroVio.Tests
             {
                 app.doLogout();
                 app.Dispose();
-                Registry.SetValue(global::Utils.Constants.keyName, "staySignedIn", staySignedIn ?? "false");
+                for (int i = 0; i < keys.Length; i++)
+                    RestoreRegistry(keys[i], before[i]);
             }
-        }
-
-        static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
-        static bool WaitFor(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed.TotalSeconds < 30)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
         }
     }
 }

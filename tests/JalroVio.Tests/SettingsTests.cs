@@ -61,14 +61,16 @@ namespace JalroVio.Tests
                 }
                 Assert.Equal(new[] { "data/user_contacts.bin", "dumps/crash.dmp", "logs/JalroVio.log" }, names);
 
-                // The mail is shown on a thread of its own.
+                // The mail is shown on a thread of its own; the stand-in writes it whole, ending in its attachments.
                 string outbox = Path.Combine(root, "stubs", "outlook-outbox");
+                string mail = "";
                 Stopwatch wait = Stopwatch.StartNew();
-                while (!(Directory.Exists(outbox) && Directory.GetFiles(outbox).Length > 0) && wait.ElapsedMilliseconds < 10000)
+                while (!mail.Contains("Attachment:") && wait.ElapsedMilliseconds < 10000)
                 {
                     Thread.Sleep(100);
+                    if (Directory.Exists(outbox) && Directory.GetFiles(outbox).Length > 0)
+                        mail = File.ReadAllText(Assert.Single(Directory.GetFiles(outbox)));
                 }
-                string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(outbox)));
                 Assert.Contains("To: " + Account.CalvitorAccountManager.GetInstance().GetSupportEmailAddress() + "\n", mail);
                 Assert.Contains("Attachment: " + Path.GetFullPath(piz) + "\n", mail);
             }

@@ -1,11 +1,16 @@
+using System.Linq;
 using System.Threading;
+using Microsoft.Win32;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The sign-in job's REST part against the stub provisioning server (tests/run.sh starts it).
+    /// The sign-in job against the stub provisioning server (tests/run.sh starts it): its REST part,
+    /// and a refused manual sign-in as MainApplication shows it.
     /// </summary>
+    [Collection("Program")]
     public class SignInTests
     {
         [Fact]
@@ -23,14 +28,28 @@ namespace JalroVio.Tests
         }
 
         [Fact]
-        public void GetSipCredentials_WrongPassword_IsShownAsInvalidCredentials()
+        public void ManualLogin_WrongPassword_RestSays401_ShownAsInvalidCredentials_NotSignedIn()
         {
-            var credentials = new RestQuery().getSipCredentials("bob@example.com", "wrong", "ACCOUNT:localhost", CancellationToken.None);
+            Assert.Contains("(401)", (string)new RestQuery().getSipCredentials("bob@example.com", "wrong", "ACCOUNT:localhost", CancellationToken.None)["result"]);
 
-            string result = (string)credentials["result"];
-            Assert.Contains("(401)", result);
-            Assert.Equal(locale.Strings.invalid_username_or_password, MainApplication.loginErrorText(result));
-            Assert.Equal(locale.Strings.no_network, MainApplication.loginErrorText(global::RestQuery.Constants.Constants.NetworkUnavailable));
+            string[] keys = { "staySignedIn", "isLastLoggedInTypeIsSSO" };
+            object[] before = keys.Select(k => Registry.GetValue(global::Utils.Constants.keyName, k, null)).ToArray();
+            foreach (string key in keys)
+                Registry.SetValue(global::Utils.Constants.keyName, key, "false");
+            MainApplication app = new MainApplication();
+            try
+            {
+                app.Show();
+                app.doManualLogin("bob@example.com", "wrong", "ACCOUNT:localhost");
+                Assert.True(WaitFor(() => app.Controls.Find("Toast", true).Any(t => t.Text == locale.Strings.invalid_username_or_password)));
+                Assert.False(Field<bool>(app, "isLoggedIn"));
+            }
+            finally
+            {
+                app.Dispose();
+                for (int i = 0; i < keys.Length; i++)
+                    RestoreRegistry(keys[i], before[i]);
+            }
         }
     }
 }

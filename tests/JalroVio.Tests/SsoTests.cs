@@ -1,14 +1,13 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JalroVio.Account;
 using Microsoft.Win32;
 using Utils;
 using Xunit;
+using static JalroVio.Tests.Ui;
 
 namespace JalroVio.Tests
 {
@@ -22,17 +21,6 @@ namespace JalroVio.Tests
     {
         const string PortalLine = "JalroVio Sign In - Browser\thttps://localhost/sso/done?auth_token=sso-alice-3c1f9e27&zone=localhost";
         const string OtherLine = "Mail - Browser\thttps://mail.example/inbox?auth_token=not-this-one";
-
-        static bool WaitFor(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed.TotalSeconds < 30)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
 
         [Fact]
         public void RequestToken_FindsAndParsesThePortalsAddress_ClosesItsTab_LogoutStopsASearch()
@@ -91,18 +79,17 @@ namespace JalroVio.Tests
                 view.doSSOLogin("sso-carol-51e0d7a4", "localhost", 0);
                 Assert.Equal("a55c44bcc7fbc1b9b0fbf5c7c2b069d1", Constants.owner_ID);
                 Assert.Equal("ba92e9ad2d54ef59bf1a50beb660e1e0", Constants.account_ID);
-                var favorites = typeof(MainApplication).GetField("FavoritesContactPanel", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.True(WaitFor(() => favorites.GetValue(app) != null));
+                Assert.True(WaitFor(() => Field<Control>(app, "FavoritesContactPanel") != null));
                 Assert.Equal("carol@example.com", app.userEmail);
                 Assert.Equal(new[] { "Reception:1000", "Help desk:1099", "Voicemail:*97" },
-                    ((Control)favorites.GetValue(app)).Controls.OfType<Views.ContactPanel>()
+                    Field<Control>(app, "FavoritesContactPanel").Controls.OfType<Views.ContactPanel>()
                         .Where(row => row.ContactDetails.xtraPredefined)
                         .Select(row => row.ContactDetails.first_name + ":" + row.ContactDetails.presence_id));
 
                 view.doSSOLogin("sso-unknown-00000000", "localhost", 0);
                 Assert.Equal("a55c44bcc7fbc1b9b0fbf5c7c2b069d1", Constants.owner_ID);
                 Assert.Contains(app.Controls.Find("Toast", true), t => t.Text == locale.Strings.no_account);
-                Assert.True(((Form)typeof(MainApplication).GetField("loginType", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app)).Visible);
+                Assert.True(Field<Form>(app, "loginType").Visible);
             }
             finally
             {
@@ -111,7 +98,7 @@ namespace JalroVio.Tests
                 app.Dispose();
                 for (int i = 0; i < keys.Length; i++)
                 {
-                    Registry.SetValue(Constants.keyName, keys[i], before[i] ?? "false");
+                    RestoreRegistry(keys[i], before[i]);
                 }
                 Constants.server = constantsBefore[0];
                 Constants.account_ID = constantsBefore[1];
