@@ -1239,14 +1239,17 @@ namespace JalroVio
             list.InnerList.ItemHeight = Views.ContactPanel.CONTROL_HEIGHT;
             list.InnerList.OnFactoryRequest += sender => newContactRow();
             list.InnerList.OnSetupRequest += (sender, ctrl, index) => ((Views.ContactPanel)ctrl).Setup(list.StorageGetItem(index), index);
-            list.EmptyItem = noContactsLabel();
+            list.EmptyItem = emptyListLabel(locale.Strings.no_contacts);
             return list;
         }
 
-        private Label noContactsLabel()
+        /// <summary>
+        /// The grey line an empty list shows (contacts, call history).
+        /// </summary>
+        private Label emptyListLabel(string text)
         {
             Label empty = new Label();
-            empty.Text = locale.Strings.no_contacts;
+            empty.Text = text;
             empty.Font = Constants.Robo_14Reg_Font;
             empty.ForeColor = Constants.ColorGaldeviaGrayText;
             empty.TextAlign = ContentAlignment.MiddleCenter;
@@ -1307,7 +1310,7 @@ namespace JalroVio
             }
             if (favorites.Count == 0)
             {
-                FavoritesContactPanel.Controls.Add(noContactsLabel());
+                FavoritesContactPanel.Controls.Add(emptyListLabel(locale.Strings.no_contacts));
             }
         }
 
@@ -2058,12 +2061,7 @@ namespace JalroVio
                     callHistoryPanel.Controls.Add(row);
                 }
             }
-            noRecentCallsLabel = new Label();
-            noRecentCallsLabel.Text = locale.Strings.no_recent_calls;
-            noRecentCallsLabel.Font = Constants.Robo_14Reg_Font;
-            noRecentCallsLabel.ForeColor = Constants.ColorGaldeviaGrayText;
-            noRecentCallsLabel.TextAlign = ContentAlignment.MiddleCenter;
-            noRecentCallsLabel.Size = new Size(340, 60);
+            noRecentCallsLabel = emptyListLabel(locale.Strings.no_recent_calls);
             callHistoryPanel.Controls.Add(noRecentCallsLabel);
             callHistoryPanel.ResumeLayout();
             searchTextChanged();
