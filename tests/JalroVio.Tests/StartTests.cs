@@ -41,5 +41,35 @@ namespace JalroVio.Tests
                 Settings.Default.Save();
             }
         }
+
+        [Fact]
+        public void CheckEula_EveryLanguageShowsItsAgreement()
+        {
+            var ui = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            string before = Settings.Default.JalroVioLastEulaAccepted;
+            var pick = typeof(EULA.EULA).GetMethod("CurrentEulaFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var tried = new System.Collections.Generic.HashSet<string>();
+            try
+            {
+                Settings.Default.JalroVioLastEulaAccepted = "";
+                foreach (var culture in System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.AllCultures))
+                {
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
+                    if (!tried.Add((string)pick.Invoke(null, null)))
+                        continue;
+                    var asked = new ApplicationContext();
+                    EULA.EULA.CheckEula(asked, a => { });
+                    Assert.Contains("Galdevia", Ui.Field<RichTextBox>(asked.MainForm, "Rtf").Text);
+                    asked.MainForm.Close();
+                }
+                Assert.Equal(11, tried.Count);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ui;
+                Settings.Default.JalroVioLastEulaAccepted = before;
+                Settings.Default.Save();
+            }
+        }
     }
 }
