@@ -1,7 +1,7 @@
 // Stand-in for the pjsua2 SIP/media stack (native pjsua2 library + its SWIG C# binding): the SIP
 // account. create() registers at once (the registrar is not contacted: the REGISTER exchange is written
 // to the log and answered 200 OK); incoming calls and MWI NOTIFYs come from a peer on the TCP transport.
-// The network side of this stand-in is only what DESIGN.md (Stand-ins, 1) describes.
+// The network side of this stand-in is only what the README's `stubs/` section describes.
 using System;
 
 public class Account : IDisposable

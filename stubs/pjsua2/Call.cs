@@ -2,7 +2,7 @@
 // binding class the program derives from) and SipCall (the library's call it wraps). An outgoing call's
 // far end is played here: it answers about a second after the INVITE. An incoming call's far end is the
 // peer on the TCP transport that sent the INVITE; answers and BYE go back on its connection. The network
-// side of this stand-in is only what DESIGN.md (Stand-ins, 1) describes.
+// side of this stand-in is only what the README's `stubs/` section describes.
 using System;
 using System.Threading;
 

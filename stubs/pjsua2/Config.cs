@@ -1,7 +1,7 @@
 // Stand-in for the pjsua2 SIP/media stack (native pjsua2 library + its SWIG C# binding): the
 // configuration classes the program fills before libInit, transportCreate and Account.create, with
-// pjsua2's member names and default values. The network side of this stand-in is only what DESIGN.md
-// (Stand-ins, 1) describes: a TCP listener on 127.0.0.1.
+// pjsua2's member names and default values. The network side of this stand-in is only what the
+// README's `stubs/` section describes: a TCP listener on 127.0.0.1.
 using System.Collections.Generic;
 
 public class EpConfig

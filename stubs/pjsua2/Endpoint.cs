@@ -1,7 +1,7 @@
 // Stand-in for the pjsua2 SIP/media stack (native pjsua2 library + its SWIG C# binding): the
 // Endpoint, i.e. the library itself. It owns the one event thread every callback runs on, the log file
 // (logConfig.filename), the codec priorities, the TCP transports on 127.0.0.1 and the calls. The network
-// side of this stand-in is only what DESIGN.md (Stand-ins, 1) describes.
+// side of this stand-in is only what the README's `stubs/` section describes.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the pjsua2 SIP/media stack (native pjsua2 library + its SWIG C# binding): the pjsip,
 // pjmedia and pjlib enums the program uses, with pjsua2's names and numeric values. The network side of
-// this stand-in is only what DESIGN.md (Stand-ins, 1) describes: a TCP listener on 127.0.0.1.
+// this stand-in is only what the README's `stubs/` section describes: a TCP listener on 127.0.0.1.
 
 public enum pj_log_decoration
 {

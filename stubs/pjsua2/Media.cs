@@ -2,7 +2,7 @@
 // ports of the conference bridge (a call's audio, the sound device's capture and playback) and the
 // connections between them. No sound is moved; the bridge only records which port transmits to which,
 // so that mute (capture no longer transmitting to the call) can be seen. The network side of this
-// stand-in is only what DESIGN.md (Stand-ins, 1) describes: a TCP listener on 127.0.0.1.
+// stand-in is only what the README's `stubs/` section describes: a TCP listener on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 

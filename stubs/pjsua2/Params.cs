@@ -1,6 +1,6 @@
 // Stand-in for the pjsua2 SIP/media stack (native pjsua2 library + its SWIG C# binding): the info and
 // callback parameter classes, with pjsua2's member names. The network side of this stand-in is only
-// what DESIGN.md (Stand-ins, 1) describes: a TCP listener on 127.0.0.1.
+// what the README's `stubs/` section describes: a TCP listener on 127.0.0.1.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -2,7 +2,7 @@
 // transport. It listens on 127.0.0.1 only; a peer that connects plays the far end (a test's socket or
 // bash's /dev/tcp) and sends plain SIP requests: INVITE (an incoming call), CANCEL, BYE, ACK and NOTIFY
 // (Event: message-summary). Responses and BYE go back on the same connection. This is the whole
-// network side of the stand-in (DESIGN.md, Stand-ins, 1).
+// network side of the stand-in (README, `stubs/` section).
 using System;
 using System.Collections.Generic;
 using System.IO;

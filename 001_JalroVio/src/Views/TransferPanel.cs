@@ -151,6 +151,8 @@ namespace Views
             contactName.Font = Constants.Robo_13Reg_Font;
             contactName.AutoSize = false;
             contactName.Size = new System.Drawing.Size(200, 15);
+            // Under Mono a label lower than one line of its text draws nothing.
+            contactName.Height = Math.Max(contactName.Height, TextRenderer.MeasureText("Ag", contactName.Font).Height);
             contactName.TextAlign = ContentAlignment.MiddleLeft;
             contactName.Text = (entry.first_name + " " + entry.last_name).Substring(entry.first_name + " " + entry.last_name, 0, 22);
             contactName.Margin = new Padding(0);
@@ -396,6 +398,7 @@ namespace Views
             workExtnText.AutoSize = false;
             workExtnText.Text = extnType;
             workExtnText.Size = new System.Drawing.Size(200, 15);
+            workExtnText.Height = Math.Max(workExtnText.Height, TextRenderer.MeasureText("Ag", workExtnText.Font).Height);
             workExtnText.TextAlign = ContentAlignment.MiddleLeft;
 
             Label workExtension = new Label();
