@@ -131,7 +131,7 @@ namespace JalroVio.Tests
 
         /// <summary>
         /// A full report (every fifth request) names the codec, takes the loss over the packets sent
-        /// plus lost since the last one, and the jitter as the sum of the four samples between, over 5.
+        /// plus lost since the last one, and the jitter as the mean of the four samples between.
         /// </summary>
         [Fact]
         public void CallStatistics_CodecLossPercentAndJitterOverTheFiveRequestCycle()
@@ -150,6 +150,7 @@ namespace JalroVio.Tests
                 CallManager.Instance.getCallStatistics(id);
             Dictionary<string, string> sixth = CallManager.Instance.getCallStatistics(id);
             int lastMs = call.getStreamStat(0).rtcp.txStat.jitterUsec.last / 1000;
+            int rxLastMs = call.getStreamStat(0).rtcp.rxStat.jitterUsec.last / 1000;
 
             // 3 lost besides 50 sent a second: 3 / 53 = 5.66 %.
             Assert.Equal(5.66.ToString(), first["TxPacketLostPercent"]);
@@ -157,9 +158,34 @@ namespace JalroVio.Tests
             Assert.Equal("G722/16000/1", first["CodecName"]);
             // Nothing sent since the first report: no percentage.
             Assert.Equal("0", sixth["TxPacketLostPercent"]);
-            Assert.Equal(Math.Round(4 * lastMs / 5.0, 2).ToString(), sixth["JitterTx"]);
+            Assert.Equal(lastMs.ToString(), sixth["JitterTx"]);
+            Assert.Equal(rxLastMs.ToString(), sixth["JitterRx"]);
             CallManager.Instance.EndCall(id);
             Assert.True(WaitFor(() => !CallManager.Instance.isCallActive()));
+        }
+
+        [Fact]
+        public void CallPanel_ConfirmedOnTheUiThread_ShowsTheCallConnected()
+        {
+            app.makeOutgoingCall("1002", "");
+            int id = app.currentActiveCallPanelMap.Keys.Single();
+            global::Views.CallPanel panel = app.currentActiveCallPanelMap[id];
+            panel.onCallStateChange(new callInformation { callid = id, state = pjsip_inv_state.PJSIP_INV_STATE_CONFIRMED });
+            Assert.Equal(locale.Strings.connected, Text(panel, "CallState"));
+            Assert.True(panel.Controls.Find("CallHoldButton", true)[0].Enabled);
+            CallManager.Instance.EndCall(id);
+            Assert.True(WaitFor(() => !CallManager.Instance.isCallActive()));
+        }
+
+        /// <summary>A session the stack has disposed fails the next operation, which drops it from the active calls.</summary>
+        [Fact]
+        public void SessionGoneUnderTheStack_HoldDropsItFromTheActiveCalls()
+        {
+            int id;
+            ConnectedCall(out id);
+            Session(id).Dispose();
+            CallManager.Instance.HoldCall(id);
+            Assert.False(CallManager.Instance.isCallActive());
         }
 
         [Fact]
@@ -184,7 +210,15 @@ namespace JalroVio.Tests
                 Assert.True(WaitFor(() => Field<Label>(app, "voiceMailCountLabel") != null && Field<Label>(app, "voiceMailCountLabel").Text == "3"));
                 Assert.Same(Field<Bitmap>(app, "voiceMailIconWithBadge"), Field<PictureBox>(app, "VoiceMailIconContainer").Image);
 
-                Send(voicemail, "NOTIFY", summary + "CSeq: 2 NOTIFY\r\n", "Messages-Waiting: no\r\nVoice-Message: 0/7 (0/0)\r\n");
+                // A summary without a count line leaves the count shown as it was.
+                List<string> shown = new List<string>();
+                Field<Label>(app, "voiceMailCountLabel").TextChanged += (sender, e) => shown.Add(((Label)sender).Text);
+                Send(voicemail, "NOTIFY", summary + "CSeq: 2 NOTIFY\r\n", "Messages-Waiting: yes\r\n");
+                Send(voicemail, "NOTIFY", summary + "CSeq: 3 NOTIFY\r\n", "Messages-Waiting: yes\r\nVoice-Message: 5/7 (0/0)\r\n");
+                Assert.True(WaitFor(() => shown.Contains("5")));
+                Assert.Equal(new[] { "5" }, shown);
+
+                Send(voicemail, "NOTIFY", summary + "CSeq: 4 NOTIFY\r\n", "Messages-Waiting: no\r\nVoice-Message: 0/7 (0/0)\r\n");
                 Assert.True(WaitFor(() => Field<Label>(app, "voiceMailCountLabel").Text == ""));
                 Assert.Same(Field<Bitmap>(app, "voiceMailIconWithOutBadge"), Field<PictureBox>(app, "VoiceMailIconContainer").Image);
             }

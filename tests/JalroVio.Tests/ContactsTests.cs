@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -94,6 +95,16 @@ namespace JalroVio.Tests
                 Field<CustomButton>(app, "favoritesTab").PerformClick();
                 Assert.Equal(new[] { "Dana" }, Field<CustomFlowLayoutPanel>(app, "FavoritesContactPanel").Controls
                     .OfType<Views.ContactPanel>().Select(row => row.ContactDetails.first_name));
+
+                // Back, then other details within the slide-out's 500 ms: the new details stay.
+                Control first = new Panel(), second = new Panel();
+                all.ShowDetails(first, true);
+                all.HideDetails(true);
+                all.ShowDetails(second, true);
+                Stopwatch slide = Stopwatch.StartNew();
+                WaitFor(() => slide.ElapsedMilliseconds > 1000);
+                Assert.Same(all, second.Parent);
+                all.HideDetails(false);
 
                 Registry.SetValue(Constants.keyName, "enableOutlookContacts", "false");
                 app.ApplyOutlookContactsSettings();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JalroVio.Account;
@@ -76,7 +77,12 @@ namespace JalroVio.Tests
                 app.Show();
                 IntPtr handle = view.Handle;
 
-                view.doSSOLogin("sso-carol-51e0d7a4", "localhost", 0);
+                // A lookup that a later try or a logout has superseded signs nobody in.
+                Func<int> tryNo = () => (int)typeof(global::Views.SSOLoginView).GetField("TryNo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                view.doSSOLogin("sso-carol-51e0d7a4", "localhost", tryNo() - 1);
+                Assert.NotEqual("a55c44bcc7fbc1b9b0fbf5c7c2b069d1", Constants.owner_ID);
+
+                view.doSSOLogin("sso-carol-51e0d7a4", "localhost", tryNo());
                 Assert.Equal("a55c44bcc7fbc1b9b0fbf5c7c2b069d1", Constants.owner_ID);
                 Assert.Equal("ba92e9ad2d54ef59bf1a50beb660e1e0", Constants.account_ID);
                 Assert.True(WaitFor(() => Field<Control>(app, "FavoritesContactPanel") != null));
@@ -86,7 +92,7 @@ namespace JalroVio.Tests
                         .Where(row => row.ContactDetails.xtraPredefined)
                         .Select(row => row.ContactDetails.first_name + ":" + row.ContactDetails.presence_id));
 
-                view.doSSOLogin("sso-unknown-00000000", "localhost", 0);
+                view.doSSOLogin("sso-unknown-00000000", "localhost", tryNo());
                 Assert.Equal("a55c44bcc7fbc1b9b0fbf5c7c2b069d1", Constants.owner_ID);
                 Assert.Contains(app.Controls.Find("Toast", true), t => t.Text == locale.Strings.no_account);
                 Assert.True(Field<Form>(app, "loginType").Visible);

@@ -360,10 +360,15 @@ namespace JalroVio
 
             // Creates the settings subkey on first run so later reads and writes under keyName
             // have a key to use.
-            if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MainApplication.subkey) == null)
+            Microsoft.Win32.RegistryKey settingsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MainApplication.subkey);
+            if (settingsKey == null)
             {
                 log.Debug("Registry subkey empty, creating JalroVio subkey");
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(MainApplication.subkey);
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(MainApplication.subkey).Close();
+            }
+            else
+            {
+                settingsKey.Close();
             }
 
             string selectedRingTone;
@@ -597,20 +602,23 @@ namespace JalroVio
             try
             {
                 log.Debug("Wait for all tasks to get cancelled");
-                // WaitAll is given the token that was just cancelled, so it throws straight away
-                // instead of blocking; the catch below absorbs that, tokenSource is then not
-                // disposed, and logoutHandler still runs.
-                Task.WaitAll(Constants.tasks.ToArray(), token);
-                if (tokenSource != null)
-                {
-                    tokenSource.Dispose();
-                }
-                tokenSource = null;
+                // Tasks not yet started are cancelled by the token; running ones are waited for.
+                // Any cancelled task makes WaitAll throw once all have ended, which the catch
+                // below absorbs.
+                Task.WaitAll(Constants.tasks.ToArray());
             }
             catch (Exception e)
             {
                 log.Debug("\nException while aborting, Message: " + e.Message);
                 log.Debug("\nException while aborting, stack trace: " + e.StackTrace);
+            }
+            finally
+            {
+                if (tokenSource != null)
+                {
+                    tokenSource.Dispose();
+                }
+                tokenSource = null;
             }
             logoutHandler();
             //Reset aborting to false
@@ -970,8 +978,13 @@ namespace JalroVio
             CallManager.Instance.setRealm(realm);
             // The SIP log level is the one AdvancedSettings stored; 5 until it has stored one.
             object sipLogLevel = Microsoft.Win32.Registry.GetValue(Constants.keyName, "siploglevel", 5);
-            regManager.Login(sipCredentials["userName"].ToString(), sipCredentials["userPassword"].ToString(), sipCredentials["domainName"].ToString(),
-                realm, filePath, (sipLogLevel != null) ? (int)sipLogLevel : 5, sipCredentials);
+            if (!regManager.Login(sipCredentials["userName"].ToString(), sipCredentials["userPassword"].ToString(), sipCredentials["domainName"].ToString(),
+                realm, filePath, (sipLogLevel != null) ? (int)sipLogLevel : 5, sipCredentials))
+            {
+                logoutHandler();
+                Constants.showToast(this, toastManager.showToastMessage(locale.Strings.server_not_reachable, ToastMessageType.Application, ToastBehaviourType.StaticTimer));
+                return;
+            }
 
             ContactHelper.getContactHelperInstance.setCorporateContacts(doRest.getContacts());
             ManageFavorites.Instance().Read(userEmail);

@@ -237,6 +237,7 @@ namespace JalroVio
         {
             VLCNetworkManager.fetchServerDomain(userAuthDict, delegate (Dictionary<string, object> serverDomainDict)
             {
+                lock (sipCredentials)
                 if (!serverDomainDict.ContainsKey("Error"))
                 {
                     log.Debug("fetchServerDomain complete");
@@ -263,6 +264,7 @@ namespace JalroVio
         {
             VLCNetworkManager.fetchUserID(userAuthDict, delegate (Dictionary<string, object> userIDDict)
             {
+                lock (sipCredentials)
                 if (!userIDDict.ContainsKey("Error"))
                 {
                     log.Debug("fetchUserID complete");
@@ -333,6 +335,7 @@ namespace JalroVio
                     log.Debug("fetchDeviceID complete");
                     VLCNetworkManager.fetchSIPCredentials(devicesDict, delegate (Dictionary<string, object> sipCredentialsDict)
                     {
+                        lock (sipCredentials)
                         if (!sipCredentialsDict.ContainsKey("Error"))
                         {
                             log.Debug("fetchSIPCredentials complete");
@@ -379,7 +382,7 @@ namespace JalroVio
 
                     });
                 }
-                else
+                else lock (sipCredentials)
                 {
                     string message = devicesDict["Error"].ToString();
                     log.Debug("fetchDeviceID REST query failed with error: " + message);
@@ -400,6 +403,7 @@ namespace JalroVio
         {
             VLCNetworkManager.fetchAccountInfo(userAuthInfo, delegate (Dictionary<string, object> userAccountDict)
             {
+                lock (sipCredentials)
                 if (!userAccountDict.ContainsKey("Error"))
                 {
                     log.Debug("fetchAccountInfo complete");
@@ -448,6 +452,7 @@ namespace JalroVio
         {
             VLCNetworkManager.fetchMailBoxInfo(userAuthDict, delegate (Dictionary<string, object> devicesDict)
             {
+                lock (sipCredentials)
                 if (!devicesDict.ContainsKey("Error"))
                 {
                     log.Debug("fetchMailBoxInfo complete");

@@ -103,9 +103,11 @@ namespace PJManagers
                 {
                     // Only a body carrying the waiting summary is parsed. Otherwise the window
                     // gets no update and its count stays as it was.
-                    if (mwiMsg.Contains("Messages-Waiting:"))
+                    // A summary without a "Voice-Message: new/old" line has no count to pass on.
+                    int voiceMsgIndex = mwiMsg.IndexOf("Voice-Message: ");
+                    if (mwiMsg.Contains("Messages-Waiting:") && voiceMsgIndex >= 0 && mwiMsg.IndexOf("/", voiceMsgIndex) >= 0)
                     {
-                        String voiceMsgInfo = mwiMsg.Substring(mwiMsg.IndexOf("Voice-Message: ") + ("Voice-Message: ".Length)); //gets voice Message from message body
+                        String voiceMsgInfo = mwiMsg.Substring(voiceMsgIndex + ("Voice-Message: ".Length)); //gets voice Message from message body
                         // The text up to the first "/" after the label is the new-message count,
                         // passed on as a string. For example, "Voice-Message: 3/7 (1/0)" yields
                         // "3".
@@ -164,6 +166,8 @@ namespace PJManagers
             CallManager callMngr = CallManager.Instance;
             // The session is stored under its call id before the window is told about the call.
             callMngr.updateActiveCallMap(iprm.callId, iCall);
+            // The task reads this call's copy, not the field a next call overwrites.
+            callInformation incomingInfo = callInfo;
 
             Task.Factory.StartNew(() =>
             {
@@ -171,13 +175,13 @@ namespace PJManagers
                 {
                     RegistrationManager.Instance.getMainApplicationInstance.Invoke(new System.Windows.Forms.MethodInvoker(() =>
                     {
-                        RegistrationManager.Instance.getMainApplicationInstance.incomingCallback(callInfo);
+                        RegistrationManager.Instance.getMainApplicationInstance.incomingCallback(incomingInfo);
                     }
                     ));
                     return;
                 }
 
-                RegistrationManager.Instance.getMainApplicationInstance.incomingCallback(callInfo);
+                RegistrationManager.Instance.getMainApplicationInstance.incomingCallback(incomingInfo);
             });
         }
 

@@ -223,8 +223,6 @@ namespace PJManagers
             catch (Exception e)
             {
                 log.Debug("Exception during answerCall: " + e.Message);
-                // cleanUpRequired runs inside this catch without its own try, so an exception it
-                // throws leaves this method.
                 cleanUpRequired(CallId);
             }
         }
@@ -517,10 +515,10 @@ namespace PJManagers
                                         if (meanTxJitter != 0)
                                         {
                                             // Divides the sum of the "last" jitter samples
-                                            // gathered since the previous full report by 5.0.
+                                            // gathered since the previous full report by 4.0.
                                             // Between full reports the counter passes 1, 2, 3 and
                                             // 4, so four samples are summed.
-                                            meanTxJitter = meanTxJitter / 5.0;
+                                            meanTxJitter = meanTxJitter / 4.0;
                                             meanTxJitter = System.Math.Round((double)meanTxJitter, 2);
                                             statistics["JitterTx"] = meanTxJitter.ToString();
                                         }
@@ -583,7 +581,7 @@ namespace PJManagers
 
                                         if (meanRxJitter != 0)
                                         {
-                                            meanRxJitter = meanRxJitter / 5.0;
+                                            meanRxJitter = meanRxJitter / 4.0;
                                             meanRxJitter = System.Math.Round((double)meanRxJitter, 2);
                                             statistics["JitterRx"] = meanRxJitter.ToString();
                                         }
@@ -709,16 +707,22 @@ namespace PJManagers
         */
         public void cleanUpRequired(int callId)
         {
-            // The entry stays in ActiveCallMap, and the whole statistics map, including its seeded
-            // keys, is emptied.
+            // A session that PJSIP has already disposed is dropped from ActiveCallMap, and the whole
+            // statistics map, including its seeded keys, is emptied.
             if (ActiveCallMap.ContainsKey(callId))
             {
                 CallSession callSessionObj = ActiveCallMap[callId];
                 if (callSessionObj != null)
                 {
-                    // getInfo() is called outside any try. If the session has already been
-                    // disposed by PJSIP, the exception goes to the caller.
-                    callSessionObj.getInfo();
+                    try
+                    {
+                        callSessionObj.getInfo();
+                    }
+                    catch (Exception e)
+                    {
+                        log.Debug("callManager :: cleanUpRequired() for " + callId + ", session is gone: " + e.Message);
+                        ActiveCallMap.Remove(callId);
+                    }
                     statistics.Clear();
 
                 }

@@ -89,9 +89,9 @@ namespace PJManagers
             // when SDP contains multiple "m=" lines (for example when bundle
             // mode is enabled, or for video).
 
+            UInt32 medidx = 0;
             for (int mi = 0; mi < ci.media.Count; mi++)
             {
-                UInt32 medidx = 0;
                 {
                     if ((ci.media[mi].type == pjmedia_type.PJMEDIA_TYPE_AUDIO) && (getMedia(medidx) != null))
                     {

@@ -65,7 +65,7 @@ namespace PJManagers
         }
 
         /*Call library init & start, along with account configuration and creation */
-        public void Login(string username, string password, string domainName, string realm, string filePath, int logLevel,
+        public bool Login(string username, string password, string domainName, string realm, string filePath, int logLevel,
             Dictionary<string, object> extras)
         {
             // SRTP is used only when securityLevel is a boxed int greater than 0 and
@@ -196,12 +196,14 @@ namespace PJManagers
                 acfg.sipConfig.authCreds.Add(cred);
                 acc = new AccountManager();
                 acc.create(acfg);
+                return true;
             }
             catch (Exception e)
             {
-                // Failures are only logged and nothing is returned, so a failed Login can leave ep
-                // created. Logout still tears it down.
-                log.Debug("Exception during registration: " + e.Message);
+                // A failed Login returns false and can leave ep created. Logout still tears it
+                // down.
+                log.Error("Exception during registration: " + e.Message);
+                return false;
             }
         }
 
@@ -213,17 +215,18 @@ namespace PJManagers
             {
                 // Each field is nulled after disposal, so calling Logout again, or before any
                 // Login, does nothing.
+                // The account is deleted while the library still runs, then the library goes.
+                if (acc != null)
+                {
+                    acc.Dispose();
+                    acc = null;
+                }
+
                 if (ep != null)
                 {
                     ep.libDestroy();
                     ep.Dispose();
                     ep = null;
-                }
-
-                if (acc != null)
-                {
-                    acc.Dispose();
-                    acc = null;
                 }
 
             }

@@ -27,10 +27,11 @@ namespace Utils
                 return cr;
             }
 
-            // if a dash or comma follows these then leave it unchanged.
+            // if a dash or comma follows these, or a dash comes before them (a range ending in
+            // them), then leave it unchanged.
             string beginningYrsdash = beginningYrs + "-";
             crPtr = cr.IndexOf(beginningYrsdash);
-            if (crPtr >= 0){
+            if (crPtr >= 0 || cr.IndexOf("-" + beginningYrs) >= 0){
                 // copyright contains a dash and begins with those years. it's already ok. don't change.
                 return cr;
             }

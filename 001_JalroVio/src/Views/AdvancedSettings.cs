@@ -671,7 +671,7 @@ namespace Views
         {
             log.Debug("downloadLogs_Click");
             // The flag sends ZipDirectories down the save-to-disk branch instead of email. That
-            // branch clears it once the save dialog closes.
+            // branch clears it once the save dialog closes, and so does a failure.
             downloadLogs = true;
             generateReport_Click(new object(), new EventArgs());
         }
@@ -690,7 +690,7 @@ namespace Views
             // Only the newly checked one acts.
             if (RB.Checked)
             {
-                if (!RB.Text.Equals("Default"))
+                if (!RB.Text.Equals(JalroVio.locale.Strings.str_default))
                 {
                     ringToneSelected.Show();
                     changeRingTone.Show();
@@ -801,17 +801,11 @@ namespace Views
                         zipFile.Save(outputFile);
                     }
 
-                    // The inner zip is only a build step and is removed once it is wrapped.
-                    if (File.Exists(innerZipFile))
-                    {
-                        File.Delete(innerZipFile);
-                    }
-
                     FileInfo zipInfo = new FileInfo(outputFile);
 
 
-                    // The limit is checked against the outer .piz on disk after the inner file is
-                    // deleted. 10 * 1024 * 1024 = 10,485,760 bytes.
+                    // The limit is checked against the outer .piz on disk. 10 * 1024 * 1024 =
+                    // 10,485,760 bytes.
                     if (zipInfo.Length > MAX_ATTACHMENT_SIZE)
                     {
                         // Only the date part of the sortable "s" format is kept (yyyy-MM-dd), so
@@ -819,12 +813,23 @@ namespace Views
                         // day survive, which means between 72 and 96 hours of files are kept.
                         string strDate = DateTime.Now.AddHours(-72).ToString("s", CultureInfo.CurrentCulture).Split('T')[0];
                         // DotNetZip selection syntax: every entry whose modification time is
-                        // before the cutoff date is dropped from the in-memory archive. Saving
-                        // over outputFile then writes the remaining directory entries straight
-                        // into the .piz, not wrapped in SupportLogs.zip as the first save did.
+                        // before the cutoff date is dropped from the in-memory archive, which
+                        // still reads from the inner file. The rest is saved as SupportLogs.zip
+                        // again and wrapped in the .piz as the first save did.
                         zip.RemoveSelectedEntries("(mtime < " + strDate + ")");
-                        zip.Save(outputFile);
+                        zip.Save(innerZipFile);
+                        using (ZipFile zipFile = new ZipFile())
+                        {
+                            zipFile.AddFile(innerZipFile);
+                            zipFile.Save(outputFile);
+                        }
                     }
+                }
+
+                // The inner zip is only a build step and is removed once it is wrapped.
+                if (File.Exists(innerZipFile))
+                {
+                    File.Delete(innerZipFile);
                 }
 
                 // Email is the default path. The outer file is attached to a new Outlook message
@@ -867,6 +872,7 @@ namespace Views
             {
                 // handle error
                 log.Error("ZipUtil(): Failed to zip directory (error='" + e.Message + "'");
+                downloadLogs = false;
             }
 
             return false;

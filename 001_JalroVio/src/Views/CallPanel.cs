@@ -359,7 +359,7 @@ namespace Views
       this.CallHoldButton.FlatAppearance.BorderSize = 0;
       this.CallHoldButton.FlatStyle = FlatStyle.Flat;
       this.CallHoldButton.BackgroundImage = Properties.Resources.hold_call;
-      endCallButton.BackgroundImageLayout = ImageLayout.Center;
+      this.CallHoldButton.BackgroundImageLayout = ImageLayout.Center;
       this.CallHoldButton.Name = "CallHoldButton";
       this.CallHoldButton.UseVisualStyleBackColor = false;
       this.CallHoldButton.Enabled = false;
@@ -682,6 +682,10 @@ namespace Views
               {
                 UpdateCallUI(ci);
               }));
+            }
+            else
+            {
+              UpdateCallUI(ci);
             }
 
             break;

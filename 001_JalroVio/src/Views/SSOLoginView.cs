@@ -160,10 +160,11 @@ namespace Views
             string url = "https://" + zoneServer + "/v2/auth/tokeninfo?token=" + auth_token;
             // Logs the endpoint without the token query.
             log.Debug("doSSOLogin " + "https://" + zoneServer + "/v2/auth/tokeninfo");
+            WebResponse response = null;
             try
             {
                 WebRequest request = WebRequest.Create(url);
-                WebResponse response = request.GetResponse();
+                response = request.GetResponse();
                 HttpWebResponse httpWebResponse = (HttpWebResponse)response;
 
                 var statusCode = httpWebResponse.StatusCode;
@@ -175,6 +176,12 @@ namespace Views
                 StreamReader reader = new StreamReader(dataStream);
 
                 string responseFromServer = reader.ReadToEnd();
+                // A later Run or Logout has superseded this lookup: it signs nobody in.
+                if (tryNo != TryNo)
+                {
+                    response.Close();
+                    return; // abort old token
+                }
                 
                 if (!(code >= 200 && code < 300))
                 {
@@ -206,6 +213,8 @@ namespace Views
                 else
                 {
                     log.Debug("response contains error");
+                    // Without the ids there is no account to sign in to: handled as a logout below.
+                    throw new InvalidDataException("token info without data");
                 }
 
                 reader.Close();
@@ -215,8 +224,16 @@ namespace Views
             {
                 log.Debug("\nException while fetchin ownerId, Message: " + ex.Message);
                 log.Debug("\nException while fetchin ownerId, stack trace: " + ex.StackTrace);
-                // Marshalled to the UI thread. Returning skips finishing the login.
-                this.Invoke(new DelegateLogoutWithException(LogoutWithException), ex);
+                if (response != null)
+                {
+                    response.Close();
+                }
+                // Marshalled to the UI thread, unless a later Run or Logout has superseded this
+                // lookup. Returning skips finishing the login.
+                if (tryNo == TryNo)
+                {
+                    this.Invoke(new DelegateLogoutWithException(LogoutWithException), ex);
+                }
                 return; // skip further handling
             }
 

@@ -37,12 +37,12 @@ namespace Views
                 RegistryKey browserKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", true);
                 if (browserKey == null)
                 {
-                    RegistryKey parent = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
-                    // If the parent key is absent, this line throws, and the catch below logs it.
-                    browserKey = parent.CreateSubKey("FEATURE_BROWSER_EMULATION");
+                    // If the parent key is absent, the using line throws, and the catch below logs it.
+                    using (RegistryKey parent = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true))
+                        browserKey = parent.CreateSubKey("FEATURE_BROWSER_EMULATION");
                 }
-                browserKey.SetValue(appName, 11001, RegistryValueKind.DWord);
-                browserKey.Close();
+                using (browserKey)
+                    browserKey.SetValue(appName, 11001, RegistryValueKind.DWord);
             }
             catch (Exception ex) 
             {

@@ -672,6 +672,11 @@ namespace Views
             {
                 components.Dispose();
             }
+            // A search still pending must not tick on the disposed controls.
+            if (disposing)
+            {
+                searchContactTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -81,11 +81,6 @@ namespace JalroVio.PJManagers
         }
         void Load()
         {
-            // The stored port is reset to zero before reading, so the read below always yields
-            // zero and Reconfigure never matches a remembered port.
-            Settings.Default[StoreKey()] = 0u;
-            Settings.Default.Save();
-
             string sget = Destination;
             if (sget == null || sget.Length == 0)
                 return;

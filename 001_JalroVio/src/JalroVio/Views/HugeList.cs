@@ -56,6 +56,9 @@ namespace JalroVio.Views
 
 				if (DetailsControl != null)
 					Controls.Remove(DetailsControl);
+				// A slide-out still running must not remove the control shown now.
+				if (DetailsControlTransition != null)
+					DetailsControlTransition.TransitionCompletedEvent -= DetailsControlTransition_TransitionCompletedEvent;
 
 				DetailsControl = ctl;
 				DetailsControl.Size = Size;

@@ -128,7 +128,7 @@ namespace JalroVio.Views
             if (IterateDeep)
             {
                 if (LastMousePointedChildControl != null)
-                    Tooltip.Hide(LastMousePointedChildControl);
+                    Tooltip.Hide(this);
                 // Past the last row the old tooltip is already hidden, and the last index is left
                 // as it was, so re-entering the same row repeats this branch.
                 if (ItemI >= ItemCount || ItemI < 0) return;
@@ -159,7 +159,7 @@ namespace JalroVio.Views
                 if (NewMousePointedChildControl == LastMousePointedChildControl)
                     return;
                 if (LastMousePointedChildControl != null)
-                    Tooltip.Hide(LastMousePointedChildControl);
+                    Tooltip.Hide(this);
             }
             LastMousePointedChildControl = NewMousePointedChildControl;
             if (NewMousePointedChildControl == null) return;
@@ -205,6 +205,8 @@ namespace JalroVio.Views
             {
                 BmpW = ControlDraw.Size.Width;
                 BmpH = ControlDraw.Size.Height;
+                if (Bmp != null)
+                    Bmp.Dispose();
                 Bmp = new Bitmap(BmpW, BmpH);
             }
             ControlDraw.DrawToBitmap(Bmp, new Rectangle(0, 0, BmpW, BmpH));

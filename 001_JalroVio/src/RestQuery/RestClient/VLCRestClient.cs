@@ -84,7 +84,7 @@ namespace RestQuery.RestClient
             {
                 // Non-2xx statuses throw WebException, so HTTP errors reach the callback as the
                 // exception message, not the body.
-                WebResponse webResponse = request.GetResponse();
+                using (WebResponse webResponse = request.GetResponse())
                 using (Stream webStream = webResponse.GetResponseStream())
                 {
                     if (webStream != null)
@@ -106,6 +106,12 @@ namespace RestQuery.RestClient
             }
             catch (Exception exceptionResponse)
             {
+                // An error status still holds its connection until its response is closed.
+                WebException webException = exceptionResponse as WebException;
+                if (webException != null && webException.Response != null)
+                {
+                    webException.Response.Close();
+                }
                 if (callbackWithData != null)
                 {
                     callbackWithData(exceptionResponse.Message);

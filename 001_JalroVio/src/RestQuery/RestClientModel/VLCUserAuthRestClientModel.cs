@@ -33,9 +33,8 @@ namespace RestQuery.RestClientModel
                 passwordHash = GetMd5Hash(md5Hash, concatenatedString);
             }
 
-            // Both values are inserted into the JSON without escaping, so a quote or backslash in
-            // the account name breaks the body.
-            string body = string.Format("{{ \"data\" : {{ \"credentials\" : \"{0}\", \"account_name\" : \"{1}\" }}, \"verb\" : \"PUT\"}}" , passwordHash , accountName);
+            // The account name is escaped as a JSON string; the hash is plain hex.
+            string body = string.Format("{{ \"data\" : {{ \"credentials\" : \"{0}\", \"account_name\" : \"{1}\" }}, \"verb\" : \"PUT\"}}" , passwordHash , System.Web.HttpUtility.JavaScriptStringEncode(accountName));
             string url = string.Format("https://{0}/v1/user_auth", server_address);
             // The keys "Body", "URL" and "RequestMethod" are the ones processPostRequest reads; a
             // PUT without "Body" throws there.
