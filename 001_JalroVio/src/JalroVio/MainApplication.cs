@@ -360,15 +360,11 @@ namespace JalroVio
 
             // Creates the settings subkey on first run so later reads and writes under keyName
             // have a key to use.
-            Microsoft.Win32.RegistryKey settingsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MainApplication.subkey);
+            using (Microsoft.Win32.RegistryKey settingsKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MainApplication.subkey))
             if (settingsKey == null)
             {
                 log.Debug("Registry subkey empty, creating JalroVio subkey");
                 Microsoft.Win32.Registry.CurrentUser.CreateSubKey(MainApplication.subkey).Close();
-            }
-            else
-            {
-                settingsKey.Close();
             }
 
             string selectedRingTone;

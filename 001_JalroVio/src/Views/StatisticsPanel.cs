@@ -37,7 +37,7 @@ namespace Views
                 RegistryKey browserKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", true);
                 if (browserKey == null)
                 {
-                    // If the parent key is absent, the using line throws, and the catch below logs it.
+                    // If the parent key is absent, CreateSubKey throws on it, and the catch below logs it.
                     using (RegistryKey parent = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true))
                         browserKey = parent.CreateSubKey("FEATURE_BROWSER_EMULATION");
                 }
