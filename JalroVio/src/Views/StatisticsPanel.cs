@@ -42,7 +42,7 @@ namespace Views
                         browserKey = parent.CreateSubKey("FEATURE_BROWSER_EMULATION");
                 }
                 using (browserKey)
-                    browserKey.SetValue(appName, 11001, RegistryValueKind.DWord);
+                    browserKey.SetValue(appName, Constants.IE11_Edge, RegistryValueKind.DWord);
             }
             catch (Exception ex) 
             {
