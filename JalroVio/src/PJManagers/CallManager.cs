@@ -519,7 +519,7 @@ namespace PJManagers
                                             // Between full reports the counter passes 1, 2, 3 and
                                             // 4, so four samples are summed.
                                             meanTxJitter = meanTxJitter / 4.0;
-                                            meanTxJitter = System.Math.Round((double)meanTxJitter, 2);
+                                            meanTxJitter = System.Math.Round(meanTxJitter, 2);
                                             statistics["JitterTx"] = meanTxJitter.ToString();
                                         }
                                         else statistics["JitterTx"] = meanTxJitter.ToString();
@@ -582,7 +582,7 @@ namespace PJManagers
                                         if (meanRxJitter != 0)
                                         {
                                             meanRxJitter = meanRxJitter / 4.0;
-                                            meanRxJitter = System.Math.Round((double)meanRxJitter, 2);
+                                            meanRxJitter = System.Math.Round(meanRxJitter, 2);
                                             statistics["JitterRx"] = meanRxJitter.ToString();
                                         }
                                         else statistics["JitterRx"] = meanRxJitter.ToString();
