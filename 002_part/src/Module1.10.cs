@@ -3,13 +3,13 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// Copy-constructs a std.eg element in place at _Ptr from _V0. The element is 24 bytes wide,
-    /// matching the stride in Distance and Advance for std.eg. A null _Ptr is skipped, so the call
+    /// Copy-constructs a std.basic_string element in place at _Ptr from _V0. The element is 24 bytes wide,
+    /// matching the stride in Distance and Advance for std.basic_string. A null _Ptr is skipped, so the call
     /// is then a no-op that still counts as constructed.
     /// </summary>
-    internal static unsafe void Construct(std.ii* allocator, std.eg* _Ptr, std.eg* _V0)
+    internal static unsafe void Construct(std.allocator_string* allocator, std.basic_string* _Ptr, std.basic_string* _V0)
     {
-        std.eg* ptr = _Ptr;
+        std.basic_string* ptr = _Ptr;
         bool constructed = false;
         try
         {
@@ -17,13 +17,13 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16) = 0;
                 *(int*)((byte*)_Ptr + 20) = 0;
-                // The two ints at offsets 16 and 20 are zeroed first so that bzu and bpl start
+                // The two ints at offsets 16 and 20 are zeroed first so that Tidy and Assign start
                 // from an empty state rather than reading leftover bytes from the raw slot.
-                // Reordering these writes after bzu would let it see garbage.
-                bzu(_Ptr, false, 0u);
+                // Reordering these writes after Tidy would let it see garbage.
+                Tidy(_Ptr, false, 0u);
                 // The range passed is from position 0 with a count of uint.MaxValue, so the whole
                 // of _V0 is copied rather than a bounded slice.
-                bpl(_Ptr, _V0, 0u, uint.MaxValue);
+                Assign(_Ptr, _V0, 0u, uint.MaxValue);
             }
             // This flag is set only after every step has returned. If anything above throws, the
             // finally block sees false and releases the slot.
@@ -45,7 +45,7 @@ internal partial class Module1
     /// choice matters to callers, so the pointers may be null.
     /// </summary>
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.ba* source,
+      std._Vector_const_iterator_AudioMedia_ptr* source,
       pj.AudioMedia*** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
@@ -56,7 +56,7 @@ internal partial class Module1
     /// not copied, so both slots then refer to the same native object.
     /// </summary>
     internal static unsafe void Construct(
-      std.io* allocator,
+      std.allocator_AudioMedia_ptr* allocator,
       pj.AudioMedia** _Ptr,
       pj.AudioMedia** _V0)
     {
@@ -80,14 +80,14 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.bp* source,
+      std._Vector_const_iterator_CodecInfo_ptr* source,
       pj.CodecInfo*** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void Construct(
-      std.iu* allocator,
+      std.allocator_CodecInfo_ptr* allocator,
       pj.CodecInfo** _Ptr,
       pj.CodecInfo** _V0)
     {
@@ -111,7 +111,7 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.at* source,
+      std._Vector_const_iterator_AuthCredInfo* source,
       pj.AuthCredInfo** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
@@ -122,18 +122,18 @@ internal partial class Module1
     /// freed through another of the same type.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.iz* left, std.iz* right)
+    internal static unsafe bool AllocatorsEqual(std.allocator_AuthCredInfo* left, std.allocator_AuthCredInfo* right)
     {
         return true;
     }
 
     /// <summary>
-    /// Copy-constructs an AuthCredInfo in place through auj. The 176-byte element size matches
-    /// Increment, Distance and Advance for this type. If auj throws, the finally block frees the
+    /// Copy-constructs an AuthCredInfo in place through Constructor. The 176-byte element size matches
+    /// Increment, Distance and Advance for this type. If Constructor throws, the finally block frees the
     /// slot.
     /// </summary>
     internal static unsafe void Construct(
-      std.iz* allocator,
+      std.allocator_AuthCredInfo* allocator,
       pj.AuthCredInfo* _Ptr,
       pj.AuthCredInfo* _V0)
     {
@@ -143,7 +143,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                auj(_Ptr, _V0);
+                Constructor(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -165,14 +165,14 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.ax* source,
+      std._Vector_const_iterator_Buddy_ptr* source,
       pj.Buddy*** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void Construct(
-      std.je* allocator,
+      std.allocator_Buddy_ptr* allocator,
       pj.Buddy** _Ptr,
       pj.Buddy** _V0)
     {
@@ -196,14 +196,14 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.bx* source,
+      std._Vector_const_iterator_CallMediaInfo* source,
       pj.CallMediaInfo** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.jj* left, std.jj* right)
+    internal static unsafe bool AllocatorsEqual(std.allocator_CallMediaInfo* left, std.allocator_CallMediaInfo* right)
     {
         return true;
     }
@@ -214,7 +214,7 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.bd* source,
+      std._Vector_const_iterator_ToneDesc* source,
       pj.ToneDesc** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
@@ -226,7 +226,7 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.bf* source,
+      std._Vector_const_iterator_ToneDigit* source,
       pj.ToneDigit** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
@@ -238,14 +238,14 @@ internal partial class Module1
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(
-      std.bh* source,
+      std._Vector_const_iterator_ToneDigitMapDigit* source,
       pj.ToneDigitMapDigit** destination)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.jy* left, std.jy* right)
+    internal static unsafe bool AllocatorsEqual(std.allocator_ToneDigitMapDigit* left, std.allocator_ToneDigitMapDigit* right)
     {
         return true;
     }
@@ -258,11 +258,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs a ToneDigitMapDigit in place through ayi. The 32-byte stride matches the
+    /// Copy-constructs a ToneDigitMapDigit in place through Constructor. The 32-byte stride matches the
     /// shift by 5 in Distance and Advance.
     /// </summary>
     internal static unsafe void Construct(
-      std.jy* allocator,
+      std.allocator_ToneDigitMapDigit* allocator,
       pj.ToneDigitMapDigit* _Ptr,
       pj.ToneDigitMapDigit* _V0)
     {
@@ -272,7 +272,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                ayi(_Ptr, _V0);
+                Constructor(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -292,7 +292,7 @@ internal partial class Module1
     }
 
     internal static unsafe void Construct(
-      std.gj* allocator,
+      std.allocator_char* allocator,
       sbyte** _Ptr,
       sbyte** _V0)
     {
@@ -318,7 +318,7 @@ internal partial class Module1
     /// <summary>
     /// Destroying a stored pointer runs no code, because the pointee is not owned by the slot.
     /// </summary>
-    internal static unsafe void Destroy(std.gj* allocator, sbyte** _Ptr)
+    internal static unsafe void Destroy(std.allocator_char* allocator, sbyte** _Ptr)
     {
     }
 
@@ -332,7 +332,7 @@ internal partial class Module1
       int* _First,
       int* _Last,
       int* _Dest,
-      std.gz* allocator,
+      std._Wrap_alloc_int* allocator,
       int* valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -350,7 +350,7 @@ internal partial class Module1
       pj.MediaFormat** _First,
       pj.MediaFormat** _Last,
       pj.MediaFormat** _Dest,
-      std.he* allocator,
+      std._Wrap_alloc_MediaFormat_ptr* allocator,
       pj.MediaFormat** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -362,7 +362,7 @@ internal partial class Module1
       pj.AudioDevInfo** _First,
       pj.AudioDevInfo** _Last,
       pj.AudioDevInfo** _Dest,
-      std.hj* allocator,
+      std._Wrap_alloc_AudioDevInfo_ptr* allocator,
       pj.AudioDevInfo** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -374,7 +374,7 @@ internal partial class Module1
       pj.VideoDevInfo** _First,
       pj.VideoDevInfo** _Last,
       pj.VideoDevInfo** _Dest,
-      std.ho* allocator,
+      std._Wrap_alloc_VideoDevInfo_ptr* allocator,
       pj.VideoDevInfo** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -383,37 +383,37 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Destroy calls bjg with flag 0. The Destroy for std.hr further down does the same.
+    /// Destroy calls DeletingDestructor with flag 0. The Destroy for std.allocator_CodecFmtp further down does the same.
     /// </summary>
-    internal static unsafe void Destroy(std.ht* allocator, pj.CodecFmtp* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_CodecFmtp* allocator, pj.CodecFmtp* _Ptr)
     {
-        bjg(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void Destroy(std.hy* allocator, pj.SipHeader* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_SipHeader* allocator, pj.SipHeader* _Ptr)
     {
-        bhs(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
-    internal static unsafe void Destroy(std.ie* allocator, pj.SipMultipartPart* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_SipMultipartPart* allocator, pj.SipMultipartPart* _Ptr)
     {
-        avd(_Ptr);
+        Destructor(_Ptr);
     }
 
     /// <summary>
-    /// Flag true here, against false in Construct, so bzu is being asked to release rather than
+    /// Flag true here, against false in Construct, so Tidy is being asked to release rather than
     /// reset.
     /// </summary>
-    internal static unsafe void Destroy(std.ik* allocator, std.eg* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_string* allocator, std.basic_string* _Ptr)
     {
-        bzu(_Ptr, true, 0u);
+        Tidy(_Ptr, true, 0u);
     }
 
     internal static unsafe pj.AudioMedia** UninitializedCopy(
       pj.AudioMedia** _First,
       pj.AudioMedia** _Last,
       pj.AudioMedia** _Dest,
-      std.iq* allocator,
+      std._Wrap_alloc_AudioMedia_ptr* allocator,
       pj.AudioMedia** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -425,7 +425,7 @@ internal partial class Module1
       pj.CodecInfo** _First,
       pj.CodecInfo** _Last,
       pj.CodecInfo** _Dest,
-      std.iw* allocator,
+      std._Wrap_alloc_CodecInfo_ptr* allocator,
       pj.CodecInfo** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -433,16 +433,16 @@ internal partial class Module1
         return (pj.CodecInfo**)((long)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
-    internal static unsafe void Destroy(std.jb* allocator, pj.AuthCredInfo* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_AuthCredInfo* allocator, pj.AuthCredInfo* _Ptr)
     {
-        auk(_Ptr);
+        Destructor(_Ptr);
     }
 
     internal static unsafe pj.Buddy** UninitializedCopy(
       pj.Buddy** _First,
       pj.Buddy** _Last,
       pj.Buddy** _Dest,
-      std.jg* allocator,
+      std._Wrap_alloc_Buddy_ptr* allocator,
       pj.Buddy** valueType,
       std._Scalar_ptr_iterator_tag category)
     {
@@ -454,25 +454,25 @@ internal partial class Module1
     /// CallMediaInfo, ToneDesc and ToneDigit need no teardown here, so destroying one of them is a
     /// no-op.
     /// </summary>
-    internal static unsafe void Destroy(std.jl* allocator, pj.CallMediaInfo* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_CallMediaInfo* allocator, pj.CallMediaInfo* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.jq* allocator, pj.ToneDesc* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_ToneDesc* allocator, pj.ToneDesc* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.jv* allocator, pj.ToneDigit* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_ToneDigit* allocator, pj.ToneDigit* _Ptr)
     {
     }
 
     /// <summary>
-    /// The element is cast to std.eg and torn down with the same bzu call. This relies on
-    /// ToneDigitMapDigit starting with a std.eg layout.
+    /// The element is cast to std.basic_string and torn down with the same Tidy call. This relies on
+    /// ToneDigitMapDigit starting with a std.basic_string layout.
     /// </summary>
-    internal static unsafe void Destroy(std.ka* allocator, pj.ToneDigitMapDigit* _Ptr)
+    internal static unsafe void Destroy(std._Wrap_alloc_ToneDigitMapDigit* allocator, pj.ToneDigitMapDigit* _Ptr)
     {
-        bzu((std.eg*)_Ptr, true, 0u);
+        Tidy((std.basic_string*)_Ptr, true, 0u);
     }
 
     /// <summary>
@@ -609,13 +609,13 @@ internal partial class Module1
     /// ToneDesc, 8 for ToneDigit, 48 for CodecFmtp, 32 for CallMediaInfo and ToneDigitMapDigit, and
     /// 4 for pointer lists. Only the low 32 bits are updated, so addresses must fit in 32 bits.
     /// </summary>
-    internal static unsafe std.ak* Increment(std.ak* iterator)
+    internal static unsafe std._Vector_const_iterator_string* Increment(std._Vector_const_iterator_string* iterator)
     {
         *(int*)iterator += 24;
         return iterator;
     }
 
-    internal static unsafe std.an* Increment(std.an* iterator)
+    internal static unsafe std._Vector_const_iterator_int* Increment(std._Vector_const_iterator_int* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
@@ -624,125 +624,125 @@ internal partial class Module1
     /// <summary>
     /// Returns the address stored in the iterator. The element itself is not read.
     /// </summary>
-    internal static unsafe pj.SipHeader* Dereference(std.aq* iterator)
+    internal static unsafe pj.SipHeader* Dereference(std._Vector_const_iterator_SipHeader* iterator)
     {
         return *(pj.SipHeader**)iterator;
     }
 
-    internal static unsafe std.aq* Increment(std.aq* iterator)
+    internal static unsafe std._Vector_const_iterator_SipHeader* Increment(std._Vector_const_iterator_SipHeader* iterator)
     {
         *(int*)iterator += 88;
         return iterator;
     }
 
-    internal static unsafe pj.AuthCredInfo* Dereference(std.at* iterator)
+    internal static unsafe pj.AuthCredInfo* Dereference(std._Vector_const_iterator_AuthCredInfo* iterator)
     {
         return *(pj.AuthCredInfo**)iterator;
     }
 
-    internal static unsafe std.at* Increment(std.at* iterator)
+    internal static unsafe std._Vector_const_iterator_AuthCredInfo* Increment(std._Vector_const_iterator_AuthCredInfo* iterator)
     {
         *(int*)iterator += 176;
         return iterator;
     }
 
-    internal static unsafe pj.SipMultipartPart* Dereference(std.av* iterator)
+    internal static unsafe pj.SipMultipartPart* Dereference(std._Vector_const_iterator_SipMultipartPart* iterator)
     {
         return *(pj.SipMultipartPart**)iterator;
     }
 
-    internal static unsafe std.av* Increment(std.av* iterator)
+    internal static unsafe std._Vector_const_iterator_SipMultipartPart* Increment(std._Vector_const_iterator_SipMultipartPart* iterator)
     {
         *(int*)iterator += 184;
         return iterator;
     }
 
-    internal static unsafe std.ax* Increment(std.ax* iterator)
+    internal static unsafe std._Vector_const_iterator_Buddy_ptr* Increment(std._Vector_const_iterator_Buddy_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe std.ba* Increment(std.ba* iterator)
+    internal static unsafe std._Vector_const_iterator_AudioMedia_ptr* Increment(std._Vector_const_iterator_AudioMedia_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe pj.ToneDesc* Dereference(std.bd* iterator)
+    internal static unsafe pj.ToneDesc* Dereference(std._Vector_const_iterator_ToneDesc* iterator)
     {
         return *(pj.ToneDesc**)iterator;
     }
 
-    internal static unsafe std.bd* Increment(std.bd* iterator)
+    internal static unsafe std._Vector_const_iterator_ToneDesc* Increment(std._Vector_const_iterator_ToneDesc* iterator)
     {
         *(int*)iterator += 12;
         return iterator;
     }
 
-    internal static unsafe pj.ToneDigit* Dereference(std.bf* iterator)
+    internal static unsafe pj.ToneDigit* Dereference(std._Vector_const_iterator_ToneDigit* iterator)
     {
         return *(pj.ToneDigit**)iterator;
     }
 
-    internal static unsafe std.bf* Increment(std.bf* iterator)
+    internal static unsafe std._Vector_const_iterator_ToneDigit* Increment(std._Vector_const_iterator_ToneDigit* iterator)
     {
         *(int*)iterator += 8;
         return iterator;
     }
 
-    internal static unsafe pj.ToneDigitMapDigit* Dereference(std.bh* iterator)
+    internal static unsafe pj.ToneDigitMapDigit* Dereference(std._Vector_const_iterator_ToneDigitMapDigit* iterator)
     {
         return *(pj.ToneDigitMapDigit**)iterator;
     }
 
-    internal static unsafe std.bh* Increment(std.bh* iterator)
+    internal static unsafe std._Vector_const_iterator_ToneDigitMapDigit* Increment(std._Vector_const_iterator_ToneDigitMapDigit* iterator)
     {
         *(int*)iterator += 32;
         return iterator;
     }
 
-    internal static unsafe std.bj* Increment(std.bj* iterator)
+    internal static unsafe std._Vector_const_iterator_MediaFormat_ptr* Increment(std._Vector_const_iterator_MediaFormat_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe std.bm* Increment(std.bm* iterator)
+    internal static unsafe std._Vector_const_iterator_AudioDevInfo_ptr* Increment(std._Vector_const_iterator_AudioDevInfo_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe std.bp* Increment(std.bp* iterator)
+    internal static unsafe std._Vector_const_iterator_CodecInfo_ptr* Increment(std._Vector_const_iterator_CodecInfo_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe std.bs* Increment(std.bs* iterator)
+    internal static unsafe std._Vector_const_iterator_VideoDevInfo_ptr* Increment(std._Vector_const_iterator_VideoDevInfo_ptr* iterator)
     {
         *(int*)iterator += 4;
         return iterator;
     }
 
-    internal static unsafe pj.CodecFmtp* Dereference(std.bv* iterator)
+    internal static unsafe pj.CodecFmtp* Dereference(std._Vector_const_iterator_CodecFmtp* iterator)
     {
         return *(pj.CodecFmtp**)iterator;
     }
 
-    internal static unsafe std.bv* Increment(std.bv* iterator)
+    internal static unsafe std._Vector_const_iterator_CodecFmtp* Increment(std._Vector_const_iterator_CodecFmtp* iterator)
     {
         *(int*)iterator += 48;
         return iterator;
     }
 
-    internal static unsafe pj.CallMediaInfo* Dereference(std.bx* iterator)
+    internal static unsafe pj.CallMediaInfo* Dereference(std._Vector_const_iterator_CallMediaInfo* iterator)
     {
         return *(pj.CallMediaInfo**)iterator;
     }
 
-    internal static unsafe std.bx* Increment(std.bx* iterator)
+    internal static unsafe std._Vector_const_iterator_CallMediaInfo* Increment(std._Vector_const_iterator_CallMediaInfo* iterator)
     {
         *(int*)iterator += 32;
         return iterator;
@@ -750,17 +750,17 @@ internal partial class Module1
 
     internal static unsafe std.random_access_iterator_tag* IteratorCategory(
       std.random_access_iterator_tag* _Result,
-      std.eg** iterator)
+      std.basic_string** iterator)
     {
         return _Result;
     }
 
     /// <summary>
-    /// The trailing zeros are extra arguments passed to euo unchanged.
+    /// The trailing zeros are extra arguments passed to Rotate unchanged.
     /// </summary>
-    internal static unsafe void Rotate(std.eg* _First, std.eg* _Mid, std.eg* _Last, std.random_access_iterator_tag category)
+    internal static unsafe void Rotate(std.basic_string* _First, std.basic_string* _Mid, std.basic_string* _Last, std.random_access_iterator_tag category)
     {
-        euo(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     /// <summary>
@@ -768,7 +768,7 @@ internal partial class Module1
     /// The pair is expected to come from the same list with Last not before First. Otherwise the
     /// result is negative or truncated.
     /// </summary>
-    internal static unsafe int Distance(std.eg* _First, std.eg* _Last)
+    internal static unsafe int Distance(std.basic_string* _First, std.basic_string* _Last)
     {
         return (int)((long)_Last - (long)_First) / 24;
     }
@@ -777,14 +777,14 @@ internal partial class Module1
     /// Moves by _Off elements, so a negative offset steps backwards. For example, an offset of 2
     /// adds 48 bytes. Only the low 32-bit word of the stored address is changed.
     /// </summary>
-    internal static unsafe void Advance(std.eg** _Where, int _Off)
+    internal static unsafe void Advance(std.basic_string** _Where, int _Off)
     {
         *(int*)_Where += _Off * 24;
     }
 
-    internal static unsafe void Swap(std.eg* _Left, std.eg* _Right)
+    internal static unsafe void Swap(std.basic_string* _Left, std.basic_string* _Right)
     {
-        euc(_Left, _Right);
+        StrSwap(_Left, _Right);
     }
 
     internal static unsafe std.random_access_iterator_tag* IteratorCategory(
@@ -796,7 +796,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(int* _First, int* _Mid, int* _Last, std.random_access_iterator_tag category)
     {
-        euu(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     /// <summary>
@@ -825,7 +825,7 @@ internal partial class Module1
       pj.SipHeader* _Last,
       std.random_access_iterator_tag category)
     {
-        eva(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -848,7 +848,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Mid, pj.AuthCredInfo* _Last, std.random_access_iterator_tag category)
     {
-        evh(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last)
@@ -874,7 +874,7 @@ internal partial class Module1
       pj.SipMultipartPart* _Last,
       std.random_access_iterator_tag category)
     {
-        evo(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -898,7 +898,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.Buddy** _First, pj.Buddy** _Mid, pj.Buddy** _Last, std.random_access_iterator_tag category)
     {
-        evv(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.Buddy** _First, pj.Buddy** _Last)
@@ -930,7 +930,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.AudioMedia** _First, pj.AudioMedia** _Mid, pj.AudioMedia** _Last, std.random_access_iterator_tag category)
     {
-        ewc(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -965,7 +965,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.ToneDesc* _First, pj.ToneDesc* _Mid, pj.ToneDesc* _Last, std.random_access_iterator_tag category)
     {
-        ewj(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.ToneDesc* _First, pj.ToneDesc* _Last)
@@ -987,7 +987,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.ToneDigit* _First, pj.ToneDigit* _Mid, pj.ToneDigit* _Last, std.random_access_iterator_tag category)
     {
-        ewq(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -1014,7 +1014,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Mid, pj.ToneDigitMapDigit* _Last, std.random_access_iterator_tag category)
     {
-        ewx(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -1040,7 +1040,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.MediaFormat** _First, pj.MediaFormat** _Mid, pj.MediaFormat** _Last, std.random_access_iterator_tag category)
     {
-        exe(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.MediaFormat** _First, pj.MediaFormat** _Last)
@@ -1069,7 +1069,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.AudioDevInfo** _First, pj.AudioDevInfo** _Mid, pj.AudioDevInfo** _Last, std.random_access_iterator_tag category)
     {
-        exl(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.AudioDevInfo** _First, pj.AudioDevInfo** _Last)
@@ -1096,7 +1096,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.CodecInfo** _First, pj.CodecInfo** _Mid, pj.CodecInfo** _Last, std.random_access_iterator_tag category)
     {
-        exs(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.CodecInfo** _First, pj.CodecInfo** _Last)
@@ -1129,7 +1129,7 @@ internal partial class Module1
       pj.VideoDevInfo** _Last,
       std.random_access_iterator_tag category)
     {
-        exz(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last)
@@ -1162,7 +1162,7 @@ internal partial class Module1
 
     internal static unsafe void Rotate(pj.CodecFmtp* _First, pj.CodecFmtp* _Mid, pj.CodecFmtp* _Last, std.random_access_iterator_tag category)
     {
-        eyg(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(pj.CodecFmtp* _First, pj.CodecFmtp* _Last)
@@ -1189,7 +1189,7 @@ internal partial class Module1
       pj.CallMediaInfo* _Last,
       std.random_access_iterator_tag category)
     {
-        eyn(_First, _Mid, _Last, 0, 0);
+        Rotate(_First, _Mid, _Last, 0, 0);
     }
 
     internal static unsafe int Distance(
@@ -1207,59 +1207,59 @@ internal partial class Module1
     }
 
     internal static unsafe void Destroy(
-      std.gz* allocator,
+      std._Wrap_alloc_int* allocator,
       int* _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.he* allocator,
+      std._Wrap_alloc_MediaFormat_ptr* allocator,
       pj.MediaFormat** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.hj* allocator,
+      std._Wrap_alloc_AudioDevInfo_ptr* allocator,
       pj.AudioDevInfo** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.ho* allocator,
+      std._Wrap_alloc_VideoDevInfo_ptr* allocator,
       pj.VideoDevInfo** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.iq* allocator,
+      std._Wrap_alloc_AudioMedia_ptr* allocator,
       pj.AudioMedia** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.iw* allocator,
+      std._Wrap_alloc_CodecInfo_ptr* allocator,
       pj.CodecInfo** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.jg* allocator,
+      std._Wrap_alloc_Buddy_ptr* allocator,
       pj.Buddy** _Ptr)
     {
     }
 
     internal static unsafe void Destroy(
-      std.hr* _Al,
+      std.allocator_CodecFmtp* _Al,
       pj.CodecFmtp* _Ptr)
     {
-        bjg(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
     /// <summary>
-    /// Copy-constructs a CodecFmtp through bbt. The matching Destroy calls bjg with flag 0.
+    /// Copy-constructs a CodecFmtp through Constructor. The matching Destroy calls DeletingDestructor with flag 0.
     /// </summary>
     internal static unsafe void Construct(
-      std.ht* allocator,
+      std._Wrap_alloc_CodecFmtp* allocator,
       pj.CodecFmtp* _Ptr,
       pj.CodecFmtp* _V0)
     {
@@ -1269,7 +1269,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                bbt(_Ptr, _V0);
+                Constructor(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -1283,18 +1283,18 @@ internal partial class Module1
     }
 
     internal static unsafe void Destroy(
-      std.hw* _Al,
+      std.allocator_SipHeader* _Al,
       pj.SipHeader* _Ptr)
     {
-        bhs(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
     /// <summary>
-    /// Copy-constructs a SipHeader through ats. Destroy later calls bhs with flag 0. If ats throws,
+    /// Copy-constructs a SipHeader through Constructor. Destroy later calls DeletingDestructor with flag 0. If Constructor throws,
     /// the slot is released.
     /// </summary>
     internal static unsafe void Construct(
-      std.hy* allocator,
+      std._Wrap_alloc_SipHeader* allocator,
       pj.SipHeader* _Ptr,
       pj.SipHeader* _V0)
     {
@@ -1304,7 +1304,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                ats(_Ptr, _V0);
+                Constructor(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -1318,9 +1318,9 @@ internal partial class Module1
     }
 
     internal static unsafe void Destroy(
-      std.ib* _Al,
+      std.allocator_SipMultipartPart* _Al,
       pj.SipMultipartPart* _Ptr)
     {
-        avd(_Ptr);
+        Destructor(_Ptr);
     }
 }

@@ -8,20 +8,20 @@ internal partial class Module1
     /// last at offset 4, end of capacity at offset 8. A null first pointer means nothing was ever
     /// allocated, so the whole body is skipped.
     /// </summary>
-    internal unsafe static void cdw(std.eu* p)
+    internal unsafe static void Tidy(std.vector_SipHeader* p)
     {
         pj.SipHeader* _Last;
         if (*(int*)p != 0)
         {
-            // fih runs before the elements are destroyed or the block freed, while the three
+            // OrphanAll runs before the elements are destroyed or the block freed, while the three
             // pointers still describe the live buffer.
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             _Last = (pj.SipHeader*)*(int*)((nint)p + 4);
             // The step is 88 bytes, the size of one pj.SipHeader. Only [first, last) is visited,
             // because slots past last hold no constructed header.
             for (var _First = (pj.SipHeader*)*(int*)p; _First != _Last; _First = (pj.SipHeader*)((nint)_First + 88))
             {
-                bhs(_First, 0U);
+                DeletingDestructor(_First, 0U);
             }
 
             // The block is freed only after every element's destructor has run. Then all three
@@ -33,11 +33,11 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cdz(std.eu* p, pj.SipHeader* A_0, pj.SipHeader* A_1)
+    internal unsafe static void OrphanRange(std.vector_SipHeader* p, pj.SipHeader* A_0, pj.SipHeader* A_1)
     {
     }
 
-    internal unsafe static std.hw* cea(std.hw* p)
+    internal unsafe static std.allocator_SipHeader* AllocatorCopy(std.allocator_SipHeader* p)
     {
         return p;
     }
@@ -46,7 +46,7 @@ internal partial class Module1
     /// Builds an empty vector: first, last and end are all zero, so its size and capacity read as
     /// 0.
     /// </summary>
-    internal unsafe static std.hx* ceb(std.hx* p, std.hw* A_0)
+    internal unsafe static std._Vector_alloc_SipHeader* Constructor(std._Vector_alloc_SipHeader* p, std.allocator_SipHeader* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -54,16 +54,16 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cec(std.hx* p, std.hy* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_SipHeader* p, std._Wrap_alloc_SipHeader* A_0)
     {
     }
 
-    internal unsafe static std.hy* ced(std.hx* p, std.hy* t)
+    internal unsafe static std._Wrap_alloc_SipHeader* Getal(std._Vector_alloc_SipHeader* p, std._Wrap_alloc_SipHeader* t)
     {
         return t;
     }
 
-    internal unsafe static std.hy* cee(std.hy* p, std.hy* t)
+    internal unsafe static std._Wrap_alloc_SipHeader* SelectForCopy(std._Wrap_alloc_SipHeader* p, std._Wrap_alloc_SipHeader* t)
     {
         return t;
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// <summary>
     /// Frees a whole element buffer in one call. _Count is not used here.
     /// </summary>
-    internal unsafe static void cef(std.hy* p, pj.SipHeader* _Ptr, uint _Count)
+    internal unsafe static void Deallocate(std._Wrap_alloc_SipHeader* p, pj.SipHeader* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -80,13 +80,13 @@ internal partial class Module1
     /// Largest element count: 0xFFFFFFFF / 184 (the SipMultipartPart size) = 23342213, the most a
     /// 32-bit address space can hold.
     /// </summary>
-    internal unsafe static uint cei(std.ew* p)
+    internal unsafe static uint MaxSize(std.vector_SipMultipartPart* p)
     {
         return 23342213U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cej(std.ew* p)
+    internal unsafe static bool Empty(std.vector_SipMultipartPart* p)
     {
         return *(int*)p == *(int*)((nint)p + 4);
     }
@@ -95,31 +95,31 @@ internal partial class Module1
     /// Destroys each SipMultipartPart in [_First, _Last) with a 184-byte step but frees no memory.
     /// If _First == _Last, nothing happens.
     /// </summary>
-    internal unsafe static void cel(std.ew* p, pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last)
+    internal unsafe static void Destroy(std.vector_SipMultipartPart* p, pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last)
     {
         pj.SipMultipartPart* _Next = _First;
         for (; _Next != _Last; _Next = (pj.SipMultipartPart*)((nint)_Next + 184))
         {
-            avd(_Next);
+            Destructor(_Next);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cem(std.ew* p, pj.SipMultipartPart* _Ptr)
+    internal unsafe static bool Inside(std.vector_SipMultipartPart* p, pj.SipMultipartPart* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
 
     /// <summary>
-    /// Same release order as cdw: fih, then destroy the elements, then free the block, then zero
+    /// Same release order as Tidy: OrphanAll, then destroy the elements, then free the block, then zero
     /// the pointers. A second call is a no-op.
     /// </summary>
-    internal unsafe static void cep(std.ew* p)
+    internal unsafe static void Tidy(std.vector_SipMultipartPart* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
-            cel(p, (pj.SipMultipartPart*)*(int*)p, (pj.SipMultipartPart*)*(int*)((nint)p + 4));
+            OrphanAll((std._Container_base0*)p);
+            Destroy(p, (pj.SipMultipartPart*)*(int*)p, (pj.SipMultipartPart*)*(int*)((nint)p + 4));
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -127,16 +127,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ces(std.ew* p, pj.SipMultipartPart* A_0, pj.SipMultipartPart* A_1)
+    internal unsafe static void OrphanRange(std.vector_SipMultipartPart* p, pj.SipMultipartPart* A_0, pj.SipMultipartPart* A_1)
     {
     }
 
-    internal unsafe static std.ib* cet(std.ib* p)
+    internal unsafe static std.allocator_SipMultipartPart* AllocatorCopy(std.allocator_SipMultipartPart* p)
     {
         return p;
     }
 
-    internal unsafe static std.ic* ceu(std.ic* p, std.ib* A_0)
+    internal unsafe static std._Vector_alloc_SipMultipartPart* Constructor(std._Vector_alloc_SipMultipartPart* p, std.allocator_SipMultipartPart* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -144,31 +144,31 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cev(std.ic* p, std.ie* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_SipMultipartPart* p, std._Wrap_alloc_SipMultipartPart* A_0)
     {
     }
 
-    internal unsafe static std.ie* cew(std.ic* p, std.ie* t)
-    {
-        return t;
-    }
-
-    internal unsafe static std.ie* cex(std.ie* p, std.ie* t)
+    internal unsafe static std._Wrap_alloc_SipMultipartPart* Getal(std._Vector_alloc_SipMultipartPart* p, std._Wrap_alloc_SipMultipartPart* t)
     {
         return t;
     }
 
-    internal unsafe static void cey(std.ie* p, pj.SipMultipartPart* _Ptr, uint _Count)
+    internal unsafe static std._Wrap_alloc_SipMultipartPart* SelectForCopy(std._Wrap_alloc_SipMultipartPart* p, std._Wrap_alloc_SipMultipartPart* t)
+    {
+        return t;
+    }
+
+    internal unsafe static void Deallocate(std._Wrap_alloc_SipMultipartPart* p, pj.SipMultipartPart* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
     /// <summary>
-    /// Moves _Right's buffer into p. fii comes first, while both containers are still intact.
+    /// Moves _Right's buffer into p. SwapAll comes first, while both containers are still intact.
     /// </summary>
-    internal unsafe static void cfa(std.es* p, std.es* _Right)
+    internal unsafe static void AssignRv(std.vector_string* p, std.vector_string* _Right)
     {
-        fii((std._Container_base0*)p, (std._Container_base0*)_Right);
+        SwapAll((std._Container_base0*)p, (std._Container_base0*)_Right);
         *(int*)p = *(int*)_Right;
         *(int*)((nint)p + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)p + 8) = *(int*)((nint)_Right + 8);
@@ -178,47 +178,47 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 0xFFFFFFFF / 24 = 178956970, the element limit for 24-byte std.eg entries.
+    /// 0xFFFFFFFF / 24 = 178956970, the element limit for 24-byte std.basic_string entries.
     /// </summary>
-    internal unsafe static uint cfc(std.es* p)
+    internal unsafe static uint MaxSize(std.vector_string* p)
     {
         return 178956970U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cfd(std.es* p)
+    internal unsafe static bool Empty(std.vector_string* p)
     {
         return *(int*)p == *(int*)((nint)p + 4);
     }
 
     /// <summary>
-    /// Each 24-byte std.eg is destroyed through bzu. If _First == _Last, nothing is destroyed.
+    /// Each 24-byte std.basic_string is destroyed through Tidy. If _First == _Last, nothing is destroyed.
     /// </summary>
-    internal unsafe static void cff(std.es* p, std.eg* _First, std.eg* _Last)
+    internal unsafe static void Destroy(std.vector_string* p, std.basic_string* _First, std.basic_string* _Last)
     {
-        std.eg* _Next = _First;
-        for (; _Next != _Last; _Next = (std.eg*)((nint)_Next + 24))
+        std.basic_string* _Next = _First;
+        for (; _Next != _Last; _Next = (std.basic_string*)((nint)_Next + 24))
         {
-            bzu(_Next, true, 0U);
+            Tidy(_Next, true, 0U);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cfg(std.es* p, std.eg* _Ptr)
+    internal unsafe static bool Inside(std.vector_string* p, std.basic_string* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
 
     /// <summary>
-    /// Releases the std.eg vector in the same order as cep. The pointers are zeroed last, so
+    /// Releases the std.basic_string vector in the same order as Tidy. The pointers are zeroed last, so
     /// calling it again does nothing.
     /// </summary>
-    internal unsafe static void cfj(std.es* p)
+    internal unsafe static void Tidy(std.vector_string* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
-            cff(p, (std.eg*)*(int*)p, (std.eg*)*(int*)((nint)p + 4));
+            OrphanAll((std._Container_base0*)p);
+            Destroy(p, (std.basic_string*)*(int*)p, (std.basic_string*)*(int*)((nint)p + 4));
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -226,16 +226,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cfm(std.es* p, std.eg* A_0, std.eg* A_1)
+    internal unsafe static void OrphanRange(std.vector_string* p, std.basic_string* A_0, std.basic_string* A_1)
     {
     }
 
-    internal unsafe static std.ii* cfn(std.ii* p)
+    internal unsafe static std.allocator_string* AllocatorCopy(std.allocator_string* p)
     {
         return p;
     }
 
-    internal unsafe static std.ij* cfo(std.ij* p, std.ii* A_0)
+    internal unsafe static std._Vector_alloc_string* Constructor(std._Vector_alloc_string* p, std.allocator_string* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -243,21 +243,21 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cfp(std.ij* p, std.ik* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_string* p, std._Wrap_alloc_string* A_0)
     {
     }
 
-    internal unsafe static std.ik* cfq(std.ij* p, std.ik* t)
-    {
-        return t;
-    }
-
-    internal unsafe static std.ik* cfr(std.ik* p, std.ik* t)
+    internal unsafe static std._Wrap_alloc_string* Getal(std._Vector_alloc_string* p, std._Wrap_alloc_string* t)
     {
         return t;
     }
 
-    internal unsafe static void cfs(std.ik* p, std.eg* _Ptr, uint _Count)
+    internal unsafe static std._Wrap_alloc_string* SelectForCopy(std._Wrap_alloc_string* p, std._Wrap_alloc_string* t)
+    {
+        return t;
+    }
+
+    internal unsafe static void Deallocate(std._Wrap_alloc_string* p, std.basic_string* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -265,7 +265,7 @@ internal partial class Module1
     /// <summary>
     /// The elements are 4-byte pointers: 0xFFFFFFFF / 4 = 1073741823.
     /// </summary>
-    internal unsafe static uint cfv(std.ey* p)
+    internal unsafe static uint MaxSize(std.vector_AudioMedia_ptr* p)
     {
         return 1073741823U;
     }
@@ -273,12 +273,12 @@ internal partial class Module1
     /// <summary>
     /// The vector only holds pj.AudioMedia pointers, so there is nothing to destroy per element.
     /// </summary>
-    internal unsafe static void cfx(std.ey* p, pj.AudioMedia** _First, pj.AudioMedia** _Last)
+    internal unsafe static void Destroy(std.vector_AudioMedia_ptr* p, pj.AudioMedia** _First, pj.AudioMedia** _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cfy(std.ey* p, pj.AudioMedia** _Ptr)
+    internal unsafe static bool Inside(std.vector_AudioMedia_ptr* p, pj.AudioMedia** _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
@@ -286,11 +286,11 @@ internal partial class Module1
     /// <summary>
     /// Only the pointer array is freed. The AudioMedia objects it points to are not released here.
     /// </summary>
-    internal unsafe static void cgb(std.ey* p)
+    internal unsafe static void Tidy(std.vector_AudioMedia_ptr* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -298,16 +298,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cge(std.ey* p, pj.AudioMedia** A_0, pj.AudioMedia** A_1)
+    internal unsafe static void OrphanRange(std.vector_AudioMedia_ptr* p, pj.AudioMedia** A_0, pj.AudioMedia** A_1)
     {
     }
 
-    internal unsafe static std.io* cgf(std.io* p)
+    internal unsafe static std.allocator_AudioMedia_ptr* AllocatorCopy(std.allocator_AudioMedia_ptr* p)
     {
         return p;
     }
 
-    internal unsafe static std.ip* cgg(std.ip* p, std.io* A_0)
+    internal unsafe static std._Vector_alloc_AudioMedia_ptr* Constructor(std._Vector_alloc_AudioMedia_ptr* p, std.allocator_AudioMedia_ptr* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -315,12 +315,12 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.iq* cgh(std.ip* p, std.iq* t)
+    internal unsafe static std._Wrap_alloc_AudioMedia_ptr* Getal(std._Vector_alloc_AudioMedia_ptr* p, std._Wrap_alloc_AudioMedia_ptr* t)
     {
         return t;
     }
 
-    internal unsafe static std.iq* cgi(std.iq* p, std.iq* t)
+    internal unsafe static std._Wrap_alloc_AudioMedia_ptr* SelectForCopy(std._Wrap_alloc_AudioMedia_ptr* p, std._Wrap_alloc_AudioMedia_ptr* t)
     {
         return t;
     }
@@ -328,17 +328,17 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 4 = 1073741823 pointer-sized elements.
     /// </summary>
-    internal unsafe static uint cgl(std.fe* p)
+    internal unsafe static uint MaxSize(std.vector_CodecInfo_ptr* p)
     {
         return 1073741823U;
     }
 
-    internal unsafe static void cgn(std.fe* p, pj.CodecInfo** _First, pj.CodecInfo** _Last)
+    internal unsafe static void Destroy(std.vector_CodecInfo_ptr* p, pj.CodecInfo** _First, pj.CodecInfo** _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cgo(std.fe* p, pj.CodecInfo** _Ptr)
+    internal unsafe static bool Inside(std.vector_CodecInfo_ptr* p, pj.CodecInfo** _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
@@ -346,11 +346,11 @@ internal partial class Module1
     /// <summary>
     /// Frees only the array of CodecInfo pointers, not the objects they point to.
     /// </summary>
-    internal unsafe static void cgr(std.fe* p)
+    internal unsafe static void Tidy(std.vector_CodecInfo_ptr* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -358,16 +358,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cgu(std.fe* p, pj.CodecInfo** A_0, pj.CodecInfo** A_1)
+    internal unsafe static void OrphanRange(std.vector_CodecInfo_ptr* p, pj.CodecInfo** A_0, pj.CodecInfo** A_1)
     {
     }
 
-    internal unsafe static std.iu* cgv(std.iu* p)
+    internal unsafe static std.allocator_CodecInfo_ptr* AllocatorCopy(std.allocator_CodecInfo_ptr* p)
     {
         return p;
     }
 
-    internal unsafe static std.iv* cgw(std.iv* p, std.iu* A_0)
+    internal unsafe static std._Vector_alloc_CodecInfo_ptr* Constructor(std._Vector_alloc_CodecInfo_ptr* p, std.allocator_CodecInfo_ptr* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -375,12 +375,12 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.iw* cgx(std.iv* p, std.iw* t)
+    internal unsafe static std._Wrap_alloc_CodecInfo_ptr* Getal(std._Vector_alloc_CodecInfo_ptr* p, std._Wrap_alloc_CodecInfo_ptr* t)
     {
         return t;
     }
 
-    internal unsafe static std.iw* cgy(std.iw* p, std.iw* t)
+    internal unsafe static std._Wrap_alloc_CodecInfo_ptr* SelectForCopy(std._Wrap_alloc_CodecInfo_ptr* p, std._Wrap_alloc_CodecInfo_ptr* t)
     {
         return t;
     }
@@ -388,44 +388,44 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 176 (the AuthCredInfo size) = 24403223.
     /// </summary>
-    internal unsafe static uint chb(std.ev* p)
+    internal unsafe static uint MaxSize(std.vector_AuthCredInfo* p)
     {
         return 24403223U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool chc(std.ev* p)
+    internal unsafe static bool Empty(std.vector_AuthCredInfo* p)
     {
         return *(int*)p == *(int*)((nint)p + 4);
     }
 
     /// <summary>
-    /// Each 176-byte AuthCredInfo is destroyed through auk before its buffer can be freed.
+    /// Each 176-byte AuthCredInfo is destroyed through Destructor before its buffer can be freed.
     /// </summary>
-    internal unsafe static void che(std.ev* p, pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last)
+    internal unsafe static void Destroy(std.vector_AuthCredInfo* p, pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last)
     {
         pj.AuthCredInfo* _Next = _First;
         for (; _Next != _Last; _Next = (pj.AuthCredInfo*)((nint)_Next + 176))
         {
-            auk(_Next);
+            Destructor(_Next);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool chf(std.ev* p, pj.AuthCredInfo* _Ptr)
+    internal unsafe static bool Inside(std.vector_AuthCredInfo* p, pj.AuthCredInfo* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
 
     /// <summary>
-    /// Releases the credential vector in the same order as cep. It is a no-op when first is zero.
+    /// Releases the credential vector in the same order as Tidy. It is a no-op when first is zero.
     /// </summary>
-    internal unsafe static void chi(std.ev* p)
+    internal unsafe static void Tidy(std.vector_AuthCredInfo* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
-            che(p, (pj.AuthCredInfo*)*(int*)p, (pj.AuthCredInfo*)*(int*)((nint)p + 4));
+            OrphanAll((std._Container_base0*)p);
+            Destroy(p, (pj.AuthCredInfo*)*(int*)p, (pj.AuthCredInfo*)*(int*)((nint)p + 4));
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -433,16 +433,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void chl(std.ev* p, pj.AuthCredInfo* A_0, pj.AuthCredInfo* A_1)
+    internal unsafe static void OrphanRange(std.vector_AuthCredInfo* p, pj.AuthCredInfo* A_0, pj.AuthCredInfo* A_1)
     {
     }
 
-    internal unsafe static std.iz* chm(std.iz* p)
+    internal unsafe static std.allocator_AuthCredInfo* AllocatorCopy(std.allocator_AuthCredInfo* p)
     {
         return p;
     }
 
-    internal unsafe static std.ja* chn(std.ja* p, std.iz* A_0)
+    internal unsafe static std._Vector_alloc_AuthCredInfo* Constructor(std._Vector_alloc_AuthCredInfo* p, std.allocator_AuthCredInfo* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -450,21 +450,21 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cho(std.ja* p, std.jb* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_AuthCredInfo* p, std._Wrap_alloc_AuthCredInfo* A_0)
     {
     }
 
-    internal unsafe static std.jb* chp(std.ja* p, std.jb* t)
-    {
-        return t;
-    }
-
-    internal unsafe static std.jb* chq(std.jb* p, std.jb* t)
+    internal unsafe static std._Wrap_alloc_AuthCredInfo* Getal(std._Vector_alloc_AuthCredInfo* p, std._Wrap_alloc_AuthCredInfo* t)
     {
         return t;
     }
 
-    internal unsafe static void chr(std.jb* p, pj.AuthCredInfo* _Ptr, uint _Count)
+    internal unsafe static std._Wrap_alloc_AuthCredInfo* SelectForCopy(std._Wrap_alloc_AuthCredInfo* p, std._Wrap_alloc_AuthCredInfo* t)
+    {
+        return t;
+    }
+
+    internal unsafe static void Deallocate(std._Wrap_alloc_AuthCredInfo* p, pj.AuthCredInfo* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -472,17 +472,17 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 4 = 1073741823 Buddy pointers.
     /// </summary>
-    internal unsafe static uint chu(std.ex* p)
+    internal unsafe static uint MaxSize(std.vector_Buddy_ptr* p)
     {
         return 1073741823U;
     }
 
-    internal unsafe static void chw(std.ex* p, pj.Buddy** _First, pj.Buddy** _Last)
+    internal unsafe static void Destroy(std.vector_Buddy_ptr* p, pj.Buddy** _First, pj.Buddy** _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool chx(std.ex* p, pj.Buddy** _Ptr)
+    internal unsafe static bool Inside(std.vector_Buddy_ptr* p, pj.Buddy** _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
@@ -490,11 +490,11 @@ internal partial class Module1
     /// <summary>
     /// Frees only the pointer array. The Buddy objects it points to stay untouched.
     /// </summary>
-    internal unsafe static void cia(std.ex* p)
+    internal unsafe static void Tidy(std.vector_Buddy_ptr* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -502,16 +502,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cid(std.ex* p, pj.Buddy** A_0, pj.Buddy** A_1)
+    internal unsafe static void OrphanRange(std.vector_Buddy_ptr* p, pj.Buddy** A_0, pj.Buddy** A_1)
     {
     }
 
-    internal unsafe static std.je* cie(std.je* p)
+    internal unsafe static std.allocator_Buddy_ptr* AllocatorCopy(std.allocator_Buddy_ptr* p)
     {
         return p;
     }
 
-    internal unsafe static std.jf* cif(std.jf* p, std.je* A_0)
+    internal unsafe static std._Vector_alloc_Buddy_ptr* Constructor(std._Vector_alloc_Buddy_ptr* p, std.allocator_Buddy_ptr* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -519,12 +519,12 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.jg* cig(std.jf* p, std.jg* t)
+    internal unsafe static std._Wrap_alloc_Buddy_ptr* Getal(std._Vector_alloc_Buddy_ptr* p, std._Wrap_alloc_Buddy_ptr* t)
     {
         return t;
     }
 
-    internal unsafe static std.jg* cih(std.jg* p, std.jg* t)
+    internal unsafe static std._Wrap_alloc_Buddy_ptr* SelectForCopy(std._Wrap_alloc_Buddy_ptr* p, std._Wrap_alloc_Buddy_ptr* t)
     {
         return t;
     }
@@ -532,13 +532,13 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 32 = 134217727, so a CallMediaInfo element takes 32 bytes.
     /// </summary>
-    internal unsafe static uint cik(std.fh* p)
+    internal unsafe static uint MaxSize(std.vector_CallMediaInfo* p)
     {
         return 134217727U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cil(std.fh* p)
+    internal unsafe static bool Empty(std.vector_CallMediaInfo* p)
     {
         return *(int*)p == *(int*)((nint)p + 4);
     }
@@ -547,21 +547,21 @@ internal partial class Module1
     /// No per-element destruction is done for CallMediaInfo. Tearing the vector down is just
     /// freeing the block.
     /// </summary>
-    internal unsafe static void cin(std.fh* p, pj.CallMediaInfo* _First, pj.CallMediaInfo* _Last)
+    internal unsafe static void Destroy(std.vector_CallMediaInfo* p, pj.CallMediaInfo* _First, pj.CallMediaInfo* _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cio(std.fh* p, pj.CallMediaInfo* _Ptr)
+    internal unsafe static bool Inside(std.vector_CallMediaInfo* p, pj.CallMediaInfo* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
 
-    internal unsafe static void cir(std.fh* p)
+    internal unsafe static void Tidy(std.vector_CallMediaInfo* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -569,16 +569,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ciu(std.fh* p, pj.CallMediaInfo* A_0, pj.CallMediaInfo* A_1)
+    internal unsafe static void OrphanRange(std.vector_CallMediaInfo* p, pj.CallMediaInfo* A_0, pj.CallMediaInfo* A_1)
     {
     }
 
-    internal unsafe static std.jj* civ(std.jj* p)
+    internal unsafe static std.allocator_CallMediaInfo* AllocatorCopy(std.allocator_CallMediaInfo* p)
     {
         return p;
     }
 
-    internal unsafe static std.jk* ciw(std.jk* p, std.jj* A_0)
+    internal unsafe static std._Vector_alloc_CallMediaInfo* Constructor(std._Vector_alloc_CallMediaInfo* p, std.allocator_CallMediaInfo* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -586,21 +586,21 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cix(std.jk* p, std.jl* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_CallMediaInfo* p, std._Wrap_alloc_CallMediaInfo* A_0)
     {
     }
 
-    internal unsafe static std.jl* ciy(std.jk* p, std.jl* t)
-    {
-        return t;
-    }
-
-    internal unsafe static std.jl* ciz(std.jl* p, std.jl* t)
+    internal unsafe static std._Wrap_alloc_CallMediaInfo* Getal(std._Vector_alloc_CallMediaInfo* p, std._Wrap_alloc_CallMediaInfo* t)
     {
         return t;
     }
 
-    internal unsafe static void cja(std.jl* p, pj.CallMediaInfo* _Ptr, uint _Count)
+    internal unsafe static std._Wrap_alloc_CallMediaInfo* SelectForCopy(std._Wrap_alloc_CallMediaInfo* p, std._Wrap_alloc_CallMediaInfo* t)
+    {
+        return t;
+    }
+
+    internal unsafe static void Deallocate(std._Wrap_alloc_CallMediaInfo* p, pj.CallMediaInfo* _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
@@ -608,25 +608,25 @@ internal partial class Module1
     /// <summary>
     /// Iterators store only a raw 32-bit element address. The _Pvector argument is ignored.
     /// </summary>
-    internal unsafe static std.al* cjb(std.al* p, std.eg* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_string* ConstructIterator(std._Vector_iterator_string* p, std.basic_string* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.al* cjc(std.al* p, int _Off)
+    internal unsafe static std._Vector_iterator_string* Advance(std._Vector_iterator_string* p, int _Off)
     {
         *(int*)p += 24 * _Off;
         return p;
     }
 
-    internal unsafe static std.ak* cjd(std.ak* p, std.eg* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_string* ConstructIterator(std._Vector_const_iterator_string* p, std.basic_string* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static int cje(std.ak* p, std.ak* _Right)
+    internal unsafe static int Difference(std._Vector_const_iterator_string* p, std._Vector_const_iterator_string* _Right)
     {
         // Gives the element distance, not the byte distance: addresses 96 bytes apart give 4. Both
         // iterators must point into the same buffer.
@@ -634,207 +634,207 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjf(std.ak* p, std.ak* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_string* p, std._Vector_const_iterator_string* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
-    internal unsafe static std.am* cjh(std.am* p, int _Off)
+    internal unsafe static std.am* SubtractAssign(std.am* p, int _Off)
     {
         *(int*)p += 24 * _Off;
         return p;
     }
 
-    internal unsafe static std.ao* cji(std.ao* p, int* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_int* ConstructIterator(std._Vector_iterator_int* p, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.ao* cjj(std.ao* p, int _Off)
+    internal unsafe static std._Vector_iterator_int* Advance(std._Vector_iterator_int* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
     }
 
-    internal unsafe static std.an* cjk(std.an* p, int* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_int* ConstructIterator(std._Vector_const_iterator_int* p, int* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static int cjl(std.an* p, std.an* _Right)
+    internal unsafe static int Difference(std._Vector_const_iterator_int* p, std._Vector_const_iterator_int* _Right)
     {
         return (*(int*)p - *(int*)_Right) / 4;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjm(std.an* p, std.an* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_int* p, std._Vector_const_iterator_int* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
-    internal unsafe static std.ap* cjo(std.ap* p, int _Off)
+    internal unsafe static std.ap* SubtractAssign(std.ap* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
     }
 
-    internal unsafe static std.ar* cjp(std.ar* p, pj.SipHeader* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_SipHeader* ConstructIterator(std._Vector_iterator_SipHeader* p, pj.SipHeader* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.ar* cjq(std.ar* p, int _Off)
+    internal unsafe static std._Vector_iterator_SipHeader* Advance(std._Vector_iterator_SipHeader* p, int _Off)
     {
         *(int*)p += 88 * _Off;
         return p;
     }
 
-    internal unsafe static std.aq* cjr(std.aq* p, pj.SipHeader* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_SipHeader* ConstructIterator(std._Vector_const_iterator_SipHeader* p, pj.SipHeader* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjs(std.aq* p, std.aq* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_SipHeader* p, std._Vector_const_iterator_SipHeader* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjt(std.aq* p, std.aq* _Right)
+    internal unsafe static bool IsNotEqual(std._Vector_const_iterator_SipHeader* p, std._Vector_const_iterator_SipHeader* _Right)
     {
         return *(int*)p != *(int*)_Right;
     }
 
-    internal unsafe static std.au* cju(std.au* p, pj.AuthCredInfo* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_AuthCredInfo* ConstructIterator(std._Vector_iterator_AuthCredInfo* p, pj.AuthCredInfo* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.au* cjv(std.au* p, int _Off)
+    internal unsafe static std._Vector_iterator_AuthCredInfo* Advance(std._Vector_iterator_AuthCredInfo* p, int _Off)
     {
         *(int*)p += 176 * _Off;
         return p;
     }
 
-    internal unsafe static std.at* cjw(std.at* p, pj.AuthCredInfo* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_AuthCredInfo* ConstructIterator(std._Vector_const_iterator_AuthCredInfo* p, pj.AuthCredInfo* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjx(std.at* p, std.at* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_AuthCredInfo* p, std._Vector_const_iterator_AuthCredInfo* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cjy(std.at* p, std.at* _Right)
+    internal unsafe static bool IsNotEqual(std._Vector_const_iterator_AuthCredInfo* p, std._Vector_const_iterator_AuthCredInfo* _Right)
     {
         return *(int*)p != *(int*)_Right;
     }
 
-    internal unsafe static std.aw* cjz(std.aw* p, pj.SipMultipartPart* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_SipMultipartPart* ConstructIterator(std._Vector_iterator_SipMultipartPart* p, pj.SipMultipartPart* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.aw* cka(std.aw* p, int _Off)
+    internal unsafe static std._Vector_iterator_SipMultipartPart* Advance(std._Vector_iterator_SipMultipartPart* p, int _Off)
     {
         *(int*)p += 184 * _Off;
         return p;
     }
 
-    internal unsafe static std.av* ckb(std.av* p, pj.SipMultipartPart* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_SipMultipartPart* ConstructIterator(std._Vector_const_iterator_SipMultipartPart* p, pj.SipMultipartPart* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ckc(std.av* p, std.av* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_SipMultipartPart* p, std._Vector_const_iterator_SipMultipartPart* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ckd(std.av* p, std.av* _Right)
+    internal unsafe static bool IsNotEqual(std._Vector_const_iterator_SipMultipartPart* p, std._Vector_const_iterator_SipMultipartPart* _Right)
     {
         return *(int*)p != *(int*)_Right;
     }
 
-    internal unsafe static std.ay* cke(std.ay* p, pj.Buddy** _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_Buddy_ptr* ConstructIterator(std._Vector_iterator_Buddy_ptr* p, pj.Buddy** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.ay* ckf(std.ay* p, int _Off)
+    internal unsafe static std._Vector_iterator_Buddy_ptr* Advance(std._Vector_iterator_Buddy_ptr* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
     }
 
-    internal unsafe static std.ax* ckg(std.ax* p, pj.Buddy** _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_Buddy_ptr* ConstructIterator(std._Vector_const_iterator_Buddy_ptr* p, pj.Buddy** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static int ckh(std.ax* p, std.ax* _Right)
+    internal unsafe static int Difference(std._Vector_const_iterator_Buddy_ptr* p, std._Vector_const_iterator_Buddy_ptr* _Right)
     {
         return (*(int*)p - *(int*)_Right) / 4;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cki(std.ax* p, std.ax* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_Buddy_ptr* p, std._Vector_const_iterator_Buddy_ptr* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
-    internal unsafe static std.az* ckk(std.az* p, int _Off)
+    internal unsafe static std.az* SubtractAssign(std.az* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
     }
 
-    internal unsafe static std.bb* ckl(std.bb* p, pj.AudioMedia** _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_AudioMedia_ptr* ConstructIterator(std._Vector_iterator_AudioMedia_ptr* p, pj.AudioMedia** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.bb* ckm(std.bb* p, int _Off)
+    internal unsafe static std._Vector_iterator_AudioMedia_ptr* Advance(std._Vector_iterator_AudioMedia_ptr* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
     }
 
-    internal unsafe static std.ba* ckn(std.ba* p, pj.AudioMedia** _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_AudioMedia_ptr* ConstructIterator(std._Vector_const_iterator_AudioMedia_ptr* p, pj.AudioMedia** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static int cko(std.ba* p, std.ba* _Right)
+    internal unsafe static int Difference(std._Vector_const_iterator_AudioMedia_ptr* p, std._Vector_const_iterator_AudioMedia_ptr* _Right)
     {
         return (*(int*)p - *(int*)_Right) / 4;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ckp(std.ba* p, std.ba* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_AudioMedia_ptr* p, std._Vector_const_iterator_AudioMedia_ptr* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
-    internal unsafe static std.bc* ckr(std.bc* p, int _Off)
+    internal unsafe static std.bc* SubtractAssign(std.bc* p, int _Off)
     {
         *(int*)p += 4 * _Off;
         return p;
@@ -843,17 +843,17 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 12 = 357913941, so a ToneDesc takes 12 bytes.
     /// </summary>
-    internal unsafe static uint cku(std.ez* p)
+    internal unsafe static uint MaxSize(std.vector_ToneDesc* p)
     {
         return 357913941U;
     }
 
-    internal unsafe static void ckw(std.ez* p, pj.ToneDesc* _First, pj.ToneDesc* _Last)
+    internal unsafe static void Destroy(std.vector_ToneDesc* p, pj.ToneDesc* _First, pj.ToneDesc* _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ckx(std.ez* p, pj.ToneDesc* _Ptr)
+    internal unsafe static bool Inside(std.vector_ToneDesc* p, pj.ToneDesc* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
@@ -861,11 +861,11 @@ internal partial class Module1
     /// <summary>
     /// ToneDesc elements need no destruction, so only the buffer is freed and the pointers zeroed.
     /// </summary>
-    internal unsafe static void cla(std.ez* p)
+    internal unsafe static void Tidy(std.vector_ToneDesc* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -873,16 +873,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cld(std.ez* p, pj.ToneDesc* A_0, pj.ToneDesc* A_1)
+    internal unsafe static void OrphanRange(std.vector_ToneDesc* p, pj.ToneDesc* A_0, pj.ToneDesc* A_1)
     {
     }
 
-    internal unsafe static std.jo* cle(std.jo* p)
+    internal unsafe static std.allocator_ToneDesc* AllocatorCopy(std.allocator_ToneDesc* p)
     {
         return p;
     }
 
-    internal unsafe static std.jp* clf(std.jp* p, std.jo* A_0)
+    internal unsafe static std._Vector_alloc_ToneDesc* Constructor(std._Vector_alloc_ToneDesc* p, std.allocator_ToneDesc* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -890,42 +890,42 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.jq* clg(std.jp* p, std.jq* t)
+    internal unsafe static std._Wrap_alloc_ToneDesc* Getal(std._Vector_alloc_ToneDesc* p, std._Wrap_alloc_ToneDesc* t)
     {
         return t;
     }
 
-    internal unsafe static std.jq* clh(std.jq* p, std.jq* t)
+    internal unsafe static std._Wrap_alloc_ToneDesc* SelectForCopy(std._Wrap_alloc_ToneDesc* p, std._Wrap_alloc_ToneDesc* t)
     {
         return t;
     }
 
-    internal unsafe static std.be* cli(std.be* p, pj.ToneDesc* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_ToneDesc* ConstructIterator(std._Vector_iterator_ToneDesc* p, pj.ToneDesc* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.be* clj(std.be* p, int _Off)
+    internal unsafe static std._Vector_iterator_ToneDesc* Advance(std._Vector_iterator_ToneDesc* p, int _Off)
     {
         *(int*)p += 12 * _Off;
         return p;
     }
 
-    internal unsafe static std.bd* clk(std.bd* p, pj.ToneDesc* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_ToneDesc* ConstructIterator(std._Vector_const_iterator_ToneDesc* p, pj.ToneDesc* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cll(std.bd* p, std.bd* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_ToneDesc* p, std._Vector_const_iterator_ToneDesc* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool clm(std.bd* p, std.bd* _Right)
+    internal unsafe static bool IsNotEqual(std._Vector_const_iterator_ToneDesc* p, std._Vector_const_iterator_ToneDesc* _Right)
     {
         return *(int*)p != *(int*)_Right;
     }
@@ -933,26 +933,26 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 8 = 536870911, so a ToneDigit takes 8 bytes.
     /// </summary>
-    internal unsafe static uint clp(std.fa* p)
+    internal unsafe static uint MaxSize(std.vector_ToneDigit* p)
     {
         return 536870911U;
     }
 
-    internal unsafe static void clr(std.fa* p, pj.ToneDigit* _First, pj.ToneDigit* _Last)
+    internal unsafe static void Destroy(std.vector_ToneDigit* p, pj.ToneDigit* _First, pj.ToneDigit* _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cls(std.fa* p, pj.ToneDigit* _Ptr)
+    internal unsafe static bool Inside(std.vector_ToneDigit* p, pj.ToneDigit* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
 
-    internal unsafe static void clv(std.fa* p)
+    internal unsafe static void Tidy(std.vector_ToneDigit* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
+            OrphanAll((std._Container_base0*)p);
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -960,16 +960,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cly(std.fa* p, pj.ToneDigit* A_0, pj.ToneDigit* A_1)
+    internal unsafe static void OrphanRange(std.vector_ToneDigit* p, pj.ToneDigit* A_0, pj.ToneDigit* A_1)
     {
     }
 
-    internal unsafe static std.jt* clz(std.jt* p)
+    internal unsafe static std.allocator_ToneDigit* AllocatorCopy(std.allocator_ToneDigit* p)
     {
         return p;
     }
 
-    internal unsafe static std.ju* cma(std.ju* p, std.jt* A_0)
+    internal unsafe static std._Vector_alloc_ToneDigit* Constructor(std._Vector_alloc_ToneDigit* p, std.allocator_ToneDigit* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -977,53 +977,53 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.jv* cmb(std.ju* p, std.jv* t)
+    internal unsafe static std._Wrap_alloc_ToneDigit* Getal(std._Vector_alloc_ToneDigit* p, std._Wrap_alloc_ToneDigit* t)
     {
         return t;
     }
 
-    internal unsafe static std.jv* cmc(std.jv* p, std.jv* t)
+    internal unsafe static std._Wrap_alloc_ToneDigit* SelectForCopy(std._Wrap_alloc_ToneDigit* p, std._Wrap_alloc_ToneDigit* t)
     {
         return t;
     }
 
-    internal unsafe static std.bg* cmd(std.bg* p, pj.ToneDigit* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_iterator_ToneDigit* ConstructIterator(std._Vector_iterator_ToneDigit* p, pj.ToneDigit* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
-    internal unsafe static std.bg* cme(std.bg* p, int _Off)
+    internal unsafe static std._Vector_iterator_ToneDigit* Advance(std._Vector_iterator_ToneDigit* p, int _Off)
     {
         *(int*)p += 8 * _Off;
         return p;
     }
 
-    internal unsafe static std.bf* cmf(std.bf* p, pj.ToneDigit* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std._Vector_const_iterator_ToneDigit* ConstructIterator(std._Vector_const_iterator_ToneDigit* p, pj.ToneDigit* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)p = (int)_Parg;
         return p;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cmg(std.bf* p, std.bf* _Right)
+    internal unsafe static bool IsEqual(std._Vector_const_iterator_ToneDigit* p, std._Vector_const_iterator_ToneDigit* _Right)
     {
         return *(int*)p == *(int*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cmh(std.bf* p, std.bf* _Right)
+    internal unsafe static bool IsNotEqual(std._Vector_const_iterator_ToneDigit* p, std._Vector_const_iterator_ToneDigit* _Right)
     {
         return *(int*)p != *(int*)_Right;
     }
 
     /// <summary>
-    /// Moves the ToneDigitMapDigit vector the same way as cfa. _Right is zeroed so it owns nothing
+    /// Moves the ToneDigitMapDigit vector the same way as AssignRv. _Right is zeroed so it owns nothing
     /// afterwards.
     /// </summary>
-    internal unsafe static void cmj(std.fb* p, std.fb* _Right)
+    internal unsafe static void AssignRv(std.vector_ToneDigitMapDigit* p, std.vector_ToneDigitMapDigit* _Right)
     {
-        fii((std._Container_base0*)p, (std._Container_base0*)_Right);
+        SwapAll((std._Container_base0*)p, (std._Container_base0*)_Right);
         *(int*)p = *(int*)_Right;
         *(int*)((nint)p + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)p + 8) = *(int*)((nint)_Right + 8);
@@ -1035,26 +1035,26 @@ internal partial class Module1
     /// <summary>
     /// 0xFFFFFFFF / 32 = 134217727 ToneDigitMapDigit elements.
     /// </summary>
-    internal unsafe static uint cml(std.fb* p)
+    internal unsafe static uint MaxSize(std.vector_ToneDigitMapDigit* p)
     {
         return 134217727U;
     }
 
     /// <summary>
-    /// Each element is 32 bytes, but bzu is given each element's start address as a std.eg, so it
+    /// Each element is 32 bytes, but Tidy is given each element's start address as a std.basic_string, so it
     /// acts on the front of each element.
     /// </summary>
-    internal unsafe static void cmn(std.fb* p, pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last)
+    internal unsafe static void Destroy(std.vector_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last)
     {
         pj.ToneDigitMapDigit* _Next = _First;
         for (; _Next != _Last; _Next = (pj.ToneDigitMapDigit*)((nint)_Next + 32))
         {
-            bzu((std.eg*)_Next, true, 0U);
+            Tidy((std.basic_string*)_Next, true, 0U);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool cmo(std.fb* p, pj.ToneDigitMapDigit* _Ptr)
+    internal unsafe static bool Inside(std.vector_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _Ptr)
     {
         return (nuint)_Ptr < (uint)*(int*)((nint)p + 4) && (uint)*(int*)p <= (nuint)_Ptr;
     }
@@ -1063,12 +1063,12 @@ internal partial class Module1
     /// Elements are destroyed before the buffer is freed, and the pointers are zeroed last, so
     /// calling this again is harmless.
     /// </summary>
-    internal unsafe static void cmr(std.fb* p)
+    internal unsafe static void Tidy(std.vector_ToneDigitMapDigit* p)
     {
         if (*(int*)p != 0)
         {
-            fih((std._Container_base0*)p);
-            cmn(p, (pj.ToneDigitMapDigit*)*(int*)p, (pj.ToneDigitMapDigit*)*(int*)((nint)p + 4));
+            OrphanAll((std._Container_base0*)p);
+            Destroy(p, (pj.ToneDigitMapDigit*)*(int*)p, (pj.ToneDigitMapDigit*)*(int*)((nint)p + 4));
             delete((void*)*(int*)p);
             *(int*)p = 0;
             *(int*)((nint)p + 4) = 0;
@@ -1076,16 +1076,16 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void cmu(std.fb* p, pj.ToneDigitMapDigit* A_0, pj.ToneDigitMapDigit* A_1)
+    internal unsafe static void OrphanRange(std.vector_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* A_0, pj.ToneDigitMapDigit* A_1)
     {
     }
 
-    internal unsafe static std.jy* cmv(std.jy* p)
+    internal unsafe static std.allocator_ToneDigitMapDigit* AllocatorCopy(std.allocator_ToneDigitMapDigit* p)
     {
         return p;
     }
 
-    internal unsafe static std.jz* cmw(std.jz* p, std.jy* A_0)
+    internal unsafe static std._Vector_alloc_ToneDigitMapDigit* Constructor(std._Vector_alloc_ToneDigitMapDigit* p, std.allocator_ToneDigitMapDigit* A_0)
     {
         *(int*)p = 0;
         *(int*)((nint)p + 4) = 0;
@@ -1093,11 +1093,11 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static void cmx(std.jz* p, std.ka* A_0)
+    internal unsafe static void ChangeAlloc(std._Vector_alloc_ToneDigitMapDigit* p, std._Wrap_alloc_ToneDigitMapDigit* A_0)
     {
     }
 
-    internal unsafe static std.ka* cmy(std.jz* p, std.ka* t)
+    internal unsafe static std._Wrap_alloc_ToneDigitMapDigit* Getal(std._Vector_alloc_ToneDigitMapDigit* p, std._Wrap_alloc_ToneDigitMapDigit* t)
     {
         return t;
     }

@@ -5,200 +5,200 @@ internal partial class @Module1 {
   /// <summary>
   /// Returns t unchanged; p is not read.
   /// </summary>
-  internal static unsafe std.ka* cmz(std.ka* p, std.ka* t) {
+  internal static unsafe std._Wrap_alloc_ToneDigitMapDigit* SelectForCopy(std._Wrap_alloc_ToneDigitMapDigit* p, std._Wrap_alloc_ToneDigitMapDigit* t) {
     return t;
   }
 
-  internal static unsafe std.bi* cna(std.bi* p, pj.ToneDigitMapDigit* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_ToneDigitMapDigit* ConstructIterator(std._Vector_iterator_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bi* cnb(std.bi* p, int _Off) {
+  internal static unsafe std._Vector_iterator_ToneDigitMapDigit* Advance(std._Vector_iterator_ToneDigitMapDigit* p, int _Off) {
     *(int*)p = *(int*)p + _Off * 32;
     return p;
   }
 
-  internal static unsafe std.bh* cnc(std.bh* p, pj.ToneDigitMapDigit* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_ToneDigitMapDigit* ConstructIterator(std._Vector_const_iterator_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnd(std.bh* p, std.bh* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_ToneDigitMapDigit* p, std._Vector_const_iterator_ToneDigitMapDigit* _Right) {
     // Positions are equal only when they hold the same address. Positions from different lists are
     // compared by address alone.
     return *(int*)p == *(int*)_Right;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cne(std.bh* p, std.bh* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsNotEqual(std._Vector_const_iterator_ToneDigitMapDigit* p, std._Vector_const_iterator_ToneDigitMapDigit* _Right) {
     return *(int*)p != *(int*)_Right;
   }
 
-  internal static unsafe std.bk* cnf(std.bk* p, pj.MediaFormat** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_MediaFormat_ptr* ConstructIterator(std._Vector_iterator_MediaFormat_ptr* p, pj.MediaFormat** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bk* cng(std.bk* p, int _Off) {
+  internal static unsafe std._Vector_iterator_MediaFormat_ptr* Advance(std._Vector_iterator_MediaFormat_ptr* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bj* cnh(std.bj* p, pj.MediaFormat** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_MediaFormat_ptr* ConstructIterator(std._Vector_const_iterator_MediaFormat_ptr* p, pj.MediaFormat** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe int cni(std.bj* p, std.bj* _Right) {
+  internal static unsafe int Difference(std._Vector_const_iterator_MediaFormat_ptr* p, std._Vector_const_iterator_MediaFormat_ptr* _Right) {
     // The subtraction binds before the shift, so this is the byte distance divided into 4-byte
     // slots. Positions 40 and 28 give 12 >> 2 = 3 elements. It is negative when p lies before
     // _Right.
     return *(int*)p - *(int*)_Right >> 2;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnj(std.bj* p, std.bj* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_MediaFormat_ptr* p, std._Vector_const_iterator_MediaFormat_ptr* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  internal static unsafe std.bl* cnl(std.bl* p, int _Off) {
+  internal static unsafe std.bl* Advance(std.bl* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bn* cnm(std.bn* p, pj.AudioDevInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_AudioDevInfo_ptr* ConstructIterator(std._Vector_iterator_AudioDevInfo_ptr* p, pj.AudioDevInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bn* cnn(std.bn* p, int _Off) {
+  internal static unsafe std._Vector_iterator_AudioDevInfo_ptr* Advance(std._Vector_iterator_AudioDevInfo_ptr* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bm* cno(std.bm* p, pj.AudioDevInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_AudioDevInfo_ptr* ConstructIterator(std._Vector_const_iterator_AudioDevInfo_ptr* p, pj.AudioDevInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe int cnp(std.bm* p, std.bm* _Right) {
+  internal static unsafe int Difference(std._Vector_const_iterator_AudioDevInfo_ptr* p, std._Vector_const_iterator_AudioDevInfo_ptr* _Right) {
     return *(int*)p - *(int*)_Right >> 2;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnq(std.bm* p, std.bm* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_AudioDevInfo_ptr* p, std._Vector_const_iterator_AudioDevInfo_ptr* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  internal static unsafe std.bo* cns(std.bo* p, int _Off) {
+  internal static unsafe std.bo* Advance(std.bo* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bq* cnt(std.bq* p, pj.CodecInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_CodecInfo_ptr* ConstructIterator(std._Vector_iterator_CodecInfo_ptr* p, pj.CodecInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bq* cnu(std.bq* p, int _Off) {
+  internal static unsafe std._Vector_iterator_CodecInfo_ptr* Advance(std._Vector_iterator_CodecInfo_ptr* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bp* cnv(std.bp* p, pj.CodecInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_CodecInfo_ptr* ConstructIterator(std._Vector_const_iterator_CodecInfo_ptr* p, pj.CodecInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe int cnw(std.bp* p, std.bp* _Right) {
+  internal static unsafe int Difference(std._Vector_const_iterator_CodecInfo_ptr* p, std._Vector_const_iterator_CodecInfo_ptr* _Right) {
     return *(int*)p - *(int*)_Right >> 2;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cnx(std.bp* p, std.bp* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_CodecInfo_ptr* p, std._Vector_const_iterator_CodecInfo_ptr* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  internal static unsafe std.br* cnz(std.br* p, int _Off) {
+  internal static unsafe std.br* Advance(std.br* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bt* coa(std.bt* p, pj.VideoDevInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_VideoDevInfo_ptr* ConstructIterator(std._Vector_iterator_VideoDevInfo_ptr* p, pj.VideoDevInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bt* cob(std.bt* p, int _Off) {
+  internal static unsafe std._Vector_iterator_VideoDevInfo_ptr* Advance(std._Vector_iterator_VideoDevInfo_ptr* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bs* coc(std.bs* p, pj.VideoDevInfo** _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_VideoDevInfo_ptr* ConstructIterator(std._Vector_const_iterator_VideoDevInfo_ptr* p, pj.VideoDevInfo** _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe int cod(std.bs* p, std.bs* _Right) {
+  internal static unsafe int Difference(std._Vector_const_iterator_VideoDevInfo_ptr* p, std._Vector_const_iterator_VideoDevInfo_ptr* _Right) {
     return *(int*)p - *(int*)_Right >> 2;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool coe(std.bs* p, std.bs* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_VideoDevInfo_ptr* p, std._Vector_const_iterator_VideoDevInfo_ptr* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  internal static unsafe std.bu* cog(std.bu* p, int _Off) {
+  internal static unsafe std.bu* Advance(std.bu* p, int _Off) {
     *(int*)p = *(int*)p + (_Off << 2);
     return p;
   }
 
-  internal static unsafe std.bw* coh(std.bw* p, pj.CodecFmtp* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_CodecFmtp* ConstructIterator(std._Vector_iterator_CodecFmtp* p, pj.CodecFmtp* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bw* coi(std.bw* p, int _Off) {
+  internal static unsafe std._Vector_iterator_CodecFmtp* Advance(std._Vector_iterator_CodecFmtp* p, int _Off) {
     *(int*)p = *(int*)p + _Off * 48;
     return p;
   }
 
-  internal static unsafe std.bv* coj(std.bv* p, pj.CodecFmtp* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_CodecFmtp* ConstructIterator(std._Vector_const_iterator_CodecFmtp* p, pj.CodecFmtp* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cok(std.bv* p, std.bv* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_CodecFmtp* p, std._Vector_const_iterator_CodecFmtp* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool col(std.bv* p, std.bv* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsNotEqual(std._Vector_const_iterator_CodecFmtp* p, std._Vector_const_iterator_CodecFmtp* _Right) {
     return *(int*)p != *(int*)_Right;
   }
 
-  internal static unsafe std.bz* com(std.bz* p, pj.CallMediaInfo* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_iterator_CallMediaInfo* ConstructIterator(std._Vector_iterator_CallMediaInfo* p, pj.CallMediaInfo* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  internal static unsafe std.bz* con(std.bz* p, int _Off) {
+  internal static unsafe std._Vector_iterator_CallMediaInfo* Advance(std._Vector_iterator_CallMediaInfo* p, int _Off) {
     *(int*)p = *(int*)p + _Off * 32;
     return p;
   }
 
-  internal static unsafe std.bx* coo(std.bx* p, pj.CallMediaInfo* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std._Vector_const_iterator_CallMediaInfo* ConstructIterator(std._Vector_const_iterator_CallMediaInfo* p, pj.CallMediaInfo* _Parg, std._Container_base0* _Pvector) {
     *(int*)p = (int)_Parg;
     return p;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cop(std.bx* p, std.bx* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsEqual(std._Vector_const_iterator_CallMediaInfo* p, std._Vector_const_iterator_CallMediaInfo* _Right) {
     return *(int*)p == *(int*)_Right;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool coq(std.bx* p, std.bx* _Right) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool IsNotEqual(std._Vector_const_iterator_CallMediaInfo* p, std._Vector_const_iterator_CallMediaInfo* _Right) {
     return *(int*)p != *(int*)_Right;
   }
 
   /// <summary>
   /// Stores the raw pointer and takes ownership of it; the pointer is not copied.
   /// </summary>
-  internal static unsafe fi.SwigMovePointer* cor(fi.SwigMovePointer* t, pj.VideoWindow* p) {
+  internal static unsafe SwigValueWrapper_VideoWindow.SwigMovePointer* Constructor(SwigValueWrapper_VideoWindow.SwigMovePointer* t, pj.VideoWindow* p) {
     *(int*)t = (int)p;
     return t;
   }
@@ -208,7 +208,7 @@ internal partial class @Module1 {
   /// so p never holds a freed pointer. Clearing rhs afterwards keeps the same object from having
   /// two owners that would each delete it.
   /// </summary>
-  internal static unsafe fi.SwigMovePointer* cos(fi.SwigMovePointer* p, fi.SwigMovePointer* rhs) {
+  internal static unsafe SwigValueWrapper_VideoWindow.SwigMovePointer* OperatorAssign(SwigValueWrapper_VideoWindow.SwigMovePointer* p, SwigValueWrapper_VideoWindow.SwigMovePointer* rhs) {
     int t = *(int*)p;
     *(int*)p = 0;
     delete((void*)t);
@@ -217,7 +217,7 @@ internal partial class @Module1 {
     return p;
   }
 
-  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool cow(std.eg* p, sbyte* _Ptr) {
+  [return: MarshalAs(UnmanagedType.U1)] internal static unsafe bool Inside(std.basic_string* p, sbyte* _Ptr) {
     // A null pointer is never inside, so the check returns false without reading the object.
     if (_Ptr != null) {
       uint capacity = (uint)*(int*)((nint)p + 20);
@@ -234,28 +234,28 @@ internal partial class @Module1 {
     return false;
   }
 
-  internal static unsafe std.gl* coy(std.gl *p) {
+  internal static unsafe std._Wrap_alloc_char* AllocatorCopy(std._Wrap_alloc_char *p) {
     return p;
   }
 
-  internal static unsafe std.gl* coy(std.gl *p, std.gj *_Right) {
+  internal static unsafe std._Wrap_alloc_char* AllocatorCopy(std._Wrap_alloc_char *p, std.allocator_char *_Right) {
     return p;
   }
 
-  internal static unsafe void coz(std.gl *p, sbyte* _Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std._Wrap_alloc_char *p, sbyte* _Ptr, uint _Count) {
     // Frees the whole block at once. The count is not used, so the pointer must be the start of a
     // block from the matching allocator.
     delete(_Ptr);
   }
 
-  internal static unsafe std.gj* cpa(std.gj *p, std.gj *_Al) {
+  internal static unsafe std.allocator_char* AllocatorCopy(std.allocator_char *p, std.allocator_char *_Al) {
     return p;
   }
 
   /// <summary>
-  /// Sets length and capacity to zero at the same offsets that cow reads, offsets 16 and 20.
+  /// Sets length and capacity to zero at the same offsets that Inside reads, offsets 16 and 20.
   /// </summary>
-  internal static unsafe std.go* cpb(std.go *p) {
+  internal static unsafe std._String_val* Constructor(std._String_val *p) {
     *(int*)((nint)p + 16) = 0;
     *(int*)((nint)p + 20) = 0;
     return p;
@@ -264,13 +264,13 @@ internal partial class @Module1 {
   /// <summary>
   /// For a list of 4-byte entries, this returns how many more can be added without reallocating.
   /// </summary>
-  internal static unsafe uint cpc(std.et *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_int *p) {
     // The byte difference between the third and second fields, in 4-byte slots. This is the number
     // of slots still free past the last element. It is not the element count.
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint cpd(std.et *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_int *p, uint _Count) {
     // The capacity is measured from the first field (start of storage) to the third (end of
     // storage) in 4-byte slots. A list with 10 slots gives 40 bytes >> 2 = 10.
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
@@ -288,7 +288,7 @@ internal partial class @Module1 {
   /// Writes the same 4-byte value into _Count consecutive slots starting at _Ptr. The caller must
   /// have room for all of them.
   /// </summary>
-  internal static unsafe int* cpe(std.et *p, int *_Ptr, uint _Count, int *_Pval) {
+  internal static unsafe int* Ufill(std.vector_int *p, int *_Ptr, uint _Count, int *_Pval) {
     int* t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *t = *_Pval;
@@ -299,23 +299,23 @@ internal partial class @Module1 {
     return (int*)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe void cpf(std.gx *p, int *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_int *p, int *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.gz *cpg(std.gz *p) {
+  internal static unsafe std._Wrap_alloc_int *AllocatorCopy(std._Wrap_alloc_int *p) {
     return p;
   }
 
-  internal static unsafe std.gz *cpg(std.gz *p, std.gx *_Right) {
+  internal static unsafe std._Wrap_alloc_int *AllocatorCopy(std._Wrap_alloc_int *p, std.allocator_int *_Right) {
     return p;
   }
 
   /// <summary>
-  /// A zero count returns null without allocating and without calling ftc. An empty list therefore
+  /// A zero count returns null without allocating and without calling XbadAlloc. An empty list therefore
   /// needs no storage.
   /// </summary>
-  internal static unsafe int* cph(std.gz *p, uint _Count) {
+  internal static unsafe int* Allocate(std._Wrap_alloc_int *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       // 1073741823 is the largest count whose byte size, count << 2, still fits in 32 bits. A
@@ -323,10 +323,10 @@ internal partial class @Module1 {
       // below.
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
-      // Reached both on a real allocation failure and on an oversized count. In both cases ftc is
+      // Reached both on a real allocation failure and on an oversized count. In both cases XbadAlloc is
       // called and null returned.
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
@@ -334,14 +334,14 @@ internal partial class @Module1 {
   }
 
   /// <summary>
-  /// Matches the limit used by cph, so a caller that checks this value first never asks for more
-  /// than cph accepts.
+  /// Matches the limit used by Allocate, so a caller that checks this value first never asks for more
+  /// than Allocate accepts.
   /// </summary>
-  internal static unsafe uint cpi(std.gz *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_int *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.gx *cpj(std.gx *p, std.gx *_Al) {
+  internal static unsafe std.allocator_int *AllocatorCopy(std.allocator_int *p, std.allocator_int *_Al) {
     return p;
   }
 
@@ -349,25 +349,25 @@ internal partial class @Module1 {
   /// Zeroes all three fields (start, last, end of storage), giving an empty list with no storage.
   /// The count and capacity helpers then both yield 0.
   /// </summary>
-  internal static unsafe std.kj *cpk(std.kj *p) {
+  internal static unsafe std._Vector_val_int *InitVectorVal(std._Vector_val_int *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cpl(std.fc *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_MediaFormat_ptr *p) {
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint cpm(std.fc *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_MediaFormat_ptr *p, uint _Count) {
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
     uint half = capacity >> 1;
     uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe pj.MediaFormat** cpn(std.fc *p, pj.MediaFormat **_Ptr, uint _Count, pj.MediaFormat **_Pval) {
+  internal static unsafe pj.MediaFormat** Ufill(std.vector_MediaFormat_ptr *p, pj.MediaFormat **_Ptr, uint _Count, pj.MediaFormat **_Pval) {
     pj.MediaFormat** t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *(int*)t = *(int*)_Pval;
@@ -376,58 +376,58 @@ internal partial class @Module1 {
     return (pj.MediaFormat**)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe void cpo(std.hc *p, pj.MediaFormat **_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_MediaFormat_ptr *p, pj.MediaFormat **_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.he *cpp(std.he *p) {
+  internal static unsafe std._Wrap_alloc_MediaFormat_ptr *AllocatorCopy(std._Wrap_alloc_MediaFormat_ptr *p) {
     return p;
   }
 
-  internal static unsafe std.he *cpp(std.he *p, std.hc *_Right) {
+  internal static unsafe std._Wrap_alloc_MediaFormat_ptr *AllocatorCopy(std._Wrap_alloc_MediaFormat_ptr *p, std.allocator_MediaFormat_ptr *_Right) {
     return p;
   }
 
-  internal static unsafe pj.MediaFormat** cpq(std.he *p, uint _Count) {
+  internal static unsafe pj.MediaFormat** Allocate(std._Wrap_alloc_MediaFormat_ptr *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.MediaFormat**)t;
   }
 
-  internal static unsafe uint cpr(std.he *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_MediaFormat_ptr *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.hc *cps(std.hc *p, std.hc *_Al) {
+  internal static unsafe std.allocator_MediaFormat_ptr *AllocatorCopy(std.allocator_MediaFormat_ptr *p, std.allocator_MediaFormat_ptr *_Al) {
     return p;
   }
 
-  internal static unsafe std.kn *cpt(std.kn *p) {
+  internal static unsafe std._Vector_val_MediaFormat_ptr *InitVectorVal(std._Vector_val_MediaFormat_ptr *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cpu(std.fd *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_AudioDevInfo_ptr *p) {
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint cpv(std.fd *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_AudioDevInfo_ptr *p, uint _Count) {
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
     uint half = capacity >> 1;
     uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe pj.AudioDevInfo** cpw(std.fd *p, pj.AudioDevInfo **_Ptr, uint _Count, pj.AudioDevInfo **_Pval) {
+  internal static unsafe pj.AudioDevInfo** Ufill(std.vector_AudioDevInfo_ptr *p, pj.AudioDevInfo **_Ptr, uint _Count, pj.AudioDevInfo **_Pval) {
     pj.AudioDevInfo** t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *(int*)t = *(int*)_Pval;
@@ -436,58 +436,58 @@ internal partial class @Module1 {
     return (pj.AudioDevInfo**)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe std.hj *cpx(std.hj *p) {
+  internal static unsafe std._Wrap_alloc_AudioDevInfo_ptr *AllocatorCopy(std._Wrap_alloc_AudioDevInfo_ptr *p) {
     return p;
   }
 
-  internal static unsafe std.hj *cpx(std.hj *p, std.hh *_Right) {
+  internal static unsafe std._Wrap_alloc_AudioDevInfo_ptr *AllocatorCopy(std._Wrap_alloc_AudioDevInfo_ptr *p, std.allocator_AudioDevInfo_ptr *_Right) {
     return p;
   }
 
-  internal static unsafe pj.AudioDevInfo** cpy(std.hj *p, uint _Count) {
+  internal static unsafe pj.AudioDevInfo** Allocate(std._Wrap_alloc_AudioDevInfo_ptr *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.AudioDevInfo**)t;
   }
 
-  internal static unsafe void cpz(std.hj *p, pj.AudioDevInfo **_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std._Wrap_alloc_AudioDevInfo_ptr *p, pj.AudioDevInfo **_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe uint cqa(std.hj *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_AudioDevInfo_ptr *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.hh *cqb(std.hh *p, std.hh *_Al) {
+  internal static unsafe std.allocator_AudioDevInfo_ptr *AllocatorCopy(std.allocator_AudioDevInfo_ptr *p, std.allocator_AudioDevInfo_ptr *_Al) {
     return p;
   }
 
-  internal static unsafe std.kr *cqc(std.kr *p) {
+  internal static unsafe std._Vector_val_AudioDevInfo_ptr *InitVectorVal(std._Vector_val_AudioDevInfo_ptr *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cqd(std.ff *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_VideoDevInfo_ptr *p) {
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint cqe(std.ff *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_VideoDevInfo_ptr *p, uint _Count) {
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
     uint half = capacity >> 1;
     uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe pj.VideoDevInfo** cqf(std.ff *p, pj.VideoDevInfo **_Ptr, uint _Count, pj.VideoDevInfo **_Pval) {
+  internal static unsafe pj.VideoDevInfo** Ufill(std.vector_VideoDevInfo_ptr *p, pj.VideoDevInfo **_Ptr, uint _Count, pj.VideoDevInfo **_Pval) {
     pj.VideoDevInfo** t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *(int*)t = *(int*)_Pval;
@@ -496,51 +496,51 @@ internal partial class @Module1 {
     return (pj.VideoDevInfo**)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe std.ho *cqg(std.ho *p) {
+  internal static unsafe std._Wrap_alloc_VideoDevInfo_ptr *AllocatorCopy(std._Wrap_alloc_VideoDevInfo_ptr *p) {
     return p;
   }
 
-  internal static unsafe std.ho *cqg(std.ho *p, std.hm *_Right) {
+  internal static unsafe std._Wrap_alloc_VideoDevInfo_ptr *AllocatorCopy(std._Wrap_alloc_VideoDevInfo_ptr *p, std.allocator_VideoDevInfo_ptr *_Right) {
     return p;
   }
 
-  internal static unsafe pj.VideoDevInfo** cqh(std.ho *p, uint _Count) {
+  internal static unsafe pj.VideoDevInfo** Allocate(std._Wrap_alloc_VideoDevInfo_ptr *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.VideoDevInfo**)t;
   }
 
-  internal static unsafe void cqi(std.ho *p, pj.VideoDevInfo **_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std._Wrap_alloc_VideoDevInfo_ptr *p, pj.VideoDevInfo **_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe uint cqj(std.ho *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_VideoDevInfo_ptr *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.hm *cqk(std.hm *p, std.hm *_Al) {
+  internal static unsafe std.allocator_VideoDevInfo_ptr *AllocatorCopy(std.allocator_VideoDevInfo_ptr *p, std.allocator_VideoDevInfo_ptr *_Al) {
     return p;
   }
 
-  internal static unsafe std.kv *cql(std.kv *p) {
+  internal static unsafe std._Vector_val_VideoDevInfo_ptr *InitVectorVal(std._Vector_val_VideoDevInfo_ptr *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cqm(std.fg *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_CodecFmtp *p) {
     return (uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 48);
   }
 
-  internal static unsafe uint cqn(std.fg *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_CodecFmtp *p, uint _Count) {
     // For 48-byte elements, a division is used instead of a shift. Capacity 8 grows to 12, and
     // 89478485 keeps 48 × count within 32 bits.
     uint capacity = (uint)((*(int*)((nint)p + 8) - *(int*)p) / 48);
@@ -549,52 +549,52 @@ internal partial class @Module1 {
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe void cqp(std.hr *p, pj.CodecFmtp *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_CodecFmtp *p, pj.CodecFmtp *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.ht *cqq(std.ht *p) {
+  internal static unsafe std._Wrap_alloc_CodecFmtp *AllocatorCopy(std._Wrap_alloc_CodecFmtp *p) {
     return p;
   }
 
-  internal static unsafe std.ht *cqq(std.ht *p, std.hr *_Right) {
+  internal static unsafe std._Wrap_alloc_CodecFmtp *AllocatorCopy(std._Wrap_alloc_CodecFmtp *p, std.allocator_CodecFmtp *_Right) {
     return p;
   }
 
-  internal static unsafe pj.CodecFmtp* cqr(std.ht *p, uint _Count) {
+  internal static unsafe pj.CodecFmtp* Allocate(std._Wrap_alloc_CodecFmtp *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       // 89478485 × 48 = 4294967280, just under 2^32, so the byte size cannot wrap.
       if (_Count <= 89478485u)
         t = @new(_Count * 48u);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.CodecFmtp*)t;
   }
 
-  internal static unsafe uint cqs(std.ht *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_CodecFmtp *p) {
     return 89478485u;
   }
 
-  internal static unsafe std.hr *cqt(std.hr *p, std.hr *_Al) {
+  internal static unsafe std.allocator_CodecFmtp *AllocatorCopy(std.allocator_CodecFmtp *p, std.allocator_CodecFmtp *_Al) {
     return p;
   }
 
-  internal static unsafe std.kz *cqu(std.kz *p) {
+  internal static unsafe std._Vector_val_CodecFmtp *InitVectorVal(std._Vector_val_CodecFmtp *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cqv(std.eu *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_SipHeader *p) {
     return (uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 88);
   }
 
-  internal static unsafe uint cqw(std.eu *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_SipHeader *p, uint _Count) {
     // Elements here are 88 bytes; 48806446 is the largest count whose size fits in 32 bits.
     uint capacity = (uint)((*(int*)((nint)p + 8) - *(int*)p) / 88);
     uint half = capacity >> 1;
@@ -602,53 +602,53 @@ internal partial class @Module1 {
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe void cqy(std.hw *p, pj.SipHeader *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_SipHeader *p, pj.SipHeader *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.hy *cqz(std.hy *p) {
+  internal static unsafe std._Wrap_alloc_SipHeader *AllocatorCopy(std._Wrap_alloc_SipHeader *p) {
     return p;
   }
 
-  internal static unsafe std.hy *cqz(std.hy *p, std.hw *_Right) {
+  internal static unsafe std._Wrap_alloc_SipHeader *AllocatorCopy(std._Wrap_alloc_SipHeader *p, std.allocator_SipHeader *_Right) {
     return p;
   }
 
-  internal static unsafe pj.SipHeader* cra(std.hy *p, uint _Count) {
+  internal static unsafe pj.SipHeader* Allocate(std._Wrap_alloc_SipHeader *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       // A count up to 48806446 gives at most 4294967248 bytes. Anything larger leaves t null and
-      // fails through ftc.
+      // fails through XbadAlloc.
       if (_Count <= 48806446u)
         t = @new(_Count * 88u);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.SipHeader*)t;
   }
 
-  internal static unsafe uint crb(std.hy *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_SipHeader *p) {
     return 48806446u;
   }
 
-  internal static unsafe std.hw *crc(std.hw *p, std.hw *_Al) {
+  internal static unsafe std.allocator_SipHeader *AllocatorCopy(std.allocator_SipHeader *p, std.allocator_SipHeader *_Al) {
     return p;
   }
 
-  internal static unsafe std.ld *crd(std.ld *p) {
+  internal static unsafe std._Vector_val_SipHeader *InitVectorVal(std._Vector_val_SipHeader *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cre(std.ew *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_SipMultipartPart *p) {
     return (uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 184);
   }
 
-  internal static unsafe uint crf(std.ew *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_SipMultipartPart *p, uint _Count) {
     // Elements here are 184 bytes; the same growth rule turns capacity 4 into 6.
     uint capacity = (uint)((*(int*)((nint)p + 8) - *(int*)p) / 184);
     uint half = capacity >> 1;
@@ -656,52 +656,52 @@ internal partial class @Module1 {
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe void crh(std.ib *p, pj.SipMultipartPart *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_SipMultipartPart *p, pj.SipMultipartPart *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.ie *cri(std.ie *p) {
+  internal static unsafe std._Wrap_alloc_SipMultipartPart *AllocatorCopy(std._Wrap_alloc_SipMultipartPart *p) {
     return p;
   }
 
-  internal static unsafe std.ie *cri(std.ie *p, std.ib *_Right) {
+  internal static unsafe std._Wrap_alloc_SipMultipartPart *AllocatorCopy(std._Wrap_alloc_SipMultipartPart *p, std.allocator_SipMultipartPart *_Right) {
     return p;
   }
 
-  internal static unsafe pj.SipMultipartPart* crj(std.ie *p, uint _Count) {
+  internal static unsafe pj.SipMultipartPart* Allocate(std._Wrap_alloc_SipMultipartPart *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 23342213u)
         t = @new(_Count * 184u);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.SipMultipartPart*)t;
   }
 
-  internal static unsafe uint crk(std.ie *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_SipMultipartPart *p) {
     return 23342213u;
   }
 
-  internal static unsafe std.ib *crl(std.ib *p, std.ib *_Al) {
+  internal static unsafe std.allocator_SipMultipartPart *AllocatorCopy(std.allocator_SipMultipartPart *p, std.allocator_SipMultipartPart *_Al) {
     return p;
   }
 
-  internal static unsafe std.lh *crm(std.lh *p) {
+  internal static unsafe std._Vector_val_SipMultipartPart *InitVectorVal(std._Vector_val_SipMultipartPart *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint crn(std.es *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_string *p) {
     return (uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 24);
   }
 
-  internal static unsafe uint cro(std.es *p, uint _Count) {
-    // Elements here are 24 bytes, the size of the string objects checked by cow. 178956970 keeps
+  internal static unsafe uint GrowTo(std.vector_string *p, uint _Count) {
+    // Elements here are 24 bytes, the size of the string objects checked by Inside. 178956970 keeps
     // 24 × count within 32 bits.
     uint capacity = (uint)((*(int*)((nint)p + 8) - *(int*)p) / 24);
     uint half = capacity >> 1;
@@ -709,58 +709,58 @@ internal partial class @Module1 {
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe void crq(std.ii *p, std.eg *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_string *p, std.basic_string *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.ik *crr(std.ik *p) {
+  internal static unsafe std._Wrap_alloc_string *AllocatorCopy(std._Wrap_alloc_string *p) {
     return p;
   }
 
-  internal static unsafe std.ik *crr(std.ik *p, std.ii *_Right) {
+  internal static unsafe std._Wrap_alloc_string *AllocatorCopy(std._Wrap_alloc_string *p, std.allocator_string *_Right) {
     return p;
   }
 
-  internal static unsafe std.eg* crs(std.ik *p, uint _Count) {
+  internal static unsafe std.basic_string* Allocate(std._Wrap_alloc_string *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 178956970u)
         t = @new(_Count * 24u);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
-    return (std.eg*)t;
+    return (std.basic_string*)t;
   }
 
-  internal static unsafe uint crt(std.ik *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_string *p) {
     return 178956970u;
   }
 
-  internal static unsafe std.ii *cru(std.ii *p, std.ii *_Al) {
+  internal static unsafe std.allocator_string *AllocatorCopy(std.allocator_string *p, std.allocator_string *_Al) {
     return p;
   }
 
-  internal static unsafe std.ll *crv(std.ll *p) {
+  internal static unsafe std._Vector_val_string *InitVectorVal(std._Vector_val_string *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint crw(std.ey *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_AudioMedia_ptr *p) {
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint crx(std.ey *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_AudioMedia_ptr *p, uint _Count) {
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
     uint half = capacity >> 1;
     uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe pj.AudioMedia** cry(std.ey *p, pj.AudioMedia **_Ptr, uint _Count, pj.AudioMedia **_Pval) {
+  internal static unsafe pj.AudioMedia** Ufill(std.vector_AudioMedia_ptr *p, pj.AudioMedia **_Ptr, uint _Count, pj.AudioMedia **_Pval) {
     pj.AudioMedia** t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *(int*)t = *(int*)_Pval;
@@ -769,58 +769,58 @@ internal partial class @Module1 {
     return (pj.AudioMedia**)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe std.iq *crz(std.iq *p) {
+  internal static unsafe std._Wrap_alloc_AudioMedia_ptr *AllocatorCopy(std._Wrap_alloc_AudioMedia_ptr *p) {
     return p;
   }
 
-  internal static unsafe std.iq *crz(std.iq *p, std.io *_Right) {
+  internal static unsafe std._Wrap_alloc_AudioMedia_ptr *AllocatorCopy(std._Wrap_alloc_AudioMedia_ptr *p, std.allocator_AudioMedia_ptr *_Right) {
     return p;
   }
 
-  internal static unsafe pj.AudioMedia** csa(std.iq *p, uint _Count) {
+  internal static unsafe pj.AudioMedia** Allocate(std._Wrap_alloc_AudioMedia_ptr *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.AudioMedia**)t;
   }
 
-  internal static unsafe void csb(std.iq *p, pj.AudioMedia **_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std._Wrap_alloc_AudioMedia_ptr *p, pj.AudioMedia **_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe uint csc(std.iq *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_AudioMedia_ptr *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.io *csd(std.io *p, std.io *_Al) {
+  internal static unsafe std.allocator_AudioMedia_ptr *AllocatorCopy(std.allocator_AudioMedia_ptr *p, std.allocator_AudioMedia_ptr *_Al) {
     return p;
   }
 
-  internal static unsafe std.lp *cse(std.lp *p) {
+  internal static unsafe std._Vector_val_AudioMedia_ptr *InitVectorVal(std._Vector_val_AudioMedia_ptr *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint csf(std.fe *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_CodecInfo_ptr *p) {
     return (uint)(*(int*)((nint)p + 8) - *(int*)((nint)p + 4) >> 2);
   }
 
-  internal static unsafe uint csg(std.fe *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_CodecInfo_ptr *p, uint _Count) {
     uint capacity = (uint)(*(int*)((nint)p + 8) - *(int*)p >> 2);
     uint half = capacity >> 1;
     uint grown = 1073741823u - half < capacity ? 0u : half + capacity;
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe pj.CodecInfo** csh(std.fe *p, pj.CodecInfo **_Ptr, uint _Count, pj.CodecInfo **_Pval) {
+  internal static unsafe pj.CodecInfo** Ufill(std.vector_CodecInfo_ptr *p, pj.CodecInfo **_Ptr, uint _Count, pj.CodecInfo **_Pval) {
     pj.CodecInfo** t = _Ptr;
     for (uint left = _Count; left > 0u; left--) {
       *(int*)t = *(int*)_Pval;
@@ -829,51 +829,51 @@ internal partial class @Module1 {
     return (pj.CodecInfo**)((int)(_Count * 4u) + (nint)_Ptr);
   }
 
-  internal static unsafe std.iw *csi(std.iw *p) {
+  internal static unsafe std._Wrap_alloc_CodecInfo_ptr *AllocatorCopy(std._Wrap_alloc_CodecInfo_ptr *p) {
     return p;
   }
 
-  internal static unsafe std.iw *csi(std.iw *p, std.iu *_Right) {
+  internal static unsafe std._Wrap_alloc_CodecInfo_ptr *AllocatorCopy(std._Wrap_alloc_CodecInfo_ptr *p, std.allocator_CodecInfo_ptr *_Right) {
     return p;
   }
 
-  internal static unsafe pj.CodecInfo** csj(std.iw *p, uint _Count) {
+  internal static unsafe pj.CodecInfo** Allocate(std._Wrap_alloc_CodecInfo_ptr *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
       if (_Count <= 1073741823u)
         t = @new(_Count << 2);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.CodecInfo**)t;
   }
 
-  internal static unsafe void csk(std.iw *p, pj.CodecInfo **_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std._Wrap_alloc_CodecInfo_ptr *p, pj.CodecInfo **_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe uint csl(std.iw *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_CodecInfo_ptr *p) {
     return 1073741823u;
   }
 
-  internal static unsafe std.iu *csm(std.iu *p, std.iu *_Al) {
+  internal static unsafe std.allocator_CodecInfo_ptr *AllocatorCopy(std.allocator_CodecInfo_ptr *p, std.allocator_CodecInfo_ptr *_Al) {
     return p;
   }
 
-  internal static unsafe std.lt *csn(std.lt *p) {
+  internal static unsafe std._Vector_val_CodecInfo_ptr *InitVectorVal(std._Vector_val_CodecInfo_ptr *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;
     return p;
   }
 
-  internal static unsafe uint cso(std.ev *p) {
+  internal static unsafe uint UnusedCapacity(std.vector_AuthCredInfo *p) {
     return (uint)((*(int*)((nint)p + 8) - *(int*)((nint)p + 4)) / 176);
   }
 
-  internal static unsafe uint csp(std.ev *p, uint _Count) {
+  internal static unsafe uint GrowTo(std.vector_AuthCredInfo *p, uint _Count) {
     // Credential entries are 176 bytes. Capacity 2 grows to 3, and capacity 1 stays at 1 because
     // half rounds to 0.
     uint capacity = (uint)((*(int*)((nint)p + 8) - *(int*)p) / 176);
@@ -882,41 +882,41 @@ internal partial class @Module1 {
     return grown >= _Count ? grown : _Count;
   }
 
-  internal static unsafe void csr(std.iz *p, pj.AuthCredInfo *_Ptr, uint _Count) {
+  internal static unsafe void Deallocate(std.allocator_AuthCredInfo *p, pj.AuthCredInfo *_Ptr, uint _Count) {
     delete(_Ptr);
   }
 
-  internal static unsafe std.jb *css(std.jb *p) {
+  internal static unsafe std._Wrap_alloc_AuthCredInfo *AllocatorCopy(std._Wrap_alloc_AuthCredInfo *p) {
     return p;
   }
 
-  internal static unsafe std.jb *css(std.jb *p, std.iz *_Right) {
+  internal static unsafe std._Wrap_alloc_AuthCredInfo *AllocatorCopy(std._Wrap_alloc_AuthCredInfo *p, std.allocator_AuthCredInfo *_Right) {
     return p;
   }
 
-  internal static unsafe pj.AuthCredInfo* cst(std.jb *p, uint _Count) {
+  internal static unsafe pj.AuthCredInfo* Allocate(std._Wrap_alloc_AuthCredInfo *p, uint _Count) {
     void* t = null;
     if (_Count != 0u) {
-      // 24403223 × 176 stays under 2^32; larger counts fail through ftc.
+      // 24403223 × 176 stays under 2^32; larger counts fail through XbadAlloc.
       if (_Count <= 24403223u)
         t = @new(_Count * 176u);
       if (t == null) {
-        ftc();
+        XbadAlloc();
         return null;
       }
     }
     return (pj.AuthCredInfo*)t;
   }
 
-  internal static unsafe uint csu(std.jb *p) {
+  internal static unsafe uint MaxSize(std._Wrap_alloc_AuthCredInfo *p) {
     return 24403223u;
   }
 
-  internal static unsafe std.iz *csv(std.iz *p, std.iz *_Al) {
+  internal static unsafe std.allocator_AuthCredInfo *AllocatorCopy(std.allocator_AuthCredInfo *p, std.allocator_AuthCredInfo *_Al) {
     return p;
   }
 
-  internal static unsafe std.lx *csw(std.lx *p) {
+  internal static unsafe std._Vector_val_AuthCredInfo *InitVectorVal(std._Vector_val_AuthCredInfo *p) {
     *(int*)p = 0;
     *(int*)((nint)p + 4) = 0;
     *(int*)((nint)p + 8) = 0;

@@ -10,7 +10,7 @@ internal partial class Module1
     /// The uint cast assumes _Mylast never passes _Myend. A vector with all three pointers null
     /// gives 0.
     /// </summary>
-    static internal unsafe uint UnusedCapacity(std.ex* p)
+    static internal unsafe uint UnusedCapacity(std.vector_Buddy_ptr* p)
     {   
         return ((uint)(p->_Myend - p->_Mylast));
     }
@@ -20,7 +20,7 @@ internal partial class Module1
     /// _Count. Example: capacity 8 gives _Inc 4 and a proposal of 12. A request for 5 returns 12,
     /// and a request for 20 returns 20.
     /// </summary>
-    static internal unsafe uint GrowTo(std.ex* p, uint _Count)
+    static internal unsafe uint GrowTo(std.vector_Buddy_ptr* p, uint _Count)
     {   
         uint _Capacity;
         // _Myend - _Myfirst counts elements, not bytes, because pointer subtraction divides by the
@@ -44,7 +44,7 @@ internal partial class Module1
     /// again on every pass, so each slot gets the same Buddy pointer. With a _Count of 0, nothing
     /// is written and _Ptr is returned unchanged.
     /// </summary>
-    static internal unsafe pj.Buddy** Fill(std.ex* p, pj.Buddy** _Ptr, uint _Count, pj.Buddy** _Pval)
+    static internal unsafe pj.Buddy** Fill(std.vector_Buddy_ptr* p, pj.Buddy** _Ptr, uint _Count, pj.Buddy** _Pval)
     {   
         pj.Buddy**_Dest = (pj.Buddy**)_Ptr;
         for (uint _Count0 = ((uint)(_Count)); 0 < _Count0; --_Count0, _Dest+=1) 
@@ -55,13 +55,13 @@ internal partial class Module1
     }   
 
     //  allocator operators
-    static internal unsafe std.jg* AllocatorCopy(std.jg* p)
+    static internal unsafe std._Wrap_alloc_Buddy_ptr* AllocatorCopy(std._Wrap_alloc_Buddy_ptr* p)
     {   //  construct allocator from allocator
         // Returns p unchanged. The allocator has no fields to initialize.
         return p;
     }
 
-    static internal unsafe std.jg* AllocatorCopy(std.jg* p, std.je* _Right)
+    static internal unsafe std._Wrap_alloc_Buddy_ptr* AllocatorCopy(std._Wrap_alloc_Buddy_ptr* p, std.allocator_Buddy_ptr* _Right)
     {   //  construct allocator from another allocator
         return p;
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// A _Count of 0 skips allocation and returns null. Otherwise the count is checked against the
     /// 0x3fffffff limit before any memory is requested.
     /// </summary>
-    static internal unsafe pj.Buddy** Allocate(std.jg* p, uint _Count)
+    static internal unsafe pj.Buddy** Allocate(std._Wrap_alloc_Buddy_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         // The || order matters. The size check runs first, so @new never receives a byte count
@@ -79,8 +79,8 @@ internal partial class Module1
         if (_Count != 0)
             if (0x3fffffff < _Count
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
-        // The result is null only for a zero count, unless ftc returns without leaving this
+                XbadAlloc();   //  report error
+        // The result is null only for a zero count, unless XbadAlloc returns without leaving this
         // method.
         return (pj.Buddy**)(_Ptr);
     }
@@ -89,7 +89,7 @@ internal partial class Module1
     /// The whole block is released through one pointer, and _Count is not used. _Ptr must come from
     /// the matching Allocate.
     /// </summary>
-    static internal unsafe void Deallocate(std.jg* p, pj.Buddy** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std._Wrap_alloc_Buddy_ptr* p, pj.Buddy** _Ptr, uint _Count)
     {   //  deallocate object at __ptr
         delete((void*)_Ptr);
     }
@@ -98,13 +98,13 @@ internal partial class Module1
     /// 0x3fffffff times 4 bytes is 0xFFFFFFFC, the largest multiple of the pointer size that fits
     /// in uint.
     /// </summary>
-    static internal unsafe uint MaxSize(std.jg* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_Buddy_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
 
-    static internal unsafe std.je* AllocatorCopy(std.je* p, std.je* _Al)
+    static internal unsafe std.allocator_Buddy_ptr* AllocatorCopy(std.allocator_Buddy_ptr* p, std.allocator_Buddy_ptr* _Al)
     {   
         return p;
     }
@@ -113,7 +113,7 @@ internal partial class Module1
     /// Puts the vector in the empty state: no storage, size 0, capacity 0. UnusedCapacity and
     /// GrowTo then both see a size of 0.
     /// </summary>
-    static internal unsafe std.mb* InitVectorVal(std.mb* p)
+    static internal unsafe std._Vector_val_Buddy_ptr* InitVectorVal(std._Vector_val_Buddy_ptr* p)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
@@ -123,7 +123,7 @@ internal partial class Module1
 
 
 
-    static internal unsafe uint UnusedCapacity(std.fh* p)
+    static internal unsafe uint UnusedCapacity(std.vector_CallMediaInfo* p)
     {   
         return ((uint)(p->_Myend - p->_Mylast));
     }
@@ -132,7 +132,7 @@ internal partial class Module1
     /// Same growth rule as above, with a limit of 0x7ffffff elements. Example: capacity 10 gives
     /// _Inc 5 and a proposal of 15.
     /// </summary>
-    static internal unsafe uint GrowTo(std.fh* p, uint _Count)
+    static internal unsafe uint GrowTo(std.vector_CallMediaInfo* p, uint _Count)
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
@@ -147,18 +147,18 @@ internal partial class Module1
     }
 
 
-    static internal unsafe void Deallocate(std.jj* p, pj.CallMediaInfo* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_CallMediaInfo* p, pj.CallMediaInfo* _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
 
     //  allocator operators
-    static internal unsafe std.jl* AllocatorCopy(std.jl* p)
+    static internal unsafe std._Wrap_alloc_CallMediaInfo* AllocatorCopy(std._Wrap_alloc_CallMediaInfo* p)
     {   //  construct allocator from allocator
         return p;
     }
 
-    static internal unsafe std.jl* AllocatorCopy(std.jl* p, std.jj* _Right)
+    static internal unsafe std._Wrap_alloc_CallMediaInfo* AllocatorCopy(std._Wrap_alloc_CallMediaInfo* p, std.allocator_CallMediaInfo* _Right)
     {   //  construct allocator from another allocator
         return p;
     }
@@ -167,27 +167,27 @@ internal partial class Module1
     /// Same pattern as the Buddy allocator, with 32-byte elements. 0x7ffffff times 32 is
     /// 0xFFFFFFE0, so _Count * 32 cannot wrap once the check passes.
     /// </summary>
-    static internal unsafe pj.CallMediaInfo* Allocate(std.jl* p, uint _Count)
+    static internal unsafe pj.CallMediaInfo* Allocate(std._Wrap_alloc_CallMediaInfo* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x7ffffff < _Count 
                 || (_Ptr = @new(_Count * 32)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.CallMediaInfo*)(_Ptr));
     }
 
-    static internal unsafe uint MaxSize(std.jl* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_CallMediaInfo* p)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
 
-    static internal unsafe std.jj* AllocatorCopy(std.jj* p, std.jj* _Al)
+    static internal unsafe std.allocator_CallMediaInfo* AllocatorCopy(std.allocator_CallMediaInfo* p, std.allocator_CallMediaInfo* _Al)
     {   
         return p;
     }
 
-    static internal unsafe std.mf* InitVectorVal(std.mf* p)
+    static internal unsafe std._Vector_val_CallMediaInfo* InitVectorVal(std._Vector_val_CallMediaInfo* p)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
@@ -201,13 +201,13 @@ internal partial class Module1
     /// Moves the iterator by _Off elements of its pointee type, not by bytes. A negative _Off moves
     /// backward. No bounds are checked, and the same iterator is returned so calls can be chained.
     /// </summary>
-    static internal unsafe std.ak* Advance(std.ak* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_string* Advance(std._Vector_const_iterator_string* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.ak* p, std.ak* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_string* p, std._Vector_const_iterator_string* _Right)
     {   
     }
 
@@ -217,13 +217,13 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.an* Advance(std.an* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_int* Advance(std._Vector_const_iterator_int* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.an* p, std.an* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_int* p, std._Vector_const_iterator_int* _Right)
     {   
     }
 
@@ -233,43 +233,43 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.aq* Advance(std.aq* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_SipHeader* Advance(std._Vector_const_iterator_SipHeader* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.aq* p, std.aq* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_SipHeader* p, std._Vector_const_iterator_SipHeader* _Right)
     {   
     }
 
-    static internal unsafe std.at* Advance(std.at* p, int _Off)
-    {   
-        p->_Ptr += _Off;
-        return p;
-    }
-
-    static internal unsafe void CheckCompatible(std.at* p, std.at* _Right)
-    {   
-    }
-
-    static internal unsafe std.av* Advance(std.av* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_AuthCredInfo* Advance(std._Vector_const_iterator_AuthCredInfo* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.av* p, std.av* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_AuthCredInfo* p, std._Vector_const_iterator_AuthCredInfo* _Right)
     {   
     }
 
-    static internal unsafe std.ax* Advance(std.ax* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_SipMultipartPart* Advance(std._Vector_const_iterator_SipMultipartPart* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.ax* p, std.ax* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_SipMultipartPart* p, std._Vector_const_iterator_SipMultipartPart* _Right)
+    {   
+    }
+
+    static internal unsafe std._Vector_const_iterator_Buddy_ptr* Advance(std._Vector_const_iterator_Buddy_ptr* p, int _Off)
+    {   
+        p->_Ptr += _Off;
+        return p;
+    }
+
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_Buddy_ptr* p, std._Vector_const_iterator_Buddy_ptr* _Right)
     {   
     }
 
@@ -279,13 +279,13 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.ba* Advance(std.ba* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_AudioMedia_ptr* Advance(std._Vector_const_iterator_AudioMedia_ptr* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.ba* p, std.ba* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_AudioMedia_ptr* p, std._Vector_const_iterator_AudioMedia_ptr* _Right)
     {   
     }
 
@@ -297,7 +297,7 @@ internal partial class Module1
 
 
 
-    static internal unsafe uint UnusedCapacity(std.ez* p)
+    static internal unsafe uint UnusedCapacity(std.vector_ToneDesc* p)
     {   
         return ((uint)(p->_Myend - p->_Mylast));
     }
@@ -306,7 +306,7 @@ internal partial class Module1
     /// Same growth rule with a limit of 357913941 elements. This matches MaxSize for the 12-byte
     /// ToneDesc allocators.
     /// </summary>
-    static internal unsafe uint GrowTo(std.ez* p, uint _Count)
+    static internal unsafe uint GrowTo(std.vector_ToneDesc* p, uint _Count)
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
@@ -322,12 +322,12 @@ internal partial class Module1
     }
 
 
-    static internal unsafe std.jq* AllocatorCopy(std.jq* p)
+    static internal unsafe std._Wrap_alloc_ToneDesc* AllocatorCopy(std._Wrap_alloc_ToneDesc* p)
     {   //  construct allocator from allocator
         return p;
     }
 
-    static internal unsafe std.jq* AllocatorCopy(std.jq* p, std.jo* _Right)
+    static internal unsafe std._Wrap_alloc_ToneDesc* AllocatorCopy(std._Wrap_alloc_ToneDesc* p, std.allocator_ToneDesc* _Right)
     {   //  construct allocator from another allocator
         return p;
     }
@@ -335,32 +335,32 @@ internal partial class Module1
     /// <summary>
     /// Elements are 12 bytes. 357913941 times 12 is 4294967292, which still fits in uint.
     /// </summary>
-    static internal unsafe pj.ToneDesc* Allocate(std.jq* p, uint _Count)
+    static internal unsafe pj.ToneDesc* Allocate(std._Wrap_alloc_ToneDesc* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (357913941 < _Count 
                 || (_Ptr = @new(_Count * 12)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDesc*)(_Ptr));
     }
 
-    static internal unsafe void Deallocate(std.jq* p, pj.ToneDesc* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std._Wrap_alloc_ToneDesc* p, pj.ToneDesc* _Ptr, uint _Count)
     {   //  deallocate object at __ptr
         delete((void*)_Ptr);
     }
 
-    static internal unsafe uint MaxSize(std.jq* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_ToneDesc* p)
     {   //  estimate maximum array size
         return ((uint)(357913941));
     }
 
-    static internal unsafe std.jo* AllocatorCopy(std.jo* p, std.jo* _Al)
+    static internal unsafe std.allocator_ToneDesc* AllocatorCopy(std.allocator_ToneDesc* p, std.allocator_ToneDesc* _Al)
     {   
         return p;
     }
 
-    static internal unsafe std.mn* InitVectorVal(std.mn* p)
+    static internal unsafe std._Vector_val_ToneDesc* InitVectorVal(std._Vector_val_ToneDesc* p)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
@@ -368,18 +368,18 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bd* Advance(std.bd* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_ToneDesc* Advance(std._Vector_const_iterator_ToneDesc* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bd* p, std.bd* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_ToneDesc* p, std._Vector_const_iterator_ToneDesc* _Right)
     {   
     }
 
 
-    static internal unsafe uint UnusedCapacity(std.fa* p)
+    static internal unsafe uint UnusedCapacity(std.vector_ToneDigit* p)
     {   
         return ((uint)(p->_Myend - p->_Mylast));
     }
@@ -388,7 +388,7 @@ internal partial class Module1
     /// Same growth rule with a limit of 0x1fffffff elements. This matches the 8-byte ToneDigit
     /// allocators.
     /// </summary>
-    static internal unsafe uint GrowTo(std.fa* p, uint _Count)
+    static internal unsafe uint GrowTo(std.vector_ToneDigit* p, uint _Count)
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
@@ -401,12 +401,12 @@ internal partial class Module1
     }
 
 
-    static internal unsafe std.jv* AllocatorCopy(std.jv* p)
+    static internal unsafe std._Wrap_alloc_ToneDigit* AllocatorCopy(std._Wrap_alloc_ToneDigit* p)
     {   //  construct allocator from allocator
         return p;
     }
 
-    static internal unsafe std.jv* AllocatorCopy(std.jv* p, std.jt* _Right)
+    static internal unsafe std._Wrap_alloc_ToneDigit* AllocatorCopy(std._Wrap_alloc_ToneDigit* p, std.allocator_ToneDigit* _Right)
     {   //  construct allocator from another allocator
         return p;
     }
@@ -414,32 +414,32 @@ internal partial class Module1
     /// <summary>
     /// Elements are 8 bytes, allocated by shifting left 3. 0x1fffffff &lt;&lt; 3 is 0xFFFFFFF8.
     /// </summary>
-    static internal unsafe pj.ToneDigit* Allocate(std.jv* p, uint _Count)
+    static internal unsafe pj.ToneDigit* Allocate(std._Wrap_alloc_ToneDigit* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x1fffffff < _Count 
                 || (_Ptr = @new(_Count << 3)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDigit*)(_Ptr));
     }
 
-    static internal unsafe void Deallocate(std.jv* p, pj.ToneDigit* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std._Wrap_alloc_ToneDigit* p, pj.ToneDigit* _Ptr, uint _Count)
     {   //  deallocate object at __ptr
         delete((void*)_Ptr);
     }
 
-    static internal unsafe uint MaxSize(std.jv* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_ToneDigit* p)
     {   //  estimate maximum array size
         return ((uint)(0x1fffffff));
     }
 
-    static internal unsafe std.jt* AllocatorCopy(std.jt* p, std.jt* _Al)
+    static internal unsafe std.allocator_ToneDigit* AllocatorCopy(std.allocator_ToneDigit* p, std.allocator_ToneDigit* _Al)
     {   
         return p;
     }
 
-    static internal unsafe std.mr* InitVectorVal(std.mr* p)
+    static internal unsafe std._Vector_val_ToneDigit* InitVectorVal(std._Vector_val_ToneDigit* p)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
@@ -447,18 +447,18 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bf* Advance(std.bf* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_ToneDigit* Advance(std._Vector_const_iterator_ToneDigit* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bf* p, std.bf* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_ToneDigit* p, std._Vector_const_iterator_ToneDigit* _Right)
     {   
     }
 
 
-    static internal unsafe uint UnusedCapacity(std.fb* p)
+    static internal unsafe uint UnusedCapacity(std.vector_ToneDigitMapDigit* p)
     {   
         return ((uint)(p->_Myend - p->_Mylast));
     }
@@ -467,7 +467,7 @@ internal partial class Module1
     /// Same growth rule with a limit of 0x7ffffff elements. This matches the 32-byte
     /// ToneDigitMapDigit allocators.
     /// </summary>
-    static internal unsafe uint GrowTo(std.fb* p, uint _Count)
+    static internal unsafe uint GrowTo(std.vector_ToneDigitMapDigit* p, uint _Count)
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
@@ -480,12 +480,12 @@ internal partial class Module1
     }
 
 
-    static internal unsafe std.ka* AllocatorCopy(std.ka* p)
+    static internal unsafe std._Wrap_alloc_ToneDigitMapDigit* AllocatorCopy(std._Wrap_alloc_ToneDigitMapDigit* p)
     {   //  construct allocator from allocator
         return p;
     }
 
-    static internal unsafe std.ka* AllocatorCopy(std.ka* p, std.jy* _Right)
+    static internal unsafe std._Wrap_alloc_ToneDigitMapDigit* AllocatorCopy(std._Wrap_alloc_ToneDigitMapDigit* p, std.allocator_ToneDigitMapDigit* _Right)
     {   //  construct allocator from another allocator
         return p;
     }
@@ -493,32 +493,32 @@ internal partial class Module1
     /// <summary>
     /// Elements are 32 bytes. The limit 0x7ffffff keeps _Count * 32 within uint.
     /// </summary>
-    static internal unsafe pj.ToneDigitMapDigit* Allocate(std.ka* p, uint _Count)
+    static internal unsafe pj.ToneDigitMapDigit* Allocate(std._Wrap_alloc_ToneDigitMapDigit* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x7ffffff < _Count 
                 || (_Ptr = @new(_Count * 32)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDigitMapDigit*)(_Ptr));
     }
 
-    static internal unsafe void Deallocate(std.ka* p, pj.ToneDigitMapDigit* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std._Wrap_alloc_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _Ptr, uint _Count)
     {   //  deallocate object at __ptr
         delete((void*)_Ptr);
     }
 
-    static internal unsafe uint MaxSize(std.ka* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_ToneDigitMapDigit* p)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
 
-    static internal unsafe std.jy* AllocatorCopy(std.jy* p, std.jy* _Al)
+    static internal unsafe std.allocator_ToneDigitMapDigit* AllocatorCopy(std.allocator_ToneDigitMapDigit* p, std.allocator_ToneDigitMapDigit* _Al)
     {   
         return p;
     }
 
-    static internal unsafe std.mv* InitVectorVal(std.mv* p)
+    static internal unsafe std._Vector_val_ToneDigitMapDigit* InitVectorVal(std._Vector_val_ToneDigitMapDigit* p)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
@@ -526,23 +526,23 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bh* Advance(std.bh* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_ToneDigitMapDigit* Advance(std._Vector_const_iterator_ToneDigitMapDigit* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bh* p, std.bh* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_ToneDigitMapDigit* p, std._Vector_const_iterator_ToneDigitMapDigit* _Right)
     {   
     }
 
-    static internal unsafe std.bj* Advance(std.bj* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_MediaFormat_ptr* Advance(std._Vector_const_iterator_MediaFormat_ptr* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bj* p, std.bj* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_MediaFormat_ptr* p, std._Vector_const_iterator_MediaFormat_ptr* _Right)
     {   
     }
 
@@ -552,13 +552,13 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bm* Advance(std.bm* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_AudioDevInfo_ptr* Advance(std._Vector_const_iterator_AudioDevInfo_ptr* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bm* p, std.bm* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_AudioDevInfo_ptr* p, std._Vector_const_iterator_AudioDevInfo_ptr* _Right)
     {   
     }
 
@@ -568,13 +568,13 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bp* Advance(std.bp* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_CodecInfo_ptr* Advance(std._Vector_const_iterator_CodecInfo_ptr* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bp* p, std.bp* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_CodecInfo_ptr* p, std._Vector_const_iterator_CodecInfo_ptr* _Right)
     {   
     }
 
@@ -584,13 +584,13 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bs* Advance(std.bs* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_VideoDevInfo_ptr* Advance(std._Vector_const_iterator_VideoDevInfo_ptr* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bs* p, std.bs* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_VideoDevInfo_ptr* p, std._Vector_const_iterator_VideoDevInfo_ptr* _Right)
     {   
     }
 
@@ -600,23 +600,23 @@ internal partial class Module1
         return p;
     }
 
-    static internal unsafe std.bv* Advance(std.bv* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_CodecFmtp* Advance(std._Vector_const_iterator_CodecFmtp* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bv* p, std.bv* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_CodecFmtp* p, std._Vector_const_iterator_CodecFmtp* _Right)
     {   
     }
 
-    static internal unsafe std.bx* Advance(std.bx* p, int _Off)
+    static internal unsafe std._Vector_const_iterator_CallMediaInfo* Advance(std._Vector_const_iterator_CallMediaInfo* p, int _Off)
     {   
         p->_Ptr += _Off;
         return p;
     }
 
-    static internal unsafe void CheckCompatible(std.bx* p, std.bx* _Right)
+    static internal unsafe void CheckCompatible(std._Vector_const_iterator_CallMediaInfo* p, std._Vector_const_iterator_CallMediaInfo* _Right)
     {   
     }
 
@@ -624,7 +624,7 @@ internal partial class Module1
     /// <summary>
     /// Only the character pointer is stored. _Pstring is not kept.
     /// </summary>
-    static internal unsafe std.dc* ConstructIterator(std.dc* p, sbyte* _Parg, std._Container_base0* _Pstring)
+    static internal unsafe std._String_iterator* ConstructIterator(std._String_iterator* p, sbyte* _Parg, std._Container_base0* _Pstring)
     {   
         p->_Myptr = _Parg;
         return p;
@@ -635,7 +635,7 @@ internal partial class Module1
     /// <summary>
     /// 0xfffffffe is one less than the largest uint.
     /// </summary>
-    static internal unsafe uint MaxSize(std.eg* p)
+    static internal unsafe uint MaxSize(std.basic_string* p)
     {   
         return ((uint)(0xfffffffe));
     }
@@ -643,7 +643,7 @@ internal partial class Module1
     /// <summary>
     /// Returns t itself, so the copy uses the same allocator object.
     /// </summary>
-    static internal unsafe std.gj* SelectForCopy(std.gj* p, std.gj* t)
+    static internal unsafe std.allocator_char* SelectForCopy(std.allocator_char* p, std.allocator_char* t)
     {   
         return t;
     }
@@ -652,12 +652,12 @@ internal partial class Module1
     /// Returns p unchanged. The allocator holds no state to copy from _Right.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.gj* Assign(std.gj* p, std.gj* _Right)
+    static internal unsafe std.allocator_char* Assign(std.allocator_char* p, std.allocator_char* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.gj* p, sbyte* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_char* p, sbyte* _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
@@ -669,25 +669,25 @@ internal partial class Module1
     }
 
 
-    static internal unsafe std.gx* SelectForCopy(std.gx* p, std.gx* t)
+    static internal unsafe std.allocator_int* SelectForCopy(std.allocator_int* p, std.allocator_int* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.gx* Assign(std.gx* p, std.gx* _Right)
+    static internal unsafe std.allocator_int* Assign(std.allocator_int* p, std.allocator_int* _Right)
     {   
         return p;
     }   
 
 
-    static internal unsafe int* Allocate(std.gx* p, uint _Count)
+    static internal unsafe int* Allocate(std.allocator_int* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((int*)(_Ptr));
     }
 
@@ -695,106 +695,106 @@ internal partial class Module1
     /// Gives the same limit as MaxSize for this allocator type. Allocate rejects any count above
     /// it.
     /// </summary>
-    static internal unsafe uint TraitsMaxSize(std.gx* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_int* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.hc* SelectForCopy(std.hc* p, std.hc* t)
+    static internal unsafe std.allocator_MediaFormat_ptr* SelectForCopy(std.allocator_MediaFormat_ptr* p, std.allocator_MediaFormat_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.hc* Assign(std.hc* p, std.hc* _Right)
+    static internal unsafe std.allocator_MediaFormat_ptr* Assign(std.allocator_MediaFormat_ptr* p, std.allocator_MediaFormat_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe pj.MediaFormat** Allocate(std.hc* p, uint _Count)
+    static internal unsafe pj.MediaFormat** Allocate(std.allocator_MediaFormat_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.MediaFormat**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.hc* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_MediaFormat_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.hh* SelectForCopy(std.hh* p, std.hh* t)
+    static internal unsafe std.allocator_AudioDevInfo_ptr* SelectForCopy(std.allocator_AudioDevInfo_ptr* p, std.allocator_AudioDevInfo_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.hh* Assign(std.hh* p, std.hh* _Right)
+    static internal unsafe std.allocator_AudioDevInfo_ptr* Assign(std.allocator_AudioDevInfo_ptr* p, std.allocator_AudioDevInfo_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.hh* p, pj.AudioDevInfo** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_AudioDevInfo_ptr* p, pj.AudioDevInfo** _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
 
-    static internal unsafe pj.AudioDevInfo** Allocate(std.hh* p, uint _Count)
+    static internal unsafe pj.AudioDevInfo** Allocate(std.allocator_AudioDevInfo_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.AudioDevInfo**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.hh* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_AudioDevInfo_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.hm* SelectForCopy(std.hm* p, std.hm* t)
+    static internal unsafe std.allocator_VideoDevInfo_ptr* SelectForCopy(std.allocator_VideoDevInfo_ptr* p, std.allocator_VideoDevInfo_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.hm* Assign(std.hm* p, std.hm* _Right)
+    static internal unsafe std.allocator_VideoDevInfo_ptr* Assign(std.allocator_VideoDevInfo_ptr* p, std.allocator_VideoDevInfo_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.hm* p, pj.VideoDevInfo** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_VideoDevInfo_ptr* p, pj.VideoDevInfo** _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
 
-    static internal unsafe pj.VideoDevInfo** Allocate(std.hm* p, uint _Count)
+    static internal unsafe pj.VideoDevInfo** Allocate(std.allocator_VideoDevInfo_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.VideoDevInfo**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.hm* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_VideoDevInfo_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.hr* SelectForCopy(std.hr* p, std.hr* t)
+    static internal unsafe std.allocator_CodecFmtp* SelectForCopy(std.allocator_CodecFmtp* p, std.allocator_CodecFmtp* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.hr* Assign(std.hr* p, std.hr* _Right)
+    static internal unsafe std.allocator_CodecFmtp* Assign(std.allocator_CodecFmtp* p, std.allocator_CodecFmtp* _Right)
     {   
         return p;
     }
@@ -803,28 +803,28 @@ internal partial class Module1
     /// Elements are 48 bytes. 0x5555555 times 48 is 0xFFFFFFF0, so the multiply cannot wrap after
     /// the check.
     /// </summary>
-    static internal unsafe pj.CodecFmtp* Allocate(std.hr* p, uint _Count)
+    static internal unsafe pj.CodecFmtp* Allocate(std.allocator_CodecFmtp* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x5555555 < _Count 
                 || (_Ptr = @new(_Count * 48)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.CodecFmtp*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.hr* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_CodecFmtp* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x5555555));
     }
 
-    static internal unsafe std.hw* SelectForCopy(std.hw* p, std.hw* t)
+    static internal unsafe std.allocator_SipHeader* SelectForCopy(std.allocator_SipHeader* p, std.allocator_SipHeader* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.hw* Assign(std.hw* p, std.hw* _Right)
+    static internal unsafe std.allocator_SipHeader* Assign(std.allocator_SipHeader* p, std.allocator_SipHeader* _Right)
     {   
         return p;
     }
@@ -832,28 +832,28 @@ internal partial class Module1
     /// <summary>
     /// Elements are 88 bytes. 0x2e8ba2e times 88 stays within uint, and one more element would not.
     /// </summary>
-    static internal unsafe pj.SipHeader* Allocate(std.hw* p, uint _Count)
+    static internal unsafe pj.SipHeader* Allocate(std.allocator_SipHeader* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x2e8ba2e < _Count 
                 || (_Ptr = @new(_Count * 88)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.SipHeader*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.hw* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_SipHeader* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x2e8ba2e));
     }
 
-    static internal unsafe std.ib* SelectForCopy(std.ib* p, std.ib* t)
+    static internal unsafe std.allocator_SipMultipartPart* SelectForCopy(std.allocator_SipMultipartPart* p, std.allocator_SipMultipartPart* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.ib* Assign(std.ib* p, std.ib* _Right)
+    static internal unsafe std.allocator_SipMultipartPart* Assign(std.allocator_SipMultipartPart* p, std.allocator_SipMultipartPart* _Right)
     {   
         return p;
     }
@@ -861,28 +861,28 @@ internal partial class Module1
     /// <summary>
     /// Elements are 184 bytes. 0x1642c85 is the largest count whose byte size fits in uint.
     /// </summary>
-    static internal unsafe pj.SipMultipartPart* Allocate(std.ib* p, uint _Count)
+    static internal unsafe pj.SipMultipartPart* Allocate(std.allocator_SipMultipartPart* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x1642c85 < _Count 
                 || (_Ptr = @new(_Count * 184)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.SipMultipartPart*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.ib* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_SipMultipartPart* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x1642c85));
     }
 
-    static internal unsafe std.ii* SelectForCopy(std.ii* p, std.ii* t)
+    static internal unsafe std.allocator_string* SelectForCopy(std.allocator_string* p, std.allocator_string* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.ii* Assign(std.ii* p, std.ii* _Right)
+    static internal unsafe std.allocator_string* Assign(std.allocator_string* p, std.allocator_string* _Right)
     {   
         return p;
     }
@@ -890,90 +890,90 @@ internal partial class Module1
     /// <summary>
     /// Elements are 24 bytes. 0xaaaaaaa times 24 is 0xFFFFFFF0.
     /// </summary>
-    static internal unsafe std.eg* Allocate(std.ii* p, uint _Count)
+    static internal unsafe std.basic_string* Allocate(std.allocator_string* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0xaaaaaaa < _Count 
                 || (_Ptr = @new(_Count * 24)) == null) 
-                ftc();   //  report error
-        return ((std.eg*)(_Ptr));
+                XbadAlloc();   //  report error
+        return ((std.basic_string*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.ii* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_string* _Al)
     {   //  estimate maximum array size
         return ((uint)(0xaaaaaaa));
     }
 
-    static internal unsafe std.io* SelectForCopy(std.io* p, std.io* t)
+    static internal unsafe std.allocator_AudioMedia_ptr* SelectForCopy(std.allocator_AudioMedia_ptr* p, std.allocator_AudioMedia_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.io* Assign(std.io* p, std.io* _Right)
+    static internal unsafe std.allocator_AudioMedia_ptr* Assign(std.allocator_AudioMedia_ptr* p, std.allocator_AudioMedia_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.io* p, pj.AudioMedia** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_AudioMedia_ptr* p, pj.AudioMedia** _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
 
-    static internal unsafe pj.AudioMedia** Allocate(std.io* p, uint _Count)
+    static internal unsafe pj.AudioMedia** Allocate(std.allocator_AudioMedia_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.AudioMedia**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.io* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_AudioMedia_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.iu* SelectForCopy(std.iu* p, std.iu* t)
+    static internal unsafe std.allocator_CodecInfo_ptr* SelectForCopy(std.allocator_CodecInfo_ptr* p, std.allocator_CodecInfo_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.iu* Assign(std.iu* p, std.iu* _Right)
+    static internal unsafe std.allocator_CodecInfo_ptr* Assign(std.allocator_CodecInfo_ptr* p, std.allocator_CodecInfo_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.iu* p, pj.CodecInfo** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_CodecInfo_ptr* p, pj.CodecInfo** _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
 
-    static internal unsafe pj.CodecInfo** Allocate(std.iu* p, uint _Count)
+    static internal unsafe pj.CodecInfo** Allocate(std.allocator_CodecInfo_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.CodecInfo**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.iu* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_CodecInfo_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.iz* SelectForCopy(std.iz* p, std.iz* t)
+    static internal unsafe std.allocator_AuthCredInfo* SelectForCopy(std.allocator_AuthCredInfo* p, std.allocator_AuthCredInfo* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.iz* Assign(std.iz* p, std.iz* _Right)
+    static internal unsafe std.allocator_AuthCredInfo* Assign(std.allocator_AuthCredInfo* p, std.allocator_AuthCredInfo* _Right)
     {   
         return p;
     }
@@ -981,33 +981,33 @@ internal partial class Module1
     /// <summary>
     /// Elements are 176 bytes. The 0x1745d17 limit keeps _Count * 176 within uint.
     /// </summary>
-    static internal unsafe pj.AuthCredInfo* Allocate(std.iz* p, uint _Count)
+    static internal unsafe pj.AuthCredInfo* Allocate(std.allocator_AuthCredInfo* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x1745d17 < _Count 
                 || (_Ptr = @new(_Count * 176)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.AuthCredInfo*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.iz* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_AuthCredInfo* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x1745d17));
     }
 
-    static internal unsafe std.je* SelectForCopy(std.je* p, std.je* t)
+    static internal unsafe std.allocator_Buddy_ptr* SelectForCopy(std.allocator_Buddy_ptr* p, std.allocator_Buddy_ptr* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.je* Assign(std.je* p, std.je* _Right)
+    static internal unsafe std.allocator_Buddy_ptr* Assign(std.allocator_Buddy_ptr* p, std.allocator_Buddy_ptr* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.je* p, pj.Buddy** _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_Buddy_ptr* p, pj.Buddy** _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
@@ -1015,28 +1015,28 @@ internal partial class Module1
     /// <summary>
     /// Same 4-byte pointer rule as the other Buddy allocator.
     /// </summary>
-    static internal unsafe pj.Buddy** Allocate(std.je* p, uint _Count)
+    static internal unsafe pj.Buddy** Allocate(std.allocator_Buddy_ptr* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x3fffffff < _Count 
                 || (_Ptr = @new(_Count << 2)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.Buddy**)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.je* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_Buddy_ptr* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe std.jj* SelectForCopy(std.jj* p, std.jj* t)
+    static internal unsafe std.allocator_CallMediaInfo* SelectForCopy(std.allocator_CallMediaInfo* p, std.allocator_CallMediaInfo* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.jj* Assign(std.jj* p, std.jj* _Right)
+    static internal unsafe std.allocator_CallMediaInfo* Assign(std.allocator_CallMediaInfo* p, std.allocator_CallMediaInfo* _Right)
     {   
         return p;
     }
@@ -1044,33 +1044,33 @@ internal partial class Module1
     /// <summary>
     /// Same 32-byte rule as the other CallMediaInfo allocator.
     /// </summary>
-    static internal unsafe pj.CallMediaInfo* Allocate(std.jj* p, uint _Count)
+    static internal unsafe pj.CallMediaInfo* Allocate(std.allocator_CallMediaInfo* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x7ffffff < _Count 
                 || (_Ptr = @new(_Count * 32)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.CallMediaInfo*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.jj* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_CallMediaInfo* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
 
-    static internal unsafe std.jo* SelectForCopy(std.jo* p, std.jo* t)
+    static internal unsafe std.allocator_ToneDesc* SelectForCopy(std.allocator_ToneDesc* p, std.allocator_ToneDesc* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.jo* Assign(std.jo* p, std.jo* _Right)
+    static internal unsafe std.allocator_ToneDesc* Assign(std.allocator_ToneDesc* p, std.allocator_ToneDesc* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.jo* p, pj.ToneDesc* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_ToneDesc* p, pj.ToneDesc* _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
@@ -1079,33 +1079,33 @@ internal partial class Module1
     /// Same 12-byte rule as the other ToneDesc allocator. The limits must stay equal so either
     /// allocator accepts the same counts.
     /// </summary>
-    static internal unsafe pj.ToneDesc* Allocate(std.jo* p, uint _Count)
+    static internal unsafe pj.ToneDesc* Allocate(std.allocator_ToneDesc* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (357913941 < _Count 
                 || (_Ptr = @new(_Count * 12)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDesc*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.jo* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_ToneDesc* _Al)
     {   //  estimate maximum array size
         return ((uint)(357913941));
     }
 
-    static internal unsafe std.jt* SelectForCopy(std.jt* p, std.jt* t)
+    static internal unsafe std.allocator_ToneDigit* SelectForCopy(std.allocator_ToneDigit* p, std.allocator_ToneDigit* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.jt* Assign(std.jt* p, std.jt* _Right)
+    static internal unsafe std.allocator_ToneDigit* Assign(std.allocator_ToneDigit* p, std.allocator_ToneDigit* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.jt* p, pj.ToneDigit* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_ToneDigit* p, pj.ToneDigit* _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
@@ -1113,33 +1113,33 @@ internal partial class Module1
     /// <summary>
     /// Same 8-byte rule as the other ToneDigit allocator.
     /// </summary>
-    static internal unsafe pj.ToneDigit* Allocate(std.jt* p, uint _Count)
+    static internal unsafe pj.ToneDigit* Allocate(std.allocator_ToneDigit* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x1fffffff < _Count 
                 || (_Ptr = @new(_Count << 3)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDigit*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.jt* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_ToneDigit* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x1fffffff));
     }
 
-    static internal unsafe std.jy* SelectForCopy(std.jy* p, std.jy* t)
+    static internal unsafe std.allocator_ToneDigitMapDigit* SelectForCopy(std.allocator_ToneDigitMapDigit* p, std.allocator_ToneDigitMapDigit* t)
     {   
         return t;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    static internal unsafe std.jy* Assign(std.jy* p, std.jy* _Right)
+    static internal unsafe std.allocator_ToneDigitMapDigit* Assign(std.allocator_ToneDigitMapDigit* p, std.allocator_ToneDigitMapDigit* _Right)
     {   
         return p;
     }
 
-    static internal unsafe void Deallocate(std.jy* p, pj.ToneDigitMapDigit* _Ptr, uint _Count)
+    static internal unsafe void Deallocate(std.allocator_ToneDigitMapDigit* p, pj.ToneDigitMapDigit* _Ptr, uint _Count)
     {   
         delete((void*)_Ptr);
     }
@@ -1147,17 +1147,17 @@ internal partial class Module1
     /// <summary>
     /// Same 32-byte rule as the other ToneDigitMapDigit allocator.
     /// </summary>
-    static internal unsafe pj.ToneDigitMapDigit* Allocate(std.jy* p, uint _Count)
+    static internal unsafe pj.ToneDigitMapDigit* Allocate(std.allocator_ToneDigitMapDigit* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0x7ffffff < _Count 
                 || (_Ptr = @new(_Count * 32)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((pj.ToneDigitMapDigit*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.jy* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_ToneDigitMapDigit* _Al)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
@@ -1165,7 +1165,7 @@ internal partial class Module1
     /// <summary>
     /// Only the character pointer is stored. _Pstring is not kept.
     /// </summary>
-    static internal unsafe std.dj* ConstructIterator(std.dj* p, sbyte* _Parg, std._Container_base0* _Pstring)
+    static internal unsafe std._String_const_iterator* ConstructIterator(std._String_const_iterator* p, sbyte* _Parg, std._Container_base0* _Pstring)
     {   
         p->_Myptr = _Parg;
         return p;
@@ -1174,117 +1174,117 @@ internal partial class Module1
     /// <summary>
     /// Elements are single bytes, so the byte count equals _Count.
     /// </summary>
-    static internal unsafe sbyte* Allocate(std.gl* p, uint _Count)
+    static internal unsafe sbyte* Allocate(std._Wrap_alloc_char* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0xffffffff < _Count 
                 || (_Ptr = @new(_Count)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((sbyte*)(_Ptr));
     }
 
-    static internal unsafe uint MaxSize(std.gl* p)
+    static internal unsafe uint MaxSize(std._Wrap_alloc_char* p)
     {   //  estimate maximum array size
         return ((uint)(0xffffffff));
     }
 
-    static internal unsafe uint MaxSize(std.gx* p)
+    static internal unsafe uint MaxSize(std.allocator_int* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.hc* p)
+    static internal unsafe uint MaxSize(std.allocator_MediaFormat_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.hh* p)
+    static internal unsafe uint MaxSize(std.allocator_AudioDevInfo_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.hm* p)
+    static internal unsafe uint MaxSize(std.allocator_VideoDevInfo_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.hr* p)
+    static internal unsafe uint MaxSize(std.allocator_CodecFmtp* p)
     {   //  estimate maximum array size
         return ((uint)(0x5555555));
     }
 
-    static internal unsafe uint MaxSize(std.hw* p)
+    static internal unsafe uint MaxSize(std.allocator_SipHeader* p)
     {   //  estimate maximum array size
         return ((uint)(0x2e8ba2e));
     }
 
-    static internal unsafe uint MaxSize(std.ib* p)
+    static internal unsafe uint MaxSize(std.allocator_SipMultipartPart* p)
     {   //  estimate maximum array size
         return ((uint)(0x1642c85));
     }
 
-    static internal unsafe uint MaxSize(std.ii* p)
+    static internal unsafe uint MaxSize(std.allocator_string* p)
     {   //  estimate maximum array size
         return ((uint)(0xaaaaaaa));
     }
 
-    static internal unsafe uint MaxSize(std.io* p)
+    static internal unsafe uint MaxSize(std.allocator_AudioMedia_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.iu* p)
+    static internal unsafe uint MaxSize(std.allocator_CodecInfo_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.iz* p)
+    static internal unsafe uint MaxSize(std.allocator_AuthCredInfo* p)
     {   //  estimate maximum array size
         return ((uint)(0x1745d17));
     }
 
-    static internal unsafe uint MaxSize(std.je* p)
+    static internal unsafe uint MaxSize(std.allocator_Buddy_ptr* p)
     {   //  estimate maximum array size
         return ((uint)(0x3fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.jj* p)
+    static internal unsafe uint MaxSize(std.allocator_CallMediaInfo* p)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
 
-    static internal unsafe uint MaxSize(std.jo* p)
+    static internal unsafe uint MaxSize(std.allocator_ToneDesc* p)
     {   //  estimate maximum array size
         return ((uint)(357913941));
     }
 
-    static internal unsafe uint MaxSize(std.jt* p)
+    static internal unsafe uint MaxSize(std.allocator_ToneDigit* p)
     {   //  estimate maximum array size
         return ((uint)(0x1fffffff));
     }
 
-    static internal unsafe uint MaxSize(std.jy* p)
+    static internal unsafe uint MaxSize(std.allocator_ToneDigitMapDigit* p)
     {   //  estimate maximum array size
         return ((uint)(0x7ffffff));
     }
 
-    static internal unsafe sbyte* Allocate(std.gj* p, uint _Count)
+    static internal unsafe sbyte* Allocate(std.allocator_char* p, uint _Count)
     {   //  allocate array of _Count elements
         void*_Ptr = null;
         if (_Count != 0) 
             if (0xffffffff < _Count 
                 || (_Ptr = @new(_Count)) == null) 
-                ftc();   //  report error
+                XbadAlloc();   //  report error
         return ((sbyte*)(_Ptr));
     }
 
-    static internal unsafe uint TraitsMaxSize(std.gj* _Al)
+    static internal unsafe uint TraitsMaxSize(std.allocator_char* _Al)
     {   //  estimate maximum array size
         return ((uint)(0xffffffff));
     }
 
-    static internal unsafe uint MaxSize(std.gj* p)
+    static internal unsafe uint MaxSize(std.allocator_char* p)
     {   //  estimate maximum array size
         return ((uint)(0xffffffff));
     }
@@ -1294,12 +1294,12 @@ internal partial class Module1
     /// _Myptr points to sbyte, so the difference is a byte count, and it is also the element count.
     /// It is negative when p comes before _Right.
     /// </summary>
-    static internal unsafe int Difference(std.dj* p, std.dj* _Right)
+    static internal unsafe int Difference(std._String_const_iterator* p, std._String_const_iterator* _Right)
     {   
         return ((int)(p->_Myptr - _Right->_Myptr));
     }
 
-    static internal unsafe void CheckCompatible(std.dj* p, std.dj* _Right)
+    static internal unsafe void CheckCompatible(std._String_const_iterator* p, std._String_const_iterator* _Right)
     {   
     }
 
@@ -1320,48 +1320,48 @@ internal partial class Module1
     /// All three pointers are nulled before the range is added. This way the filling step starts
     /// from an empty vector instead of leftover field values. _Unused is never read.
     /// </summary>
-    static internal unsafe std.es* ConstructRange(std.es* p, std.al _First, std.al _Last, void** _Unused)
+    static internal unsafe std.vector_string* ConstructRange(std.vector_string* p, std._Vector_iterator_string _First, std._Vector_iterator_string _Last, void** _Unused)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
         p->_Myend = null;
-        dnu(p, _First, _Last);
+        Construct(p, _First, _Last);
         return (p);
     }
 
     /// <summary>
     /// Same order: the vector is set empty first, then filled from _First to _Last.
     /// </summary>
-    static internal unsafe std.et* ConstructRange(std.et* p, std.ao _First, std.ao _Last, void** _Unused)
+    static internal unsafe std.vector_int* ConstructRange(std.vector_int* p, std._Vector_iterator_int _First, std._Vector_iterator_int _Last, void** _Unused)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
         p->_Myend = null;
-        doh(p, _First, _Last);
+        Construct(p, _First, _Last);
         return (p);
     }
 
     /// <summary>
     /// Same order: the vector is set empty first, then filled from the range.
     /// </summary>
-    static internal unsafe std.eu* ConstructRange(std.eu* p, std.ar _First, std.ar _Last, void** _Unused)
+    static internal unsafe std.vector_SipHeader* ConstructRange(std.vector_SipHeader* p, std._Vector_iterator_SipHeader _First, std._Vector_iterator_SipHeader _Last, void** _Unused)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
         p->_Myend = null;
-        dou(p, _First, _Last);
+        Construct(p, _First, _Last);
         return (p);
     }
 
     /// <summary>
     /// Same order: the vector is set empty first, then filled from the range.
     /// </summary>
-    static internal unsafe std.ev* ConstructRange(std.ev* p, std.au _First, std.au _Last, void** _Unused)
+    static internal unsafe std.vector_AuthCredInfo* ConstructRange(std.vector_AuthCredInfo* p, std._Vector_iterator_AuthCredInfo _First, std._Vector_iterator_AuthCredInfo _Last, void** _Unused)
     {   
         p->_Myfirst = null;
         p->_Mylast = null;
         p->_Myend = null;
-        dpc(p, _First, _Last);
+        Construct(p, _First, _Last);
         return (p);
     }
 

@@ -8,150 +8,150 @@ using AST = System.CodeDom;
 internal unsafe partial class Module1
 {
     /// <summary>
-    /// Zeroes the three 4-byte words of a fresh list header at p before dpk fills it from the First
+    /// Zeroes the three 4-byte words of a fresh list header at p before Construct fills it from the First
     /// to Last range. The fill then starts from an empty state, not from leftover memory.
     /// </summary>
-    internal static ew* dbb(ew* p, aw _First, aw _Last, void** unused)
+    internal static vector_SipMultipartPart* Constructor(vector_SipMultipartPart* p, _Vector_iterator_SipMultipartPart _First, _Vector_iterator_SipMultipartPart _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
         // Must come after the zeroing. If the header held garbage here, the fill would work from
         // that garbage.
-        Module1.dpk(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         // Returns the same p it was given so calls can be chained.
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern as dbb: three 4-byte words cleared, then filled by dps.
+    /// Same empty-then-fill pattern as Constructor: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static ex* dbf(ex* p, ay _First, ay _Last, void** unused)
+    internal static vector_Buddy_ptr* Constructor(vector_Buddy_ptr* p, _Vector_iterator_Buddy_ptr _First, _Vector_iterator_Buddy_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dps(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dqf.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static ey* dbn(ey* p, bb _First, bb _Last, void** unused)
+    internal static vector_AudioMedia_ptr* Constructor(vector_AudioMedia_ptr* p, _Vector_iterator_AudioMedia_ptr _First, _Vector_iterator_AudioMedia_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dqf(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dqs.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static ez* dbv(ez* p, be _First, be _Last, void** unused)
+    internal static vector_ToneDesc* Constructor(vector_ToneDesc* p, _Vector_iterator_ToneDesc _First, _Vector_iterator_ToneDesc _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dqs(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dra.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fa* dbz(fa* p, bg _First, bg _Last, void** unused)
+    internal static vector_ToneDigit* Constructor(vector_ToneDigit* p, _Vector_iterator_ToneDigit _First, _Vector_iterator_ToneDigit _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dra(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dri.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fb* dcd(fb* p, bi _First, bi _Last, void** unused)
+    internal static vector_ToneDigitMapDigit* Constructor(vector_ToneDigitMapDigit* p, _Vector_iterator_ToneDigitMapDigit _First, _Vector_iterator_ToneDigitMapDigit _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dri(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by drq.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fc* dch(fc* p, bk _First, bk _Last, void** unused)
+    internal static vector_MediaFormat_ptr* Constructor(vector_MediaFormat_ptr* p, _Vector_iterator_MediaFormat_ptr _First, _Vector_iterator_MediaFormat_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.drq(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dsd.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fd* dcp(fd* p, bn _First, bn _Last, void** unused)
+    internal static vector_AudioDevInfo_ptr* Constructor(vector_AudioDevInfo_ptr* p, _Vector_iterator_AudioDevInfo_ptr _First, _Vector_iterator_AudioDevInfo_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dsd(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dsq.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fe* dcx(fe* p, bq _First, bq _Last, void** unused)
+    internal static vector_CodecInfo_ptr* Constructor(vector_CodecInfo_ptr* p, _Vector_iterator_CodecInfo_ptr _First, _Vector_iterator_CodecInfo_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dsq(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dte.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static ff* ddf(ff* p, bt _First, bt _Last, void** unused)
+    internal static vector_VideoDevInfo_ptr* Constructor(vector_VideoDevInfo_ptr* p, _Vector_iterator_VideoDevInfo_ptr _First, _Vector_iterator_VideoDevInfo_ptr _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dte(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dtr.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fg* ddn(fg* p, bw _First, bw _Last, void** unused)
+    internal static vector_CodecFmtp* Constructor(vector_CodecFmtp* p, _Vector_iterator_CodecFmtp _First, _Vector_iterator_CodecFmtp _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dtr(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
     /// <summary>
-    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by dtz.
+    /// Same empty-then-fill pattern: three 4-byte words cleared, then filled by Construct.
     /// </summary>
-    internal static fh* ddr(fh* p, bz _First, bz _Last, void** unused)
+    internal static vector_CallMediaInfo* Constructor(vector_CallMediaInfo* p, _Vector_iterator_CallMediaInfo _First, _Vector_iterator_CallMediaInfo _Last, void** unused)
     {
         *(int*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        Module1.dtz(p, _First, _Last);
+        Module1.Construct(p, _First, _Last);
         return p;
     }
 
@@ -159,7 +159,7 @@ internal unsafe partial class Module1
     /// Returns false for every call and takes no input.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddu()
+    internal static bool SwigValueInit()
     {
         return false;
     }
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         return (pjsip_redirect_op)0;
     }
 
-    internal static eg* ddw(eg* _Arg)
+    internal static basic_string* Forward(basic_string* _Arg)
     {
         return _Arg;
     }
@@ -179,28 +179,28 @@ internal unsafe partial class Module1
     /// Reports false for any pair. Neither pointer is dereferenced, so null arguments are accepted.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ddx(gl* _Left, gl* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_char* _Left, _Wrap_alloc_char* _Right)
     {
         return false;
     }
 
-    internal static int* ddz(int* _Val)
+    internal static int* Addressof(int* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool deb(gz* _Left, gz* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_int* _Left, _Wrap_alloc_int* _Right)
     {
         return false;
     }
 
-    internal static et* dee(et* _Arg)
+    internal static vector_int* Forward(vector_int* _Arg)
     {
         return _Arg;
     }
 
-    internal static int* def(int* _First, int* _Last, int* _Dest)
+    internal static int* CopyImpl(int* _First, int* _Last, int* _Dest)
     {
         // The byte distance is shifted right then left by 2, which rounds it down to a whole
         // number of 4-byte ints. For example, First at 0x1000 and Last at 0x100C give 12 bytes, or
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
         return (int*)((byte*)_Dest + byteCount);
     }
 
-    internal static int* deg(et* p, int* _First, int* _Last, int* _Ptr)
+    internal static int* Ucopy(vector_int* p, int* _First, int* _Last, int* _Ptr)
     {
         // Same rounding to whole 4-byte elements as the other range copies. p is never read.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
         return (int*)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, byteCount) + byteCount);
     }
 
-    internal static void deh(gz* p, int* _Ptr, int* _V0)
+    internal static void Construct(_Wrap_alloc_int* p, int* _Ptr, int* _V0)
     {
         // Keeps the slot address so the finally block can pass it to delete if the copy never
         // completes.
@@ -244,32 +244,32 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dei(gz* p, int* _Ptr, int* _V0)
+    internal static void dei(_Wrap_alloc_int* p, int* _Ptr, int* _V0)
     {
         // A null slot is skipped without error. Otherwise one int is copied from _V0.
         if (_Ptr != null)
             *_Ptr = *_V0;
     }
 
-    internal static int* dej(int* _First, int* _Last, int* _Dest)
+    internal static int* Move(int* _First, int* _Last, int* _Dest)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (int*)((byte*)_Dest + byteCount);
     }
 
-    internal static MediaFormat** dek(MediaFormat** _Val)
+    internal static MediaFormat** Addressof(MediaFormat** _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dem(he* _Left, he* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_MediaFormat_ptr* _Left, _Wrap_alloc_MediaFormat_ptr* _Right)
     {
         return false;
     }
 
-    internal static MediaFormat** den(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
+    internal static MediaFormat** CopyImpl(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
     {
         // Rounds down to whole 4-byte pointer slots. For example, a 20-byte span gives five
         // MediaFormat pointers.
@@ -278,13 +278,13 @@ internal unsafe partial class Module1
         return (MediaFormat**)((byte*)_Dest + byteCount);
     }
 
-    internal static MediaFormat** deo(fc* p, MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Ptr)
+    internal static MediaFormat** Ucopy(vector_MediaFormat_ptr* p, MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Ptr)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         return (MediaFormat**)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, byteCount) + byteCount);
     }
 
-    internal static void dep(he* p, MediaFormat** _Ptr, MediaFormat** _V0)
+    internal static void Construct(_Wrap_alloc_MediaFormat_ptr* p, MediaFormat** _Ptr, MediaFormat** _V0)
     {
         MediaFormat** target = _Ptr;
         bool constructed = false;
@@ -303,25 +303,25 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void deq(he* p, MediaFormat** _Ptr, MediaFormat** _V0)
+    internal static void deq(_Wrap_alloc_MediaFormat_ptr* p, MediaFormat** _Ptr, MediaFormat** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static MediaFormat** der(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
+    internal static MediaFormat** Move(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (MediaFormat**)((byte*)_Dest + byteCount);
     }
 
-    internal static AudioDevInfo** des(AudioDevInfo** _Val)
+    internal static AudioDevInfo** Addressof(AudioDevInfo** _Val)
     {
         return _Val;
     }
 
-    internal static void deu(hj* p, AudioDevInfo** _Ptr, AudioDevInfo** _V0)
+    internal static void Construct(_Wrap_alloc_AudioDevInfo_ptr* p, AudioDevInfo** _Ptr, AudioDevInfo** _V0)
     {
         AudioDevInfo** target = _Ptr;
         bool constructed = false;
@@ -338,26 +338,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dev(hj* p, AudioDevInfo** _Ptr, AudioDevInfo** _V0)
+    internal static void dev(_Wrap_alloc_AudioDevInfo_ptr* p, AudioDevInfo** _Ptr, AudioDevInfo** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static AudioDevInfo** dew(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest)
+    internal static AudioDevInfo** Move(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest)
     {
-        // Same rounding and memmove as def, for AudioDevInfo pointer slots.
+        // Same rounding and memmove as CopyImpl, for AudioDevInfo pointer slots.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (AudioDevInfo**)((byte*)_Dest + byteCount);
     }
 
-    internal static VideoDevInfo** dex(VideoDevInfo** _Val)
+    internal static VideoDevInfo** Addressof(VideoDevInfo** _Val)
     {
         return _Val;
     }
 
-    internal static void dez(ho* p, VideoDevInfo** _Ptr, VideoDevInfo** _V0)
+    internal static void Construct(_Wrap_alloc_VideoDevInfo_ptr* p, VideoDevInfo** _Ptr, VideoDevInfo** _V0)
     {
         VideoDevInfo** target = _Ptr;
         bool constructed = false;
@@ -374,32 +374,32 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfa(ho* p, VideoDevInfo** _Ptr, VideoDevInfo** _V0)
+    internal static void dfa(_Wrap_alloc_VideoDevInfo_ptr* p, VideoDevInfo** _Ptr, VideoDevInfo** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static VideoDevInfo** dfb(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest)
+    internal static VideoDevInfo** Move(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest)
     {
-        // Same rounding and memmove as def, for VideoDevInfo pointer slots.
+        // Same rounding and memmove as CopyImpl, for VideoDevInfo pointer slots.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (VideoDevInfo**)((byte*)_Dest + byteCount);
     }
 
-    internal static CodecFmtp* dfc(CodecFmtp* _Val)
+    internal static CodecFmtp* Addressof(CodecFmtp* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfe(ht* _Left, ht* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_CodecFmtp* _Left, _Wrap_alloc_CodecFmtp* _Right)
     {
         return false;
     }
 
-    internal static CodecFmtp* dff(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest)
+    internal static CodecFmtp* CopyImpl(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest)
     {
         CodecFmtp* dest = _Dest;
         CodecFmtp* source = _First;
@@ -412,11 +412,11 @@ internal unsafe partial class Module1
             do
             {
                 // Each 48-byte element holds two 24-byte parts. The first part is copied here with
-                // ftj.
-                Module1.ftj((eg*)dest, (eg*)source);
+                // OperatorAssign.
+                Module1.OperatorAssign((basic_string*)dest, (basic_string*)source);
                 // The second 24-byte part, read through dest + offset. That is the same address as
                 // source + 24.
-                Module1.ftj((eg*)((byte*)dest + 24), (eg*)((byte*)dest + offset + 24));
+                Module1.OperatorAssign((basic_string*)((byte*)dest + 24), (basic_string*)((byte*)dest + offset + 24));
                 // Both cursors step one 48-byte element. The loop ends when source reaches _Last,
                 // so the range must be an exact multiple of 48 bytes.
                 dest = (CodecFmtp*)((byte*)dest + 48);
@@ -427,16 +427,16 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void dfh(ht* p, CodecFmtp* _Ptr, CodecFmtp* _V0)
+    internal static void dfh(_Wrap_alloc_CodecFmtp* p, CodecFmtp* _Ptr, CodecFmtp* _V0)
     {
         CodecFmtp* target = _Ptr;
         bool constructed = false;
         try
         {
-            // bbt copies *_V0 into the slot. Failure follows the same delete path as the
+            // Constructor copies *_V0 into the slot. Failure follows the same delete path as the
             // pointer-slot versions.
             if (_Ptr != null)
-                Module1.bbt(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -446,14 +446,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfi(ht* p, CodecFmtp* _Ptr, CodecFmtp* _V0)
+    internal static void dfi(_Wrap_alloc_CodecFmtp* p, CodecFmtp* _Ptr, CodecFmtp* _V0)
     {
         CodecFmtp* target = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
-                Module1.bbt(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -463,19 +463,19 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CodecFmtp* dfj(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest)
+    internal static CodecFmtp* Move(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest)
     {
         CodecFmtp* dest = _Dest;
         CodecFmtp* source = _First;
         if (_First != _Last)
         {
-            // Same layout as dff: two 24-byte parts per 48-byte element, with the second read
+            // Same layout as CopyImpl: two 24-byte parts per 48-byte element, with the second read
             // through the saved offset.
             int offset = (int)((byte*)_First - (byte*)_Dest);
             do
             {
-                Module1.ftj((eg*)dest, (eg*)source);
-                Module1.ftj((eg*)((byte*)dest + 24), (eg*)((byte*)dest + offset + 24));
+                Module1.OperatorAssign((basic_string*)dest, (basic_string*)source);
+                Module1.OperatorAssign((basic_string*)((byte*)dest + 24), (basic_string*)((byte*)dest + offset + 24));
                 dest = (CodecFmtp*)((byte*)dest + 48);
                 source = (CodecFmtp*)((byte*)source + 48);
             } while (source != _Last);
@@ -484,26 +484,26 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static SipHeader* dfk(SipHeader* _Val)
+    internal static SipHeader* Addressof(SipHeader* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfm(hy* _Left, hy* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_SipHeader* _Left, _Wrap_alloc_SipHeader* _Right)
     {
         return false;
     }
 
-    internal static void dfp(hy* p, SipHeader* _Ptr, SipHeader* _V0)
+    internal static void dfp(_Wrap_alloc_SipHeader* p, SipHeader* _Ptr, SipHeader* _V0)
     {
         SipHeader* target = _Ptr;
         bool constructed = false;
         try
         {
-            // ats copies *_V0 into the slot. Failure follows the same delete path.
+            // Constructor copies *_V0 into the slot. Failure follows the same delete path.
             if (_Ptr != null)
-                Module1.ats(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -513,14 +513,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfq(hy* p, SipHeader* _Ptr, SipHeader* _V0)
+    internal static void dfq(_Wrap_alloc_SipHeader* p, SipHeader* _Ptr, SipHeader* _V0)
     {
         SipHeader* target = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
-                Module1.ats(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -530,18 +530,18 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static SipMultipartPart* dfs(SipMultipartPart* _Val)
+    internal static SipMultipartPart* Addressof(SipMultipartPart* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dfu(ie* _Left, ie* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_SipMultipartPart* _Left, _Wrap_alloc_SipMultipartPart* _Right)
     {
         return false;
     }
 
-    internal static SipMultipartPart* dfv(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest)
+    internal static SipMultipartPart* CopyImpl(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest)
     {
         SipMultipartPart* source;
         SipMultipartPart* dest = _Dest;
@@ -552,8 +552,8 @@ internal unsafe partial class Module1
             // it.
             do
             {
-                Module1.avi(dest, source);
-                // Elements are 184 bytes apart. Each one is copied whole by avi.
+                Module1.OperatorAssign(dest, source);
+                // Elements are 184 bytes apart. Each one is copied whole by OperatorAssign.
                 dest = (SipMultipartPart*)((byte*)dest + 184);
                 source = (SipMultipartPart*)((byte*)source + 184);
             } while (source != _Last);
@@ -562,15 +562,15 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void dfx(ie* p, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
+    internal static void Construct(_Wrap_alloc_SipMultipartPart* p, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
     {
         SipMultipartPart* target = _Ptr;
         bool constructed = false;
         try
         {
-            // avc copies *_V0 into the 184-byte slot. Failure follows the same delete path.
+            // Constructor copies *_V0 into the 184-byte slot. Failure follows the same delete path.
             if (_Ptr != null)
-                Module1.avc(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -580,14 +580,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dfy(ie* p, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
+    internal static void dfy(_Wrap_alloc_SipMultipartPart* p, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
     {
         SipMultipartPart* target = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
-                Module1.avc(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -597,7 +597,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static SipMultipartPart* dfz(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest)
+    internal static SipMultipartPart* Move(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest)
     {
         SipMultipartPart* source;
         SipMultipartPart* dest = _Dest;
@@ -606,8 +606,8 @@ internal unsafe partial class Module1
         {
             do
             {
-                // Same per-element copy as dfv, in 184-byte steps until source reaches _Last.
-                Module1.avi(dest, source);
+                // Same per-element copy as CopyImpl, in 184-byte steps until source reaches _Last.
+                Module1.OperatorAssign(dest, source);
                 dest = (SipMultipartPart*)((byte*)dest + 184);
                 source = (SipMultipartPart*)((byte*)source + 184);
             } while (source != _Last);
@@ -616,78 +616,78 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static eg* dga(eg* _Val)
+    internal static basic_string* Addressof(basic_string* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dgc(ik* _Left, ik* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_string* _Left, _Wrap_alloc_string* _Right)
     {
         return false;
     }
 
-    internal static es* dgf(es* _Arg)
+    internal static vector_string* Forward(vector_string* _Arg)
     {
         return _Arg;
     }
 
-    internal static eg* dgg(eg* _First, eg* _Last, eg* _Dest)
+    internal static basic_string* CopyImpl(basic_string* _First, basic_string* _Last, basic_string* _Dest)
     {
-        eg* source;
-        eg* dest = _Dest;
+        basic_string* source;
+        basic_string* dest = _Dest;
         source = _First;
         if (_First != _Last)
         {
             do
             {
-                // Each 24-byte element is copied with ftj.
-                Module1.ftj(dest, source);
-                dest = (eg*)((byte*)dest + 24);
-                source = (eg*)((byte*)source + 24);
+                // Each 24-byte element is copied with OperatorAssign.
+                Module1.OperatorAssign(dest, source);
+                dest = (basic_string*)((byte*)dest + 24);
+                source = (basic_string*)((byte*)source + 24);
             } while (source != _Last);
         }
 
         return dest;
     }
 
-    internal static void dgi(ik* p, eg* _Ptr, eg* _V0)
+    internal static void Construct(_Wrap_alloc_string* p, basic_string* _Ptr, basic_string* _V0)
     {
-        // Forwards to ekz with p cast to ii*. p is only reinterpreted, not checked.
-        Module1.ekz((ii*)p, _Ptr, _V0);
+        // Forwards to StrMoveConstruct with p cast to ii*. p is only reinterpreted, not checked.
+        Module1.StrMoveConstruct((allocator_string*)p, _Ptr, _V0);
     }
 
-    internal static void dgj(ik* p, eg* _Ptr, eg* _V0)
+    internal static void dgj(_Wrap_alloc_string* p, basic_string* _Ptr, basic_string* _V0)
     {
         // Forwards to ecf with p cast to ii*.
-        Module1.ecf((ii*)p, _Ptr, _V0);
+        Module1.ecf((allocator_string*)p, _Ptr, _V0);
     }
 
-    internal static eg* dgk(eg* _First, eg* _Last, eg* _Dest)
+    internal static basic_string* Move(basic_string* _First, basic_string* _Last, basic_string* _Dest)
     {
-        eg* source;
-        eg* dest = _Dest;
+        basic_string* source;
+        basic_string* dest = _Dest;
         source = _First;
         if (_First != _Last)
         {
             do
             {
-                // Same 24-byte walk as dgg, but each element is copied with bpj instead of ftj.
-                Module1.bpj(dest, source);
-                dest = (eg*)((byte*)dest + 24);
-                source = (eg*)((byte*)source + 24);
+                // Same 24-byte walk as CopyImpl, but each element is copied with Assign instead of OperatorAssign.
+                Module1.Assign(dest, source);
+                dest = (basic_string*)((byte*)dest + 24);
+                source = (basic_string*)((byte*)source + 24);
             } while (source != _Last);
         }
 
         return dest;
     }
 
-    internal static AudioMedia** dgl(AudioMedia** _Val)
+    internal static AudioMedia** Addressof(AudioMedia** _Val)
     {
         return _Val;
     }
 
-    internal static void dgn(iq* p, AudioMedia** _Ptr, AudioMedia** _V0)
+    internal static void Construct(_Wrap_alloc_AudioMedia_ptr* p, AudioMedia** _Ptr, AudioMedia** _V0)
     {
         AudioMedia** target = _Ptr;
         bool constructed = false;
@@ -704,26 +704,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dgo(iq* p, AudioMedia** _Ptr, AudioMedia** _V0)
+    internal static void dgo(_Wrap_alloc_AudioMedia_ptr* p, AudioMedia** _Ptr, AudioMedia** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static AudioMedia** dgp(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest)
+    internal static AudioMedia** Move(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest)
     {
-        // Same rounding and memmove as def, for AudioMedia pointer slots.
+        // Same rounding and memmove as CopyImpl, for AudioMedia pointer slots.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (AudioMedia**)((byte*)_Dest + byteCount);
     }
 
-    internal static CodecInfo** dgq(CodecInfo** _Val)
+    internal static CodecInfo** Addressof(CodecInfo** _Val)
     {
         return _Val;
     }
 
-    internal static void dgs(iw* p, CodecInfo** _Ptr, CodecInfo** _V0)
+    internal static void Construct(_Wrap_alloc_CodecInfo_ptr* p, CodecInfo** _Ptr, CodecInfo** _V0)
     {
         CodecInfo** target = _Ptr;
         bool constructed = false;
@@ -740,32 +740,32 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dgt(iw* p, CodecInfo** _Ptr, CodecInfo** _V0)
+    internal static void dgt(_Wrap_alloc_CodecInfo_ptr* p, CodecInfo** _Ptr, CodecInfo** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static CodecInfo** dgu(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest)
+    internal static CodecInfo** Move(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest)
     {
-        // Same rounding and memmove as def, for CodecInfo pointer slots.
+        // Same rounding and memmove as CopyImpl, for CodecInfo pointer slots.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (CodecInfo**)((byte*)_Dest + byteCount);
     }
 
-    internal static AuthCredInfo* dgv(AuthCredInfo* _Val)
+    internal static AuthCredInfo* Addressof(AuthCredInfo* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dgx(jb* _Left, jb* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_AuthCredInfo* _Left, _Wrap_alloc_AuthCredInfo* _Right)
     {
         return false;
     }
 
-    internal static AuthCredInfo* dgy(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest)
+    internal static AuthCredInfo* CopyImpl(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest)
     {
         AuthCredInfo* source;
         AuthCredInfo* dest = _Dest;
@@ -774,9 +774,9 @@ internal unsafe partial class Module1
         {
             do
             {
-                // Elements are 176 bytes each and are copied one by one with auo, not moved as raw
+                // Elements are 176 bytes each and are copied one by one with OperatorAssign, not moved as raw
                 // bytes.
-                Module1.auo(dest, source);
+                Module1.OperatorAssign(dest, source);
                 dest = (AuthCredInfo*)((byte*)dest + 176);
                 source = (AuthCredInfo*)((byte*)source + 176);
             } while (source != _Last);
@@ -785,16 +785,16 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void dha(jb* p, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
+    internal static void Construct(_Wrap_alloc_AuthCredInfo* p, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
     {
         AuthCredInfo* target = _Ptr;
         bool constructed = false;
         try
         {
-            // auj copies *_V0 into the slot. If it throws, the finally block passes the slot to
+            // Constructor copies *_V0 into the slot. If it throws, the finally block passes the slot to
             // delete.
             if (_Ptr != null)
-                Module1.auj(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -804,14 +804,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dhb(jb* p, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
+    internal static void dhb(_Wrap_alloc_AuthCredInfo* p, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
     {
         AuthCredInfo* target = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
-                Module1.auj(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -821,7 +821,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static AuthCredInfo* dhc(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest)
+    internal static AuthCredInfo* Move(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest)
     {
         AuthCredInfo* source;
         AuthCredInfo* dest = _Dest;
@@ -830,7 +830,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                Module1.auo(dest, source);
+                Module1.OperatorAssign(dest, source);
                 dest = (AuthCredInfo*)((byte*)dest + 176);
                 source = (AuthCredInfo*)((byte*)source + 176);
             } while (source != _Last);
@@ -839,12 +839,12 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static Buddy** dhd(Buddy** _Val)
+    internal static Buddy** Addressof(Buddy** _Val)
     {
         return _Val;
     }
 
-    internal static void dhf(jg* p, Buddy** _Ptr, Buddy** _V0)
+    internal static void Construct(_Wrap_alloc_Buddy_ptr* p, Buddy** _Ptr, Buddy** _V0)
     {
         Buddy** target = _Ptr;
         bool constructed = false;
@@ -861,66 +861,66 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dhg(jg* p, Buddy** _Ptr, Buddy** _V0)
+    internal static void dhg(_Wrap_alloc_Buddy_ptr* p, Buddy** _Ptr, Buddy** _V0)
     {
         if (_Ptr != null)
             *(int*)_Ptr = *(int*)_V0;
     }
 
-    internal static Buddy** dhh(Buddy** _First, Buddy** _Last, Buddy** _Dest)
+    internal static Buddy** Move(Buddy** _First, Buddy** _Last, Buddy** _Dest)
     {
-        // Same rounding and memmove as def, for Buddy pointer slots.
+        // Same rounding and memmove as CopyImpl, for Buddy pointer slots.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         Module1.memmove((void*)_Dest, (void*)_First, byteCount);
         return (Buddy**)((byte*)_Dest + byteCount);
     }
 
-    internal static CallMediaInfo* dhi(CallMediaInfo* _Val)
+    internal static CallMediaInfo* Addressof(CallMediaInfo* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dhk(jl* _Left, jl* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_CallMediaInfo* _Left, _Wrap_alloc_CallMediaInfo* _Right)
     {
         return false;
     }
 
-    internal static ToneDesc* dhq(ToneDesc* _Val)
+    internal static ToneDesc* Addressof(ToneDesc* _Val)
     {
         return _Val;
     }
 
-    internal static ToneDigit* dhv(ToneDigit* _Val)
+    internal static ToneDigit* Addressof(ToneDigit* _Val)
     {
         return _Val;
     }
 
-    internal static ToneDigitMapDigit* dia(ToneDigitMapDigit* _Val)
+    internal static ToneDigitMapDigit* Addressof(ToneDigitMapDigit* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dic(ka* _Left, ka* _Right)
+    internal static bool IsNotEqual(_Wrap_alloc_ToneDigitMapDigit* _Left, _Wrap_alloc_ToneDigitMapDigit* _Right)
     {
         return false;
     }
 
-    internal static fb* dif(fb* _Arg)
+    internal static vector_ToneDigitMapDigit* Forward(vector_ToneDigitMapDigit* _Arg)
     {
         return _Arg;
     }
 
-    internal static void dig(ka* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
+    internal static void Construct(_Wrap_alloc_ToneDigitMapDigit* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
     {
         ToneDigitMapDigit* target = _Ptr;
         bool constructed = false;
         try
         {
-            // ayi copies *_V0 into the 32-byte slot. Failure follows the same delete path.
+            // Constructor copies *_V0 into the 32-byte slot. Failure follows the same delete path.
             if (_Ptr != null)
-                Module1.ayi(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -930,14 +930,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void dih(ka* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
+    internal static void dih(_Wrap_alloc_ToneDigitMapDigit* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
     {
         ToneDigitMapDigit* target = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
-                Module1.ayi(_Ptr, _V0);
+                Module1.Constructor(_Ptr, _V0);
             constructed = true;
         }
         finally
@@ -947,18 +947,18 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ToneDigitMapDigit* dii(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest)
+    internal static ToneDigitMapDigit* Move(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest)
     {
         ToneDigitMapDigit* dest = _Dest;
         ToneDigitMapDigit* source = _First;
         if (_First != _Last)
         {
-            // Each element is 32 bytes: a 24-byte part copied with ftj, then two 4-byte words.
+            // Each element is 32 bytes: a 24-byte part copied with OperatorAssign, then two 4-byte words.
             int offset = (int)((byte*)_First - (byte*)_Dest);
             do
             {
-                // The first 24 bytes are copied with ftj.
-                Module1.ftj((eg*)dest, (eg*)source);
+                // The first 24 bytes are copied with OperatorAssign.
+                Module1.OperatorAssign((basic_string*)dest, (basic_string*)source);
                 *(int*)((byte*)dest + 24) = *(int*)((byte*)dest + offset + 24);
                 *(int*)((byte*)dest + 28) = *(int*)((byte*)source + 28);
                 // The word at 24 is read through dest + offset, which equals source + 24. The word
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
         return dest;
     }
 
-    internal static void dij(gl* p, sbyte** _Ptr, sbyte** _V0)
+    internal static void Construct(_Wrap_alloc_char* p, sbyte** _Ptr, sbyte** _V0)
     {
         sbyte** target = _Ptr;
         bool constructed = false;
@@ -991,11 +991,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Nothing to do for this slot. The body is empty.
     /// </summary>
-    internal static void dik(gl* p, sbyte** _Ptr)
+    internal static void Destroy(_Wrap_alloc_char* p, sbyte** _Ptr)
     {
     }
 
-    internal static sbyte* dil(sbyte* _Val)
+    internal static sbyte* Addressof(sbyte* _Val)
     {
         return _Val;
     }
@@ -1003,11 +1003,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Nothing needs to be done for the int range. The body is empty.
     /// </summary>
-    internal static void dim(int* _First, int* _Last, gz* _Al)
+    internal static void DestroyRange(int* _First, int* _Last, _Wrap_alloc_int* _Al)
     {
     }
 
-    internal static int* din(et* p, int* _First, int* _Last, int* _Ptr)
+    internal static int* Umove(vector_int* p, int* _First, int* _Last, int* _Ptr)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         return (int*)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, byteCount) + byteCount);
@@ -1021,7 +1021,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// An empty range writes nothing.
     /// </summary>
-    internal static void dip(int* _First, int* _Last, int* _Val)
+    internal static void Fill(int* _First, int* _Last, int* _Val)
     {
         int* current = _First;
         if (_First != _Last)
@@ -1037,7 +1037,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int* diq(int* _First, int* _Last, int* _Dest)
+    internal static int* CopyBackward(int* _First, int* _Last, int* _Dest)
     {
         int* start;
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
@@ -1050,11 +1050,11 @@ internal unsafe partial class Module1
         return start;
     }
 
-    internal static void dir(MediaFormat** _First, MediaFormat** _Last, he* _Al)
+    internal static void DestroyRange(MediaFormat** _First, MediaFormat** _Last, _Wrap_alloc_MediaFormat_ptr* _Al)
     {
     }
 
-    internal static MediaFormat** dis(fc* p, MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Ptr)
+    internal static MediaFormat** Umove(vector_MediaFormat_ptr* p, MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Ptr)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         return (MediaFormat**)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, byteCount) + byteCount);
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void diu(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Val)
+    internal static void Fill(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Val)
     {
         MediaFormat** current = _First;
         if (_First != _Last)
@@ -1078,21 +1078,21 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static MediaFormat** div(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
+    internal static MediaFormat** CopyBackward(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest)
     {
         MediaFormat** start;
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
-        // Same end-anchored copy as diq, for 4-byte MediaFormat pointer slots.
+        // Same end-anchored copy as CopyBackward, for 4-byte MediaFormat pointer slots.
         start = (MediaFormat**)((byte*)_Dest - byteCount);
         Module1.memmove((void*)start, (void*)_First, byteCount);
         return start;
     }
 
-    internal static void diw(AudioDevInfo** _First, AudioDevInfo** _Last, hj* _Al)
+    internal static void DestroyRange(AudioDevInfo** _First, AudioDevInfo** _Last, _Wrap_alloc_AudioDevInfo_ptr* _Al)
     {
     }
 
-    internal static AudioDevInfo** dix(fd* p, AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Ptr)
+    internal static AudioDevInfo** Umove(vector_AudioDevInfo_ptr* p, AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Ptr)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
         return (AudioDevInfo**)((byte*)Module1.memmove((void*)_Ptr, (void*)_First, byteCount) + byteCount);
@@ -1103,7 +1103,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void diz(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Val)
+    internal static void Fill(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Val)
     {
         AudioDevInfo** current = _First;
         if (_First != _Last)
@@ -1116,17 +1116,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static AudioDevInfo** dja(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest)
+    internal static AudioDevInfo** CopyBackward(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest)
     {
         AudioDevInfo** start;
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) << 2);
-        // Same end-anchored copy as diq, for 4-byte AudioDevInfo pointer slots.
+        // Same end-anchored copy as CopyBackward, for 4-byte AudioDevInfo pointer slots.
         start = (AudioDevInfo**)((byte*)_Dest - byteCount);
         Module1.memmove((void*)start, (void*)_First, byteCount);
         return start;
     }
 
-    internal static void djb(VideoDevInfo** _First, VideoDevInfo** _Last, ho* _Al)
+    internal static void DestroyRange(VideoDevInfo** _First, VideoDevInfo** _Last, _Wrap_alloc_VideoDevInfo_ptr* _Al)
     {
     }
 }

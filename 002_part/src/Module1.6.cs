@@ -4,7 +4,7 @@ internal partial class Module1
 	/// _First: pj::VideoDevInfo**
 	/// _Last: pj::VideoDevInfo**
 	/// _Ptr: pj::VideoDevInfo**
-	internal unsafe static pj.VideoDevInfo** djc(std.ff* __formal, pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Ptr)
+	internal unsafe static pj.VideoDevInfo** Umove(std.vector_VideoDevInfo_ptr* __formal, pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Ptr)
 	{
 		// The byte span is rounded down to whole 4-byte pointers. For example, a span of 12 bytes
 		// gives 3 pointers and 12 bytes copied. memmove allows the source and destination to
@@ -26,7 +26,7 @@ internal partial class Module1
 	/// _First: pj::VideoDevInfo**
 	/// _Last: pj::VideoDevInfo**
 	/// _Val: pj::VideoDevInfo**
-	internal unsafe static void dje(pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Val)
+	internal unsafe static void Fill(pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Val)
 	{
 		// Every slot in the range gets the same 4-byte pointer value. An empty range writes
 		// nothing.
@@ -46,7 +46,7 @@ internal partial class Module1
 	/// _First: pj::VideoDevInfo**
 	/// _Last: pj::VideoDevInfo**
 	/// _Dest: pj::VideoDevInfo**
-	internal unsafe static pj.VideoDevInfo** djf(pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Dest)
+	internal unsafe static pj.VideoDevInfo** CopyBackward(pj.VideoDevInfo** _First, pj.VideoDevInfo** _Last, pj.VideoDevInfo** _Dest)
 	{
 		pj.VideoDevInfo** result;
 		// The byte count is taken the same way as in a forward copy, but the block ends at _Dest.
@@ -62,15 +62,15 @@ internal partial class Module1
 	/// _First: pj::CodecFmtp*
 	/// _Last: pj::CodecFmtp*
 	/// _Al: std::allocator<pj::CodecFmtp>*
-	internal unsafe static void djg(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, std.ht* _Al)
+	internal unsafe static void DestroyRange(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, std._Wrap_alloc_CodecFmtp* _Al)
 	{
-		// Each 48-byte record is handed to bjg with flag 0 in turn. An empty range makes no calls.
+		// Each 48-byte record is handed to DeletingDestructor with flag 0 in turn. An empty range makes no calls.
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				bjg(ptr, 0u);
+				DeletingDestructor(ptr, 0u);
 				ptr = (pj.CodecFmtp*)((int)ptr + 48);
 			}
 			while (ptr != _Last);
@@ -88,7 +88,7 @@ internal partial class Module1
 	/// _First: pj::CodecFmtp*
 	/// _Last: pj::CodecFmtp*
 	/// _Val: pj::CodecFmtp*
-	internal unsafe static void djj(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, pj.CodecFmtp* _Val)
+	internal unsafe static void Fill(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, pj.CodecFmtp* _Val)
 	{
 		if (_First != _Last)
 		{
@@ -98,8 +98,8 @@ internal partial class Module1
 			{
 				// A 48-byte record is treated as two 24-byte string pairs, and each pair is
 				// assigned separately from the matching half of _Val.
-				ftj((std.eg*)ptr, (std.eg*)_Val);
-				ftj((std.eg*)((int)ptr + 24), (std.eg*)((int)_Val + 24));
+				OperatorAssign((std.basic_string*)ptr, (std.basic_string*)_Val);
+				OperatorAssign((std.basic_string*)((int)ptr + 24), (std.basic_string*)((int)_Val + 24));
 				ptr = (pj.CodecFmtp*)((int)ptr + 48);
 				ptr2 = ptr;
 			}
@@ -111,7 +111,7 @@ internal partial class Module1
 	/// _First: pj::CodecFmtp*
 	/// _Last: pj::CodecFmtp*
 	/// _Dest: pj::CodecFmtp*
-	internal unsafe static pj.CodecFmtp* djk(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, pj.CodecFmtp* _Dest)
+	internal unsafe static pj.CodecFmtp* CopyBackward(pj.CodecFmtp* _First, pj.CodecFmtp* _Last, pj.CodecFmtp* _Dest)
 	{
 		var ptr = _Dest;
 		var ptr2 = _Last;
@@ -129,8 +129,8 @@ internal partial class Module1
 				// is overwritten.
 				ptr2 = (pj.CodecFmtp*)((int)ptr2 - 48);
 				ptr = (pj.CodecFmtp*)((int)ptr - 48);
-				ftj((std.eg*)ptr, (std.eg*)ptr2);
-				ftj((std.eg*)((int)ptr + 24), (std.eg*)((int)ptr + num + 24));
+				OperatorAssign((std.basic_string*)ptr, (std.basic_string*)ptr2);
+				OperatorAssign((std.basic_string*)((int)ptr + 24), (std.basic_string*)((int)ptr + num + 24));
 			}
 			while (ptr2 != _First);
 		}
@@ -141,14 +141,14 @@ internal partial class Module1
 	/// _First: pj::SipHeader*
 	/// _Last: pj::SipHeader*
 	/// _Al: std::allocator<pj::SipHeader>*
-	internal unsafe static void djl(pj.SipHeader* _First, pj.SipHeader* _Last, std.hy* _Al)
+	internal unsafe static void DestroyRange(pj.SipHeader* _First, pj.SipHeader* _Last, std._Wrap_alloc_SipHeader* _Al)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				bhs(ptr, 0u);
+				DeletingDestructor(ptr, 0u);
 				ptr = (pj.SipHeader*)((int)ptr + 88);
 			}
 			while (ptr != _Last);
@@ -166,14 +166,14 @@ internal partial class Module1
 	/// _First: pj::SipMultipartPart*
 	/// _Last: pj::SipMultipartPart*
 	/// _Al: std::allocator<pj::SipMultipartPart>*
-	internal unsafe static void djq(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, std.ie* _Al)
+	internal unsafe static void DestroyRange(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, std._Wrap_alloc_SipMultipartPart* _Al)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				avd(ptr);
+				Destructor(ptr);
 				ptr = (pj.SipMultipartPart*)((int)ptr + 184);
 			}
 			while (ptr != _Last);
@@ -191,14 +191,14 @@ internal partial class Module1
 	/// _First: pj::SipMultipartPart*
 	/// _Last: pj::SipMultipartPart*
 	/// _Val: pj::SipMultipartPart*
-	internal unsafe static void djt(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, pj.SipMultipartPart* _Val)
+	internal unsafe static void Fill(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, pj.SipMultipartPart* _Val)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				avi(ptr, _Val);
+				OperatorAssign(ptr, _Val);
 				ptr = (pj.SipMultipartPart*)((int)ptr + 184);
 			}
 			while (ptr != _Last);
@@ -209,7 +209,7 @@ internal partial class Module1
 	/// _First: pj::SipMultipartPart*
 	/// _Last: pj::SipMultipartPart*
 	/// _Dest: pj::SipMultipartPart*
-	internal unsafe static pj.SipMultipartPart* dju(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, pj.SipMultipartPart* _Dest)
+	internal unsafe static pj.SipMultipartPart* CopyBackward(pj.SipMultipartPart* _First, pj.SipMultipartPart* _Last, pj.SipMultipartPart* _Dest)
 	{
 		var ptr = _Dest;
 		var ptr2 = _Last;
@@ -221,7 +221,7 @@ internal partial class Module1
 				// the new start of the destination range.
 				ptr2 = (pj.SipMultipartPart*)((int)ptr2 - 184);
 				ptr = (pj.SipMultipartPart*)((int)ptr - 184);
-				avi(ptr, ptr2);
+				OperatorAssign(ptr, ptr2);
 			}
 			while (ptr2 != _First);
 		}
@@ -232,15 +232,15 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// _Al: std::allocator<std::pair<std::string, std::string> >*
-	internal unsafe static void djv(std.eg* _First, std.eg* _Last, std.ik* _Al)
+	internal unsafe static void DestroyRange(std.basic_string* _First, std.basic_string* _Last, std._Wrap_alloc_string* _Al)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				bzu(ptr, true, 0u);
-				ptr = (std.eg*)((int)ptr + 24);
+				Tidy(ptr, true, 0u);
+				ptr = (std.basic_string*)((int)ptr + 24);
 			}
 			while (ptr != _Last);
 		}
@@ -248,7 +248,7 @@ internal partial class Module1
 
 	/// Return type: std::pair<std::string, std::string>*
 	/// _Val: std::pair<std::string, std::string>*
-	internal unsafe static std.eg* djx(std.eg* _Val)
+	internal unsafe static std.basic_string* djx(std.basic_string* _Val)
 	{
 		return _Val;
 	}
@@ -257,15 +257,15 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// _Val: std::pair<std::string, std::string>*
-	internal unsafe static void djy(std.eg* _First, std.eg* _Last, std.eg* _Val)
+	internal unsafe static void Fill(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Val)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				ftj(ptr, _Val);
-				ptr = (std.eg*)((int)ptr + 24);
+				OperatorAssign(ptr, _Val);
+				ptr = (std.basic_string*)((int)ptr + 24);
 			}
 			while (ptr != _Last);
 		}
@@ -275,7 +275,7 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// _Dest: std::pair<std::string, std::string>*
-	internal unsafe static std.eg* djz(std.eg* _First, std.eg* _Last, std.eg* _Dest)
+	internal unsafe static std.basic_string* CopyBackward(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
 	{
 		var ptr = _Dest;
 		var ptr2 = _Last;
@@ -285,9 +285,9 @@ internal partial class Module1
 			{
 				// The copy walks backward so that a right-shifting overlap stays correct. The
 				// result is the first destination element written.
-				ptr2 = (std.eg*)((int)ptr2 - 24);
-				ptr = (std.eg*)((int)ptr - 24);
-				ftj(ptr, ptr2);
+				ptr2 = (std.basic_string*)((int)ptr2 - 24);
+				ptr = (std.basic_string*)((int)ptr - 24);
+				OperatorAssign(ptr, ptr2);
 			}
 			while (ptr2 != _First);
 		}
@@ -298,7 +298,7 @@ internal partial class Module1
 	/// _First: pj::AudioMedia**
 	/// _Last: pj::AudioMedia**
 	/// _Al: std::allocator<pj::AudioMedia*>*
-	internal unsafe static void dka(pj.AudioMedia** _First, pj.AudioMedia** _Last, std.iq* _Al)
+	internal unsafe static void DestroyRange(pj.AudioMedia** _First, pj.AudioMedia** _Last, std._Wrap_alloc_AudioMedia_ptr* _Al)
 	{
 	}
 
@@ -306,7 +306,7 @@ internal partial class Module1
 	/// _First: pj::AudioMedia**
 	/// _Last: pj::AudioMedia**
 	/// _Ptr: pj::AudioMedia**
-	internal unsafe static pj.AudioMedia** dkb(std.ey* __formal, pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Ptr)
+	internal unsafe static pj.AudioMedia** Umove(std.vector_AudioMedia_ptr* __formal, pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Ptr)
 	{
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
 		return (pj.AudioMedia**)((int)memmove(_Ptr, _First, num) + (int)num);
@@ -323,7 +323,7 @@ internal partial class Module1
 	/// _First: pj::AudioMedia**
 	/// _Last: pj::AudioMedia**
 	/// _Val: pj::AudioMedia**
-	internal unsafe static void dkd(pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Val)
+	internal unsafe static void Fill(pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Val)
 	{
 		if (_First != _Last)
 		{
@@ -341,7 +341,7 @@ internal partial class Module1
 	/// _First: pj::AudioMedia**
 	/// _Last: pj::AudioMedia**
 	/// _Dest: pj::AudioMedia**
-	internal unsafe static pj.AudioMedia** dke(pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Dest)
+	internal unsafe static pj.AudioMedia** CopyBackward(pj.AudioMedia** _First, pj.AudioMedia** _Last, pj.AudioMedia** _Dest)
 	{
 		pj.AudioMedia** result;
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
@@ -354,7 +354,7 @@ internal partial class Module1
 	/// _First: pj::CodecInfo**
 	/// _Last: pj::CodecInfo**
 	/// _Al: std::allocator<pj::CodecInfo*>*
-	internal unsafe static void dkf(pj.CodecInfo** _First, pj.CodecInfo** _Last, std.iw* _Al)
+	internal unsafe static void DestroyRange(pj.CodecInfo** _First, pj.CodecInfo** _Last, std._Wrap_alloc_CodecInfo_ptr* _Al)
 	{
 	}
 
@@ -362,7 +362,7 @@ internal partial class Module1
 	/// _First: pj::CodecInfo**
 	/// _Last: pj::CodecInfo**
 	/// _Ptr: pj::CodecInfo**
-	internal unsafe static pj.CodecInfo** dkg(std.fe* __formal, pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Ptr)
+	internal unsafe static pj.CodecInfo** Umove(std.vector_CodecInfo_ptr* __formal, pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Ptr)
 	{
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
 		return (pj.CodecInfo**)((int)memmove(_Ptr, _First, num) + (int)num);
@@ -379,7 +379,7 @@ internal partial class Module1
 	/// _First: pj::CodecInfo**
 	/// _Last: pj::CodecInfo**
 	/// _Val: pj::CodecInfo**
-	internal unsafe static void dki(pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Val)
+	internal unsafe static void Fill(pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Val)
 	{
 		if (_First != _Last)
 		{
@@ -397,7 +397,7 @@ internal partial class Module1
 	/// _First: pj::CodecInfo**
 	/// _Last: pj::CodecInfo**
 	/// _Dest: pj::CodecInfo**
-	internal unsafe static pj.CodecInfo** dkj(pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Dest)
+	internal unsafe static pj.CodecInfo** CopyBackward(pj.CodecInfo** _First, pj.CodecInfo** _Last, pj.CodecInfo** _Dest)
 	{
 		pj.CodecInfo** result;
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
@@ -410,14 +410,14 @@ internal partial class Module1
 	/// _First: pj::AuthCredInfo*
 	/// _Last: pj::AuthCredInfo*
 	/// _Al: std::allocator<pj::AuthCredInfo>*
-	internal unsafe static void dkk(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, std.jb* _Al)
+	internal unsafe static void DestroyRange(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, std._Wrap_alloc_AuthCredInfo* _Al)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				auk(ptr);
+				Destructor(ptr);
 				ptr = (pj.AuthCredInfo*)((int)ptr + 176);
 			}
 			while (ptr != _Last);
@@ -435,14 +435,14 @@ internal partial class Module1
 	/// _First: pj::AuthCredInfo*
 	/// _Last: pj::AuthCredInfo*
 	/// _Val: pj::AuthCredInfo*
-	internal unsafe static void dkn(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, pj.AuthCredInfo* _Val)
+	internal unsafe static void Fill(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, pj.AuthCredInfo* _Val)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				auo(ptr, _Val);
+				OperatorAssign(ptr, _Val);
 				ptr = (pj.AuthCredInfo*)((int)ptr + 176);
 			}
 			while (ptr != _Last);
@@ -453,7 +453,7 @@ internal partial class Module1
 	/// _First: pj::AuthCredInfo*
 	/// _Last: pj::AuthCredInfo*
 	/// _Dest: pj::AuthCredInfo*
-	internal unsafe static pj.AuthCredInfo* dko(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, pj.AuthCredInfo* _Dest)
+	internal unsafe static pj.AuthCredInfo* CopyBackward(pj.AuthCredInfo* _First, pj.AuthCredInfo* _Last, pj.AuthCredInfo* _Dest)
 	{
 		var ptr = _Dest;
 		var ptr2 = _Last;
@@ -463,7 +463,7 @@ internal partial class Module1
 			{
 				ptr2 = (pj.AuthCredInfo*)((int)ptr2 - 176);
 				ptr = (pj.AuthCredInfo*)((int)ptr - 176);
-				auo(ptr, ptr2);
+				OperatorAssign(ptr, ptr2);
 			}
 			while (ptr2 != _First);
 		}
@@ -474,7 +474,7 @@ internal partial class Module1
 	/// _First: pj::Buddy**
 	/// _Last: pj::Buddy**
 	/// _Al: std::allocator<pj::Buddy*>*
-	internal unsafe static void dkp(pj.Buddy** _First, pj.Buddy** _Last, std.jg* _Al)
+	internal unsafe static void DestroyRange(pj.Buddy** _First, pj.Buddy** _Last, std._Wrap_alloc_Buddy_ptr* _Al)
 	{
 	}
 
@@ -482,7 +482,7 @@ internal partial class Module1
 	/// _First: pj::Buddy**
 	/// _Last: pj::Buddy**
 	/// _Ptr: pj::Buddy**
-	internal unsafe static pj.Buddy** dkq(std.ex* __formal, pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Ptr)
+	internal unsafe static pj.Buddy** Umove(std.vector_Buddy_ptr* __formal, pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Ptr)
 	{
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
 		return (pj.Buddy**)((int)memmove(_Ptr, _First, num) + (int)num);
@@ -499,7 +499,7 @@ internal partial class Module1
 	/// _First: pj::Buddy**
 	/// _Last: pj::Buddy**
 	/// _Val: pj::Buddy**
-	internal unsafe static void dks(pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Val)
+	internal unsafe static void Fill(pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Val)
 	{
 		if (_First != _Last)
 		{
@@ -517,7 +517,7 @@ internal partial class Module1
 	/// _First: pj::Buddy**
 	/// _Last: pj::Buddy**
 	/// _Dest: pj::Buddy**
-	internal unsafe static pj.Buddy** dkt(pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Dest)
+	internal unsafe static pj.Buddy** CopyBackward(pj.Buddy** _First, pj.Buddy** _Last, pj.Buddy** _Dest)
 	{
 		pj.Buddy** result;
 		var num = (uint)(((int)_Last - (int)_First >> 2) * 4);
@@ -530,7 +530,7 @@ internal partial class Module1
 	/// _First: pj::CallMediaInfo*
 	/// _Last: pj::CallMediaInfo*
 	/// _Al: std::allocator<pj::CallMediaInfo>*
-	internal unsafe static void dku(pj.CallMediaInfo* _First, pj.CallMediaInfo* _Last, std.jl* _Al)
+	internal unsafe static void DestroyRange(pj.CallMediaInfo* _First, pj.CallMediaInfo* _Last, std._Wrap_alloc_CallMediaInfo* _Al)
 	{
 	}
 
@@ -545,7 +545,7 @@ internal partial class Module1
 	/// _First: pj::ToneDesc*
 	/// _Last: pj::ToneDesc*
 	/// _Al: std::allocator<pj::ToneDesc>*
-	internal unsafe static void dkz(pj.ToneDesc* _First, pj.ToneDesc* _Last, std.jq* _Al)
+	internal unsafe static void DestroyRange(pj.ToneDesc* _First, pj.ToneDesc* _Last, std._Wrap_alloc_ToneDesc* _Al)
 	{
 	}
 
@@ -560,7 +560,7 @@ internal partial class Module1
 	/// _First: pj::ToneDigit*
 	/// _Last: pj::ToneDigit*
 	/// _Al: std::allocator<pj::ToneDigit>*
-	internal unsafe static void dle(pj.ToneDigit* _First, pj.ToneDigit* _Last, std.jv* _Al)
+	internal unsafe static void DestroyRange(pj.ToneDigit* _First, pj.ToneDigit* _Last, std._Wrap_alloc_ToneDigit* _Al)
 	{
 	}
 
@@ -575,14 +575,14 @@ internal partial class Module1
 	/// _First: pj::ToneDigitMapDigit*
 	/// _Last: pj::ToneDigitMapDigit*
 	/// _Al: std::allocator<pj::ToneDigitMapDigit>*
-	internal unsafe static void dlj(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, std.ka* _Al)
+	internal unsafe static void DestroyRange(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, std._Wrap_alloc_ToneDigitMapDigit* _Al)
 	{
 		if (_First != _Last)
 		{
 			var ptr = _First;
 			do
 			{
-				bzu((std.eg*)ptr, true, 0u);
+				Tidy((std.basic_string*)ptr, true, 0u);
 				ptr = (pj.ToneDigitMapDigit*)((int)ptr + 32);
 			}
 			while (ptr != _Last);
@@ -600,7 +600,7 @@ internal partial class Module1
 	/// _First: pj::ToneDigitMapDigit*
 	/// _Last: pj::ToneDigitMapDigit*
 	/// _Val: pj::ToneDigitMapDigit*
-	internal unsafe static void dlm(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, pj.ToneDigitMapDigit* _Val)
+	internal unsafe static void Fill(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, pj.ToneDigitMapDigit* _Val)
 	{
 		if (_First != _Last)
 		{
@@ -612,7 +612,7 @@ internal partial class Module1
 			pj.ToneDigitMapDigit* ptr4;
 			do
 			{
-				ftj((std.eg*)ptr, (std.eg*)_Val);
+				OperatorAssign((std.basic_string*)ptr, (std.basic_string*)_Val);
 				*(int*)((int)ptr + 28 - 4) = *(int*)ptr2;
 				*(int*)((int)ptr + 28) = *(int*)ptr3;
 				ptr = (pj.ToneDigitMapDigit*)((int)ptr + 32);
@@ -626,7 +626,7 @@ internal partial class Module1
 	/// _First: pj::ToneDigitMapDigit*
 	/// _Last: pj::ToneDigitMapDigit*
 	/// _Dest: pj::ToneDigitMapDigit*
-	internal unsafe static pj.ToneDigitMapDigit* dln(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, pj.ToneDigitMapDigit* _Dest)
+	internal unsafe static pj.ToneDigitMapDigit* CopyBackward(pj.ToneDigitMapDigit* _First, pj.ToneDigitMapDigit* _Last, pj.ToneDigitMapDigit* _Dest)
 	{
 		var ptr = _Dest;
 		var ptr2 = _Last;
@@ -640,7 +640,7 @@ internal partial class Module1
 			{
 				ptr2 = (pj.ToneDigitMapDigit*)((int)ptr2 - 32);
 				ptr = (pj.ToneDigitMapDigit*)((int)ptr - 32);
-				ftj((std.eg*)ptr, (std.eg*)ptr2);
+				OperatorAssign((std.basic_string*)ptr, (std.basic_string*)ptr2);
 				*(int*)((int)ptr + 24) = *(int*)((int)ptr + num + 24);
 				*(int*)((int)ptr + 28) = *(int*)((int)ptr2 + 28);
 			}
@@ -654,7 +654,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: int*
 	/// _Al: std::allocator<int>*
-	internal unsafe static void dlo(int* _First, uint _Count, int* _Pval, std.gz* _Al)
+	internal unsafe static void UninitializedFillN(int* _First, uint _Count, int* _Pval, std._Wrap_alloc_int* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -677,7 +677,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::MediaFormat**
 	/// _Al: std::allocator<pj::MediaFormat*>*
-	internal unsafe static void dlp(pj.MediaFormat** _First, uint _Count, pj.MediaFormat** _Pval, std.he* _Al)
+	internal unsafe static void UninitializedFillN(pj.MediaFormat** _First, uint _Count, pj.MediaFormat** _Pval, std._Wrap_alloc_MediaFormat_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -698,7 +698,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::AudioDevInfo**
 	/// _Al: std::allocator<pj::AudioDevInfo*>*
-	internal unsafe static void dlq(pj.AudioDevInfo** _First, uint _Count, pj.AudioDevInfo** _Pval, std.hj* _Al)
+	internal unsafe static void UninitializedFillN(pj.AudioDevInfo** _First, uint _Count, pj.AudioDevInfo** _Pval, std._Wrap_alloc_AudioDevInfo_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -719,7 +719,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::VideoDevInfo**
 	/// _Al: std::allocator<pj::VideoDevInfo*>*
-	internal unsafe static void dlr(pj.VideoDevInfo** _First, uint _Count, pj.VideoDevInfo** _Pval, std.ho* _Al)
+	internal unsafe static void UninitializedFillN(pj.VideoDevInfo** _First, uint _Count, pj.VideoDevInfo** _Pval, std._Wrap_alloc_VideoDevInfo_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -740,12 +740,12 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::CodecFmtp*
 	/// _Al: std::allocator<pj::CodecFmtp>*
-	internal unsafe static void dls(pj.CodecFmtp* _First, uint _Count, pj.CodecFmtp* _Pval, std.ht* _Al)
+	internal unsafe static void UninitializedFillN(pj.CodecFmtp* _First, uint _Count, pj.CodecFmtp* _Pval, std._Wrap_alloc_CodecFmtp* _Al)
 	{
 		// The tag value selects the element-by-element overload for class elements, which cannot
 		// be filled with a raw word copy.
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebb(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -753,10 +753,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::SipHeader*
 	/// _Al: std::allocator<pj::SipHeader>*
-	internal unsafe static void dlt(pj.SipHeader* _First, uint _Count, pj.SipHeader* _Pval, std.hy* _Al)
+	internal unsafe static void UninitializedFillN(pj.SipHeader* _First, uint _Count, pj.SipHeader* _Pval, std._Wrap_alloc_SipHeader* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebd(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -764,10 +764,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::SipMultipartPart*
 	/// _Al: std::allocator<pj::SipMultipartPart>*
-	internal unsafe static void dlu(pj.SipMultipartPart* _First, uint _Count, pj.SipMultipartPart* _Pval, std.ie* _Al)
+	internal unsafe static void UninitializedFillN(pj.SipMultipartPart* _First, uint _Count, pj.SipMultipartPart* _Pval, std._Wrap_alloc_SipMultipartPart* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebf(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -775,10 +775,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: std::pair<std::string, std::string>*
 	/// _Al: std::allocator<std::pair<std::string, std::string> >*
-	internal unsafe static void dlv(std.eg* _First, uint _Count, std.eg* _Pval, std.ik* _Al)
+	internal unsafe static void UninitializedFillN(std.basic_string* _First, uint _Count, std.basic_string* _Pval, std._Wrap_alloc_string* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebh(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -786,7 +786,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::AudioMedia**
 	/// _Al: std::allocator<pj::AudioMedia*>*
-	internal unsafe static void dlw(pj.AudioMedia** _First, uint _Count, pj.AudioMedia** _Pval, std.iq* _Al)
+	internal unsafe static void UninitializedFillN(pj.AudioMedia** _First, uint _Count, pj.AudioMedia** _Pval, std._Wrap_alloc_AudioMedia_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -807,7 +807,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::CodecInfo**
 	/// _Al: std::allocator<pj::CodecInfo*>*
-	internal unsafe static void dlx(pj.CodecInfo** _First, uint _Count, pj.CodecInfo** _Pval, std.iw* _Al)
+	internal unsafe static void UninitializedFillN(pj.CodecInfo** _First, uint _Count, pj.CodecInfo** _Pval, std._Wrap_alloc_CodecInfo_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -828,10 +828,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::AuthCredInfo*
 	/// _Al: std::allocator<pj::AuthCredInfo>*
-	internal unsafe static void dly(pj.AuthCredInfo* _First, uint _Count, pj.AuthCredInfo* _Pval, std.jb* _Al)
+	internal unsafe static void UninitializedFillN(pj.AuthCredInfo* _First, uint _Count, pj.AuthCredInfo* _Pval, std._Wrap_alloc_AuthCredInfo* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebn(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -839,7 +839,7 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::Buddy**
 	/// _Al: std::allocator<pj::Buddy*>*
-	internal unsafe static void dlz(pj.Buddy** _First, uint _Count, pj.Buddy** _Pval, std.jg* _Al)
+	internal unsafe static void UninitializedFillN(pj.Buddy** _First, uint _Count, pj.Buddy** _Pval, std._Wrap_alloc_Buddy_ptr* _Al)
 	{
 		var num = _Count;
 		var ptr = _First;
@@ -860,10 +860,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::CallMediaInfo*
 	/// _Al: std::allocator<pj::CallMediaInfo>*
-	internal unsafe static void dma(pj.CallMediaInfo* _First, uint _Count, pj.CallMediaInfo* _Pval, std.jl* _Al)
+	internal unsafe static void UninitializedFillN(pj.CallMediaInfo* _First, uint _Count, pj.CallMediaInfo* _Pval, std._Wrap_alloc_CallMediaInfo* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebr(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -871,10 +871,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::ToneDesc*
 	/// _Al: std::allocator<pj::ToneDesc>*
-	internal unsafe static void dmb(pj.ToneDesc* _First, uint _Count, pj.ToneDesc* _Pval, std.jq* _Al)
+	internal unsafe static void UninitializedFillN(pj.ToneDesc* _First, uint _Count, pj.ToneDesc* _Pval, std._Wrap_alloc_ToneDesc* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebt(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -882,10 +882,10 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::ToneDigit*
 	/// _Al: std::allocator<pj::ToneDigit>*
-	internal unsafe static void dmc(pj.ToneDigit* _First, uint _Count, pj.ToneDigit* _Pval, std.jv* _Al)
+	internal unsafe static void UninitializedFillN(pj.ToneDigit* _First, uint _Count, pj.ToneDigit* _Pval, std._Wrap_alloc_ToneDigit* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebv(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: void
@@ -893,15 +893,15 @@ internal partial class Module1
 	/// _Count: uint
 	/// _Pval: pj::ToneDigitMapDigit*
 	/// _Al: std::allocator<pj::ToneDigitMapDigit>*
-	internal unsafe static void dmd(pj.ToneDigitMapDigit* _First, uint _Count, pj.ToneDigitMapDigit* _Pval, std.ka* _Al)
+	internal unsafe static void UninitializedFillN(pj.ToneDigitMapDigit* _First, uint _Count, pj.ToneDigitMapDigit* _Pval, std._Wrap_alloc_ToneDigitMapDigit* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		ebx(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
+		UninitFillN(_First, _Count, _Pval, _Al, 0, _Nonscalar_ptr_iterator_tag);
 	}
 
 	/// Return type: int*
 	/// _Count: uint
-	internal unsafe static int* dme(uint _Count, int* __formal)
+	internal unsafe static int* Allocate(uint _Count, int* __formal)
 	{
 		void* memory = null;
 		// A zero count allocates nothing and returns null. Callers must treat null as an empty
@@ -910,16 +910,16 @@ internal partial class Module1
 		{
 			// This limit is the largest count whose size in bytes, at 4 per element, still fits in
 			// 32 bits: 1073741823 times 4 is 4294967292. A larger count reports failure through
-			// ftc and returns null instead of allocating a truncated size.
+			// XbadAlloc and returns null instead of allocating a truncated size.
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -928,20 +928,20 @@ internal partial class Module1
 
 	/// Return type: pj::MediaFormat**
 	/// _Count: uint
-	internal unsafe static pj.MediaFormat** dmf(uint _Count, pj.MediaFormat** __formal)
+	internal unsafe static pj.MediaFormat** Allocate(uint _Count, pj.MediaFormat** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -950,20 +950,20 @@ internal partial class Module1
 
 	/// Return type: pj::AudioDevInfo**
 	/// _Count: uint
-	internal unsafe static pj.AudioDevInfo** dmg(uint _Count, pj.AudioDevInfo** __formal)
+	internal unsafe static pj.AudioDevInfo** Allocate(uint _Count, pj.AudioDevInfo** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -972,20 +972,20 @@ internal partial class Module1
 
 	/// Return type: pj::VideoDevInfo**
 	/// _Count: uint
-	internal unsafe static pj.VideoDevInfo** dmh(uint _Count, pj.VideoDevInfo** __formal)
+	internal unsafe static pj.VideoDevInfo** Allocate(uint _Count, pj.VideoDevInfo** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -994,7 +994,7 @@ internal partial class Module1
 
 	/// Return type: pj::CodecFmtp*
 	/// _Count: uint
-	internal unsafe static pj.CodecFmtp* dmi(uint _Count, pj.CodecFmtp* __formal)
+	internal unsafe static pj.CodecFmtp* Allocate(uint _Count, pj.CodecFmtp* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1003,13 +1003,13 @@ internal partial class Module1
 			// around.
 			if (89478485u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 48u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1018,7 +1018,7 @@ internal partial class Module1
 
 	/// Return type: pj::SipHeader*
 	/// _Count: uint
-	internal unsafe static pj.SipHeader* dmj(uint _Count, pj.SipHeader* __formal)
+	internal unsafe static pj.SipHeader* Allocate(uint _Count, pj.SipHeader* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1027,13 +1027,13 @@ internal partial class Module1
 			// bits.
 			if (48806446u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 88u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1042,7 +1042,7 @@ internal partial class Module1
 
 	/// Return type: pj::SipMultipartPart*
 	/// _Count: uint
-	internal unsafe static pj.SipMultipartPart* dmk(uint _Count, pj.SipMultipartPart* __formal)
+	internal unsafe static pj.SipMultipartPart* Allocate(uint _Count, pj.SipMultipartPart* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1051,13 +1051,13 @@ internal partial class Module1
 			// 32 bits.
 			if (23342213u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 184u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1066,42 +1066,42 @@ internal partial class Module1
 
 	/// Return type: std::pair<std::string, std::string>*
 	/// _Count: uint
-	internal unsafe static std.eg* dml(uint _Count, std.eg* __formal)
+	internal unsafe static std.basic_string* Allocate(uint _Count, std.basic_string* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (178956970u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 24u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
-		return (std.eg*)memory;
+		return (std.basic_string*)memory;
 	}
 
 	/// Return type: pj::AudioMedia**
 	/// _Count: uint
-	internal unsafe static pj.AudioMedia** dmm(uint _Count, pj.AudioMedia** __formal)
+	internal unsafe static pj.AudioMedia** Allocate(uint _Count, pj.AudioMedia** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1110,20 +1110,20 @@ internal partial class Module1
 
 	/// Return type: pj::CodecInfo**
 	/// _Count: uint
-	internal unsafe static pj.CodecInfo** dmn(uint _Count, pj.CodecInfo** __formal)
+	internal unsafe static pj.CodecInfo** Allocate(uint _Count, pj.CodecInfo** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1132,7 +1132,7 @@ internal partial class Module1
 
 	/// Return type: pj::AuthCredInfo*
 	/// _Count: uint
-	internal unsafe static pj.AuthCredInfo* dmo(uint _Count, pj.AuthCredInfo* __formal)
+	internal unsafe static pj.AuthCredInfo* Allocate(uint _Count, pj.AuthCredInfo* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1141,13 +1141,13 @@ internal partial class Module1
 			// 32 bits.
 			if (24403223u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 176u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1156,20 +1156,20 @@ internal partial class Module1
 
 	/// Return type: pj::Buddy**
 	/// _Count: uint
-	internal unsafe static pj.Buddy** dmp(uint _Count, pj.Buddy** __formal)
+	internal unsafe static pj.Buddy** Allocate(uint _Count, pj.Buddy** __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (1073741823u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 2);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1178,20 +1178,20 @@ internal partial class Module1
 
 	/// Return type: pj::CallMediaInfo*
 	/// _Count: uint
-	internal unsafe static pj.CallMediaInfo* dmq(uint _Count, pj.CallMediaInfo* __formal)
+	internal unsafe static pj.CallMediaInfo* Allocate(uint _Count, pj.CallMediaInfo* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (134217727u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 32u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1200,7 +1200,7 @@ internal partial class Module1
 
 	/// Return type: pj::ToneDesc*
 	/// _Count: uint
-	internal unsafe static pj.ToneDesc* dmr(uint _Count, pj.ToneDesc* __formal)
+	internal unsafe static pj.ToneDesc* Allocate(uint _Count, pj.ToneDesc* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1209,13 +1209,13 @@ internal partial class Module1
 			// bits.
 			if (357913941u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 12u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1224,7 +1224,7 @@ internal partial class Module1
 
 	/// Return type: pj::ToneDigit*
 	/// _Count: uint
-	internal unsafe static pj.ToneDigit* dms(uint _Count, pj.ToneDigit* __formal)
+	internal unsafe static pj.ToneDigit* Allocate(uint _Count, pj.ToneDigit* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1233,13 +1233,13 @@ internal partial class Module1
 			// bits.
 			if (536870911u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count << 3);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1248,20 +1248,20 @@ internal partial class Module1
 
 	/// Return type: pj::ToneDigitMapDigit*
 	/// _Count: uint
-	internal unsafe static pj.ToneDigitMapDigit* dmt(uint _Count, pj.ToneDigitMapDigit* __formal)
+	internal unsafe static pj.ToneDigitMapDigit* Allocate(uint _Count, pj.ToneDigitMapDigit* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (134217727u < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count * 32u);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1270,7 +1270,7 @@ internal partial class Module1
 
 	/// Return type: char*
 	/// _Count: uint
-	internal unsafe static sbyte* dmu(uint _Count, sbyte* __formal)
+	internal unsafe static sbyte* Allocate(uint _Count, sbyte* __formal)
 	{
 		void* memory = null;
 		if (_Count != 0u)
@@ -1278,13 +1278,13 @@ internal partial class Module1
 			// With 1-byte elements every uint count fits, so this branch is never taken.
 			if (uint.MaxValue < _Count)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 			memory = @new(_Count);
 			if (memory == null)
 			{
-				ftc();
+				XbadAlloc();
 				return null;
 			}
 		}
@@ -1293,7 +1293,7 @@ internal partial class Module1
 
 	/// Return type: std::pair<std::string, std::string>*
 	/// _Ptr: char*
-	internal unsafe static std.eg* cwn(std.eg* __formal, sbyte* _Ptr)
+	internal unsafe static std.basic_string* Assign(std.basic_string* __formal, sbyte* _Ptr)
 	{
 		uint count;
 		// An empty C string gives a count of zero without scanning; otherwise the length is the
@@ -1314,12 +1314,12 @@ internal partial class Module1
 			// The terminating zero is never counted, so a string of length n produces count n.
 			count = (uint)((int)ptr - (int)_Ptr);
 		}
-		return cwn(__formal, _Ptr, count);
+		return Assign(__formal, _Ptr, count);
 	}
 
 	/// Return type: char*
 	/// _Left: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
-	internal unsafe static sbyte* dnk(std.dc* _Left)
+	internal unsafe static sbyte* Dereference(std._String_iterator* _Left)
 	{
 		return *(sbyte**)_Left;
 	}
@@ -1328,7 +1328,7 @@ internal partial class Module1
 	/// _Left: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
 	/// _Right: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal unsafe static bool dnm(std.dj* _Left, std.dj* _Right)
+	internal unsafe static bool IsEqual(std._String_const_iterator* _Left, std._String_const_iterator* _Right)
 	{
 		// The two strings compare equal exactly when their first 4-byte words match.
 		return *(int*)_Left == *(int*)_Right;
@@ -1336,21 +1336,21 @@ internal partial class Module1
 
 	/// Return type: char*
 	/// _This: std::basic_string<char,std::char_traits<char>,std::allocator<char> >*
-	internal unsafe static sbyte* dnn(std.dj* _This)
+	internal unsafe static sbyte* Dereference(std._String_const_iterator* _This)
 	{
 		return *(sbyte**)_This;
 	}
 
 	/// Return type: int*
 	/// _Arg: int*
-	internal unsafe static int* dno(int* _Arg)
+	internal unsafe static int* Forward(int* _Arg)
 	{
 		return _Arg;
 	}
 
 	/// Return type: std::pair<std::string, std::string>*
 	/// _Arg: std::pair<std::string, std::string>*
-	internal unsafe static std.eg* dnr(std.eg* _Arg)
+	internal unsafe static std.basic_string* dnr(std.basic_string* _Arg)
 	{
 		return _Arg;
 	}
@@ -1358,7 +1358,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<std::pair<std::string, std::string>,std::allocator<std::pair<std::string, std::string> > >::const_iterator
-	internal unsafe static std.random_access_iterator_tag* dns(std.random_access_iterator_tag* _Result, std.ak* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_const_iterator_string* __formal)
 	{
 		return _Result;
 	}
@@ -1366,7 +1366,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<std::pair<std::string, std::string>,std::allocator<std::pair<std::string, std::string> > >::iterator
-	internal unsafe static std.random_access_iterator_tag* dnw(std.random_access_iterator_tag* _Result, std.al* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_iterator_string* __formal)
 	{
 		return _Result;
 	}
@@ -1375,7 +1375,7 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// __formal: std::bidirectional_iterator_tag
-	internal unsafe static void dnx(std.eg* _First, std.eg* _Last, std.bidirectional_iterator_tag __formal)
+	internal unsafe static void Reverse(std.basic_string* _First, std.basic_string* _Last, std.bidirectional_iterator_tag __formal)
 	{
 		if (_First != _Last)
 		{
@@ -1384,13 +1384,13 @@ internal partial class Module1
 				// The end pointer is stepped back before swapping, because _Last starts one past
 				// the final element. The loop stops when the two pointers meet, so with an odd
 				// count the middle element stays in place.
-				_Last = (std.eg*)((int)_Last - 24);
+				_Last = (std.basic_string*)((int)_Last - 24);
 				if (_First == _Last)
 				{
 					break;
 				}
-				euc(_First, _Last);
-				_First = (std.eg*)((int)_First + 24);
+				StrSwap(_First, _Last);
+				_First = (std.basic_string*)((int)_First + 24);
 			}
 			while (_First != _Last);
 		}
@@ -1400,7 +1400,7 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// _Dest: std::pair<std::string, std::string>*
-	internal unsafe static std.eg* dny(std.eg* _First, std.eg* _Last, std.eg* _Dest)
+	internal unsafe static std.basic_string* dny(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest)
 	{
 		// This copy runs forward, element by element. It returns one past the last destination
 		// written, and an empty range returns _Dest unchanged.
@@ -1410,9 +1410,9 @@ internal partial class Module1
 		{
 			do
 			{
-				ftj(ptr, ptr2);
-				ptr = (std.eg*)((int)ptr + 24);
-				ptr2 = (std.eg*)((int)ptr2 + 24);
+				OperatorAssign(ptr, ptr2);
+				ptr = (std.basic_string*)((int)ptr + 24);
+				ptr2 = (std.basic_string*)((int)ptr2 + 24);
 			}
 			while (ptr2 != _Last);
 		}
@@ -1422,9 +1422,9 @@ internal partial class Module1
 	/// Return type: std::iterator<std::bidirectional_iterator_tag,std::pair<std::string, std::string>,std::ptrdiff_t,std::pair<std::string, std::string>*,std::pair<std::string, std::string>&>*
 	/// _Iter: std::iterator<std::bidirectional_iterator_tag,std::pair<std::string, std::string>,std::ptrdiff_t,std::pair<std::string, std::string>*,std::pair<std::string, std::string>&>*
 	/// _Right: std::pair<std::string, std::string>*
-	internal unsafe static std.al* dnz(std.al* _Iter, std.eg* _Right)
+	internal unsafe static std._Vector_iterator_string* Rechecked(std._Vector_iterator_string* _Iter, std.basic_string* _Right)
 	{
-		*(std.eg**)_Iter = _Right;
+		*(std.basic_string**)_Iter = _Right;
 		return _Iter;
 	}
 
@@ -1432,15 +1432,15 @@ internal partial class Module1
 	/// _First: std::pair<std::string, std::string>*
 	/// _Last: std::pair<std::string, std::string>*
 	/// _Val: std::pair<std::string, std::string>*
-	internal unsafe static std.eg* doa(std.eg* _First, std.eg* _Last, std.eg* _Val)
+	internal unsafe static std.basic_string* Find(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Val)
 	{
 		if (_First != _Last)
 		{
-			// This is a linear search using egs as the equality test. It returns the first match,
+			// This is a linear search using IsEqual as the equality test. It returns the first match,
 			// or _Last when nothing matches or the range is empty.
-			while (!egs(_First, _Val))
+			while (!IsEqual(_First, _Val))
 			{
-				_First = (std.eg*)((int)_First + 24);
+				_First = (std.basic_string*)((int)_First + 24);
 				if (_First == _Last)
 				{
 					break;
@@ -1453,7 +1453,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<int,std::allocator<int> >::const_iterator
-	internal unsafe static std.random_access_iterator_tag* dof(std.random_access_iterator_tag* _Result, std.an* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_const_iterator_int* __formal)
 	{
 		return _Result;
 	}
@@ -1461,7 +1461,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<int,std::allocator<int> >::iterator
-	internal unsafe static std.random_access_iterator_tag* doj(std.random_access_iterator_tag* _Result, std.ao* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_iterator_int* __formal)
 	{
 		return _Result;
 	}
@@ -1470,7 +1470,7 @@ internal partial class Module1
 	/// _First: int*
 	/// _Last: int*
 	/// __formal: std::bidirectional_iterator_tag
-	internal unsafe static void dok(int* _First, int* _Last, std.bidirectional_iterator_tag __formal)
+	internal unsafe static void Reverse(int* _First, int* _Last, std.bidirectional_iterator_tag __formal)
 	{
 		if (_First != _Last)
 		{
@@ -1508,7 +1508,7 @@ internal partial class Module1
 	/// Return type: std::iterator<std::bidirectional_iterator_tag,int,std::ptrdiff_t,int*,int&>*
 	/// _Iter: std::iterator<std::bidirectional_iterator_tag,int,std::ptrdiff_t,int*,int&>*
 	/// _Right: int*
-	internal unsafe static std.ao* dom(std.ao* _Iter, int* _Right)
+	internal unsafe static std._Vector_iterator_int* Rechecked(std._Vector_iterator_int* _Iter, int* _Right)
 	{
 		*(int**)_Iter = _Right;
 		return _Iter;
@@ -1518,7 +1518,7 @@ internal partial class Module1
 	/// _First: int*
 	/// _Last: int*
 	/// _Val: int*
-	internal unsafe static int* don(int* _First, int* _Last, int* _Val)
+	internal unsafe static int* Find(int* _First, int* _Last, int* _Val)
 	{
 		if (_First != _Last)
 		{
@@ -1540,7 +1540,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<pj::CodecInfo*,std::allocator<pj::CodecInfo*> >::const_iterator
-	internal unsafe static std.random_access_iterator_tag* dos(std.random_access_iterator_tag* _Result, std.aq* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_const_iterator_SipHeader* __formal)
 	{
 		return _Result;
 	}
@@ -1548,7 +1548,7 @@ internal partial class Module1
 	/// Return type: std::random_access_iterator_tag*
 	/// _Result: std::random_access_iterator_tag*
 	/// A_0: std::list<pj::CodecInfo*,std::allocator<pj::CodecInfo*> >::iterator
-	internal unsafe static std.random_access_iterator_tag* dow(std.random_access_iterator_tag* _Result, std.ar* __formal)
+	internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* _Result, std._Vector_iterator_SipHeader* __formal)
 	{
 		return _Result;
 	}

@@ -9,11 +9,11 @@ internal unsafe partial class Module1
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    extern internal static AuthCredInfo* auj(AuthCredInfo* p0, std.eg* p1, std.eg* p2, std.eg* p3, int p4, std.eg* p5);
+    extern internal static AuthCredInfo* Constructor(AuthCredInfo* p0, std.basic_string* p1, std.basic_string* p2, std.basic_string* p3, int p4, std.basic_string* p5);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    extern internal static AuthCredInfo* auj(AuthCredInfo* p0);
+    extern internal static AuthCredInfo* Constructor(AuthCredInfo* p0);
 
     [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -28,14 +28,14 @@ internal unsafe partial class Module1
 #endregion
 
     /// <summary>
-    /// Constructs a CodecFmtp at _Ptr from _V0 via bbt. A null _Ptr makes this a no-op.
+    /// Constructs a CodecFmtp at _Ptr from _V0 via Constructor. A null _Ptr makes this a no-op.
     /// </summary>
-    internal unsafe static void dvq(std.hr* _Al, CodecFmtp* _Ptr, CodecFmtp* _V0)
+    internal unsafe static void Construct(std.allocator_CodecFmtp* _Al, CodecFmtp* _Ptr, CodecFmtp* _V0)
     {
         CodecFmtp* _Ptr1 = _Ptr;
         bool thrown = false;
         // thrown is set to true on every normal exit, so the finally block calls delete only when
-        // bbt throws. That frees the slot whose construction failed.
+        // Constructor throws. That frees the slot whose construction failed.
         try
         {
             if (_Ptr == null)
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            bbt(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static CodecFmtp* dfj(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static CodecFmtp* Move(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
@@ -66,11 +66,11 @@ internal unsafe partial class Module1
             // range from copying one record.
             do
             {
-                ftj((std.eg*)_Dest, (std.eg*)_First);
+                OperatorAssign((std.basic_string*)_Dest, (std.basic_string*)_First);
 
                 // Each CodecFmtp is 48 bytes: a 24-byte string at offset 0 and another at offset
-                // 24. Both strings are copied with ftj, one after the other.
-                ftj((std.eg*)((sbyte*)_Dest + 24), (std.eg*)((sbyte*)_First + 24));
+                // 24. Both strings are copied with OperatorAssign, one after the other.
+                OperatorAssign((std.basic_string*)((sbyte*)_Dest + 24), (std.basic_string*)((sbyte*)_First + 24));
 
                 // Both cursors advance by the full 48-byte record, so _First must reach _Last
                 // exactly. A range length that is not a multiple of 48 would never end the loop.
@@ -84,17 +84,17 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal unsafe static SipHeader* dvr(std.aq _First, std.aq _Last, SipHeader* _Dest, std.hy* _Al)
+    internal unsafe static SipHeader* UninitializedCopy(std._Vector_const_iterator_SipHeader _First, std._Vector_const_iterator_SipHeader _Last, SipHeader* _Dest, std._Wrap_alloc_SipHeader* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eki(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     /// <summary>
     /// Always returns true, so any two of these allocators compare as equal.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dvs(std.hy* _Left, std.hy* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_SipHeader* _Left, std._Wrap_alloc_SipHeader* _Right)
     {
         return (true);
     }
@@ -102,28 +102,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Selects the non-scalar tag, which routes SipHeader copies through the per-element path.
     /// </summary>
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dvt(SipHeader* A_0, SipHeader* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(SipHeader* A_0, SipHeader* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static SipHeader* dvu(SipHeader* _First, SipHeader* _Last, SipHeader* _Dest, std.hy* _Al)
+    internal unsafe static SipHeader* UninitializedCopy(SipHeader* _First, SipHeader* _Last, SipHeader* _Dest, std._Wrap_alloc_SipHeader* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return ekk(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static SipHeader* dvv(SipHeader* _Arg)
+    internal unsafe static SipHeader* Forward(SipHeader* _Arg)
     {
         return (_Arg);
     }
 
     /// <summary>
-    /// Builds a SipHeader at _Ptr from _V0 with ats. A null _Ptr skips the work, and a throw from
-    /// ats sends the slot to delete.
+    /// Builds a SipHeader at _Ptr from _V0 with Constructor. A null _Ptr skips the work, and a throw from
+    /// Constructor sends the slot to delete.
     /// </summary>
-    internal unsafe static void dvw(std.hw* _Al, SipHeader* _Ptr, SipHeader* _V0)
+    internal unsafe static void Construct(std.allocator_SipHeader* _Al, SipHeader* _Ptr, SipHeader* _V0)
     {
         SipHeader* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            ats(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -153,9 +153,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dvw: ats construction at _Ptr, with delete on a throw.
+    /// Same as Construct: Constructor construction at _Ptr, with delete on a throw.
     /// </summary>
-    internal unsafe static void dvy(std.hw* _Al, SipHeader* _Ptr, SipHeader* _V0)
+    internal unsafe static void dvy(std.allocator_SipHeader* _Al, SipHeader* _Ptr, SipHeader* _V0)
     {
         SipHeader* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -166,7 +166,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            ats(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -179,32 +179,32 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static SipMultipartPart* dvz(std.av _First, std.av _Last, SipMultipartPart* _Dest, std.ie* _Al)
+    internal unsafe static SipMultipartPart* UninitializedCopy(std._Vector_const_iterator_SipMultipartPart _First, std._Vector_const_iterator_SipMultipartPart _Last, SipMultipartPart* _Dest, std._Wrap_alloc_SipMultipartPart* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eko(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dwa(std.ie* _Left, std.ie* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_SipMultipartPart* _Left, std._Wrap_alloc_SipMultipartPart* _Right)
     {
         return (true);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dwb(SipMultipartPart* A_0, SipMultipartPart* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(SipMultipartPart* A_0, SipMultipartPart* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static SipMultipartPart* dfv(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static SipMultipartPart* CopyImpl(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                // Each part is copied with avi into the slot at _Dest.
-                avi(_Dest, _First);
+                // Each part is copied with OperatorAssign into the slot at _Dest.
+                OperatorAssign(_Dest, _First);
 
                 // A SipMultipartPart record is 184 bytes. Source and destination advance in step,
                 // so both ranges must hold whole records.
@@ -217,21 +217,21 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal unsafe static SipMultipartPart* dwc(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std.ie* _Al)
+    internal unsafe static SipMultipartPart* UninitializedCopy(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std._Wrap_alloc_SipMultipartPart* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return ekq(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static SipMultipartPart* dwd(SipMultipartPart* _Arg)
+    internal unsafe static SipMultipartPart* Forward(SipMultipartPart* _Arg)
     {
         return (_Arg);
     }
 
     /// <summary>
-    /// Builds a SipMultipartPart at _Ptr from _V0 with avc. A null _Ptr is ignored.
+    /// Builds a SipMultipartPart at _Ptr from _V0 with Constructor. A null _Ptr is ignored.
     /// </summary>
-    internal unsafe static void dwe(std.ib* _Al, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
+    internal unsafe static void Construct(std.allocator_SipMultipartPart* _Al, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
     {
         SipMultipartPart* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -242,7 +242,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            avc(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -261,9 +261,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dwe: avc construction at _Ptr, with delete on a throw.
+    /// Same as Construct: Constructor construction at _Ptr, with delete on a throw.
     /// </summary>
-    internal unsafe static void dwg(std.ib* _Al, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
+    internal unsafe static void dwg(std.allocator_SipMultipartPart* _Al, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
     {
         SipMultipartPart* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -274,7 +274,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            avc(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -287,13 +287,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static SipMultipartPart* dfz(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static SipMultipartPart* Move(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                avi(_Dest, _First);
+                OperatorAssign(_Dest, _First);
 
                 _Dest = (SipMultipartPart*)((sbyte*)_Dest + 184);
 
@@ -304,61 +304,61 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal unsafe static std.eg* dwh(std.ak _First, std.ak _Last, std.eg* _Dest, std.ik* _Al)
+    internal unsafe static std.basic_string* UninitializedCopy(std._Vector_const_iterator_string _First, std._Vector_const_iterator_string _Last, std.basic_string* _Dest, std._Wrap_alloc_string* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eku(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dwi(std.ik* _Left, std.ik* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_string* _Left, std._Wrap_alloc_string* _Right)
     {
         return (true);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dwk(std.eg* A_0, std.eg* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.basic_string* A_0, std.basic_string* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static std.eg* dgg(std.eg* _First, std.eg* _Last, std.eg* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static std.basic_string* CopyImpl(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                ftj(_Dest, _First);
+                OperatorAssign(_Dest, _First);
 
-                // std.eg elements are 24 bytes each. ftj copies one element per step.
-                _Dest = (std.eg*)((sbyte*)_Dest + 24);
+                // std.basic_string elements are 24 bytes each. OperatorAssign copies one element per step.
+                _Dest = (std.basic_string*)((sbyte*)_Dest + 24);
 
-                _First = (std.eg*)((sbyte*)_First + 24);
+                _First = (std.basic_string*)((sbyte*)_First + 24);
 
             } while (_First != _Last);
         }
         return _Dest;
     }
 
-    internal unsafe static std.eg* dwl(std.eg* _First, std.eg* _Last, std.eg* _Dest, std.ik* _Al)
+    internal unsafe static std.basic_string* UninitializedCopy(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Wrap_alloc_string* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eky(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static std.eg* dwm(std.eg* _Arg)
+    internal unsafe static std.basic_string* dwm(std.basic_string* _Arg)
     {
         return (_Arg);
     }
 
     /// <summary>
-    /// Forwards to ekz with the same arguments. No null check is made here.
+    /// Forwards to StrMoveConstruct with the same arguments. No null check is made here.
     /// </summary>
-    internal unsafe static void dwn(std.ii* _Al, std.eg* _Ptr, std.eg* _V0)
+    internal unsafe static void dwn(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _V0)
     {
-        ekz(_Al, _Ptr, _V0);
+        StrMoveConstruct(_Al, _Ptr, _V0);
     }
 
-    internal unsafe static std.eg* dwo(std.eg* _Arg)
+    internal unsafe static std.basic_string* dwo(std.basic_string* _Arg)
     {
         return (_Arg);
     }
@@ -366,36 +366,36 @@ internal unsafe partial class Module1
     /// <summary>
     /// Forwards to ecf with the same arguments.
     /// </summary>
-    internal unsafe static void dwp(std.ii* _Al, std.eg* _Ptr, std.eg* _V0)
+    internal unsafe static void dwp(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _V0)
     {
         ecf(_Al, _Ptr, _V0);
     }
 
-    internal unsafe static std.eg* dgk(std.eg* _First, std.eg* _Last, std.eg* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static std.basic_string* Move(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                // Same walk as dgg, but each element goes through bpj instead of ftj.
-                bpj(_Dest, _First);
+                // Same walk as CopyImpl, but each element goes through Assign instead of OperatorAssign.
+                Assign(_Dest, _First);
 
-                _Dest = (std.eg*)((sbyte*)_Dest + 24);
+                _Dest = (std.basic_string*)((sbyte*)_Dest + 24);
 
-                _First = (std.eg*)((sbyte*)_First + 24);
+                _First = (std.basic_string*)((sbyte*)_First + 24);
 
             } while (_First != _Last);
         }
         return _Dest;
     }
 
-    internal unsafe static AudioMedia** dwq(std.ba _First, std.ba _Last, AudioMedia** _Dest, std.iq* _Al)
+    internal unsafe static AudioMedia** UninitializedCopy(std._Vector_const_iterator_AudioMedia_ptr _First, std._Vector_const_iterator_AudioMedia_ptr _Last, AudioMedia** _Dest, std._Wrap_alloc_AudioMedia_ptr* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return elb(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static AudioMedia** dwr(AudioMedia** _Arg)
+    internal unsafe static AudioMedia** Forward(AudioMedia** _Arg)
     {
         return (_Arg);
     }
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
     /// Stores one pointer-sized element: the 4-byte value at _V0 is written to _Ptr. A null _Ptr
     /// does nothing.
     /// </summary>
-    internal unsafe static void dws(std.io* _Al, AudioMedia** _Ptr, AudioMedia** _V0)
+    internal unsafe static void dws(std.allocator_AudioMedia_ptr* _Al, AudioMedia** _Ptr, AudioMedia** _V0)
     {
         AudioMedia** _Ptr1 = _Ptr;
         bool thrown = false;
@@ -437,7 +437,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same 4-byte store as dws, without the try/finally.
     /// </summary>
-    internal unsafe static void dwu(std.io* _Al, AudioMedia** _Ptr, AudioMedia** _V0)
+    internal unsafe static void dwu(std.allocator_AudioMedia_ptr* _Al, AudioMedia** _Ptr, AudioMedia** _V0)
     {
         if (_Ptr != null)
         {
@@ -449,13 +449,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Selects the scalar tag, which routes AudioMedia* copies through the memmove path.
     /// </summary>
-    internal unsafe static std._Scalar_ptr_iterator_tag dwv(AudioMedia** A_0, AudioMedia** A_1)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(AudioMedia** A_0, AudioMedia** A_1)
     {
         std._Scalar_ptr_iterator_tag _Result = new std._Scalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static AudioMedia** dgp(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static AudioMedia** Move(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         // Copy length in bytes, taken as 4 per element: (Last - First) >> 2 drops any partial
         // element, then * 4 rounds down to whole 4-byte slots. For example, First at 0x1000 and
@@ -471,13 +471,13 @@ internal unsafe partial class Module1
         return ((AudioMedia**)((int)_Dest + (int)N));
     }
 
-    internal unsafe static CodecInfo** dww(std.bp _First, std.bp _Last, CodecInfo** _Dest, std.iw* _Al)
+    internal unsafe static CodecInfo** UninitializedCopy(std._Vector_const_iterator_CodecInfo_ptr _First, std._Vector_const_iterator_CodecInfo_ptr _Last, CodecInfo** _Dest, std._Wrap_alloc_CodecInfo_ptr* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return ele(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static CodecInfo** dwx(CodecInfo** _Arg)
+    internal unsafe static CodecInfo** Forward(CodecInfo** _Arg)
     {
         return (_Arg);
     }
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores the 4-byte CodecInfo pointer value from _V0 into _Ptr. A null _Ptr is skipped.
     /// </summary>
-    internal unsafe static void dwy(std.iu* _Al, CodecInfo** _Ptr, CodecInfo** _V0)
+    internal unsafe static void dwy(std.allocator_CodecInfo_ptr* _Al, CodecInfo** _Ptr, CodecInfo** _V0)
     {
         CodecInfo** _Ptr1 = _Ptr;
         bool thrown = false;
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same 4-byte store as dwy, without the try/finally.
     /// </summary>
-    internal unsafe static void dxa(std.iu* _Al, CodecInfo** _Ptr, CodecInfo** _V0)
+    internal unsafe static void dxa(std.allocator_CodecInfo_ptr* _Al, CodecInfo** _Ptr, CodecInfo** _V0)
     {
         if (_Ptr != null)
         {
@@ -527,13 +527,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag dxb(CodecInfo** A_0, CodecInfo** A_1)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(CodecInfo** A_0, CodecInfo** A_1)
     {
         std._Scalar_ptr_iterator_tag _Result = new std._Scalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static CodecInfo** dgu(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static CodecInfo** Move(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -542,34 +542,34 @@ internal unsafe partial class Module1
         return ((CodecInfo**)((int)_Dest + (int)N));
     }
 
-    internal unsafe static AuthCredInfo* dxc(std.at _First, std.at _Last, AuthCredInfo* _Dest, std.jb* _Al)
+    internal unsafe static AuthCredInfo* UninitializedCopy(std._Vector_const_iterator_AuthCredInfo _First, std._Vector_const_iterator_AuthCredInfo _Last, AuthCredInfo* _Dest, std._Wrap_alloc_AuthCredInfo* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return elh(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dxd(std.jb* _Left, std.jb* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_AuthCredInfo* _Left, std._Wrap_alloc_AuthCredInfo* _Right)
     {
         return (true);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dxe(AuthCredInfo* A_0, AuthCredInfo* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(AuthCredInfo* A_0, AuthCredInfo* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
     /// <summary>
-    /// AuthCredInfo records are 176 bytes. Each one is copied with auo, and the range length must
+    /// AuthCredInfo records are 176 bytes. Each one is copied with OperatorAssign, and the range length must
     /// be a whole multiple of 176.
     /// </summary>
-    internal unsafe static AuthCredInfo* dgy(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static AuthCredInfo* CopyImpl(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                auo(_Dest, _First);
+                OperatorAssign(_Dest, _First);
 
                 _Dest = (AuthCredInfo*)((sbyte*)_Dest + 176);
 
@@ -580,10 +580,10 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal unsafe static AuthCredInfo* dxf(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std.jb* _Al)
+    internal unsafe static AuthCredInfo* UninitializedCopy(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std._Wrap_alloc_AuthCredInfo* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return elj(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     internal unsafe static AuthCredInfo* dxg(AuthCredInfo* _Arg)
@@ -592,10 +592,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Builds an AuthCredInfo at _Ptr from _V0 with auj. A null _Ptr is ignored, and a throw sends
+    /// Builds an AuthCredInfo at _Ptr from _V0 with Constructor. A null _Ptr is ignored, and a throw sends
     /// the slot to delete.
     /// </summary>
-    internal unsafe static void dxh(std.iz* _Al, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
+    internal unsafe static void dxh(std.allocator_AuthCredInfo* _Al, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
     {
         AuthCredInfo* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -606,7 +606,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            auj(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -625,9 +625,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dxh: auj construction at _Ptr, with delete on a throw.
+    /// Same as dxh: Constructor construction at _Ptr, with delete on a throw.
     /// </summary>
-    internal unsafe static void dxj(std.iz* _Al, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
+    internal unsafe static void dxj(std.allocator_AuthCredInfo* _Al, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
     {
         AuthCredInfo* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -638,7 +638,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            auj(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -651,13 +651,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static AuthCredInfo* dhc(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static AuthCredInfo* Move(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                auo(_Dest, _First);
+                OperatorAssign(_Dest, _First);
 
                 _Dest = (AuthCredInfo*)((sbyte*)_Dest + 176);
 
@@ -668,13 +668,13 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal unsafe static Buddy** dxk(std.ax _First, std.ax _Last, Buddy** _Dest, std.jg* _Al)
+    internal unsafe static Buddy** UninitializedCopy(std._Vector_const_iterator_Buddy_ptr _First, std._Vector_const_iterator_Buddy_ptr _Last, Buddy** _Dest, std._Wrap_alloc_Buddy_ptr* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eln(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
-    internal unsafe static Buddy** dxl(Buddy** _Arg)
+    internal unsafe static Buddy** Forward(Buddy** _Arg)
     {
         return (_Arg);
     }
@@ -682,7 +682,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores the 4-byte Buddy pointer value from _V0 into _Ptr. A null _Ptr is skipped.
     /// </summary>
-    internal unsafe static void dxm(std.je* _Al, Buddy** _Ptr, Buddy** _V0)
+    internal unsafe static void dxm(std.allocator_Buddy_ptr* _Al, Buddy** _Ptr, Buddy** _V0)
     {
         Buddy** _Ptr1 = _Ptr;
         bool thrown = false;
@@ -715,7 +715,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same store as dxm, without the try/finally.
     /// </summary>
-    internal unsafe static void dxo(std.je* _Al, Buddy** _Ptr, Buddy** _V0)
+    internal unsafe static void dxo(std.allocator_Buddy_ptr* _Al, Buddy** _Ptr, Buddy** _V0)
     {
         if (_Ptr != null)
         {
@@ -725,13 +725,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag dxp(Buddy** A_0, Buddy** A_1)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(Buddy** A_0, Buddy** A_1)
     {
         std._Scalar_ptr_iterator_tag _Result = new std._Scalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static Buddy** dhh(Buddy** _First, Buddy** _Last, Buddy** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static Buddy** Move(Buddy** _First, Buddy** _Last, Buddy** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -740,28 +740,28 @@ internal unsafe partial class Module1
         return ((Buddy**)((int)_Dest + (int)N));
     }
 
-    internal unsafe static CallMediaInfo* dxq(std.bx _First, std.bx _Last, CallMediaInfo* _Dest, std.jl* _Al)
+    internal unsafe static CallMediaInfo* UninitializedCopy(std._Vector_const_iterator_CallMediaInfo _First, std._Vector_const_iterator_CallMediaInfo _Last, CallMediaInfo* _Dest, std._Wrap_alloc_CallMediaInfo* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return elq(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dxr(std.jl* _Left, std.jl* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_CallMediaInfo* _Left, std._Wrap_alloc_CallMediaInfo* _Right)
     {
         return (true);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dxs(CallMediaInfo* A_0, CallMediaInfo* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(CallMediaInfo* A_0, CallMediaInfo* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static CallMediaInfo* dxt(CallMediaInfo* _First, CallMediaInfo* _Last, CallMediaInfo* _Dest, std.jl* _Al)
+    internal unsafe static CallMediaInfo* UninitializedCopy(CallMediaInfo* _First, CallMediaInfo* _Last, CallMediaInfo* _Dest, std._Wrap_alloc_CallMediaInfo* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return els(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     internal unsafe static CallMediaInfo* dxu(CallMediaInfo* _Arg)
@@ -774,10 +774,10 @@ internal unsafe partial class Module1
         return (_Arg);
     }
 
-    internal unsafe static ToneDesc* dxy(std.bd _First, std.bd _Last, ToneDesc* _Dest, std.jq* _Al)
+    internal unsafe static ToneDesc* UninitializedCopy(std._Vector_const_iterator_ToneDesc _First, std._Vector_const_iterator_ToneDesc _Last, ToneDesc* _Dest, std._Wrap_alloc_ToneDesc* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return elw(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     internal unsafe static ToneDesc* dxz(ToneDesc* _Arg)
@@ -790,16 +790,16 @@ internal unsafe partial class Module1
         return (_Arg);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dyd(ToneDesc* A_0, ToneDesc* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ToneDesc* A_0, ToneDesc* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static ToneDigit* dye(std.bf _First, std.bf _Last, ToneDigit* _Dest, std.jv* _Al)
+    internal unsafe static ToneDigit* UninitializedCopy(std._Vector_const_iterator_ToneDigit _First, std._Vector_const_iterator_ToneDigit _Last, ToneDigit* _Dest, std._Wrap_alloc_ToneDigit* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return ema(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     internal unsafe static ToneDigit* dyf(ToneDigit* _Arg)
@@ -812,20 +812,20 @@ internal unsafe partial class Module1
         return (_Arg);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dyj(ToneDigit* A_0, ToneDigit* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ToneDigit* A_0, ToneDigit* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
-    internal unsafe static ToneDigitMapDigit* dyk(std.bh _First, std.bh _Last, ToneDigitMapDigit* _Dest, std.ka* _Al)
+    internal unsafe static ToneDigitMapDigit* UninitializedCopy(std._Vector_const_iterator_ToneDigitMapDigit _First, std._Vector_const_iterator_ToneDigitMapDigit _Last, ToneDigitMapDigit* _Dest, std._Wrap_alloc_ToneDigitMapDigit* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        return eme(_First, _Last, _Dest, _Al, _Tag);
+        return UninitCopy(_First, _Last, _Dest, _Al, _Tag);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dyl(std.ka* _Left, std.ka* _Right)
+    internal unsafe static bool AllocatorsEqual(std._Wrap_alloc_ToneDigitMapDigit* _Left, std._Wrap_alloc_ToneDigitMapDigit* _Right)
     {
         return (true);
     }
@@ -836,10 +836,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Builds a ToneDigitMapDigit at _Ptr from _V0 with ayi. A null _Ptr is ignored, and a throw
+    /// Builds a ToneDigitMapDigit at _Ptr from _V0 with Constructor. A null _Ptr is ignored, and a throw
     /// sends the slot to delete.
     /// </summary>
-    internal unsafe static void dyo(std.jy* _Al, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
+    internal unsafe static void dyo(std.allocator_ToneDigitMapDigit* _Al, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
     {
         ToneDigitMapDigit* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -850,7 +850,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            ayi(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -869,9 +869,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dyo: ayi construction at _Ptr, with delete on a throw.
+    /// Same as dyo: Constructor construction at _Ptr, with delete on a throw.
     /// </summary>
-    internal unsafe static void dyq(std.jy* _Al, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
+    internal unsafe static void dyq(std.allocator_ToneDigitMapDigit* _Al, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
     {
         ToneDigitMapDigit* _Ptr1 = _Ptr;
         bool thrown = false;
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
                 thrown = true;
                 return;
             }
-            ayi(_Ptr, _V0);
+            Constructor(_Ptr, _V0);
             thrown = true;
         }
         finally
@@ -895,23 +895,23 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag dyr(ToneDigitMapDigit* A_0, ToneDigitMapDigit* A_1)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ToneDigitMapDigit* A_0, ToneDigitMapDigit* A_1)
     {
         std._Nonscalar_ptr_iterator_tag _Result = new std._Nonscalar_ptr_iterator_tag();
         return _Result;
     }
 
     /// <summary>
-    /// Each record is 32 bytes: a 24-byte string copied with ftj, followed by two 4-byte ints at
+    /// Each record is 32 bytes: a 24-byte string copied with OperatorAssign, followed by two 4-byte ints at
     /// offsets 24 and 28 copied as raw values.
     /// </summary>
-    internal unsafe static ToneDigitMapDigit* dii(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static ToneDigitMapDigit* Move(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                ftj((std.eg*)_Dest, (std.eg*)_First);
+                OperatorAssign((std.basic_string*)_Dest, (std.basic_string*)_First);
 
                 *(int*)((sbyte*)_Dest + 24) = *(int*)((sbyte*)_First + 28 - 4);
                 *(int*)((sbyte*)_Dest + 28) = *(int*)((sbyte*)_First + 28);
@@ -926,12 +926,12 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dys(std.gj* A_0, std.gj* A_1)
+    internal unsafe static bool AllocatorsEqual(std.allocator_char* A_0, std.allocator_char* A_1)
     {
         return (true);
     }
 
-    internal unsafe static sbyte** dyt(sbyte** _Arg)
+    internal unsafe static sbyte** Forward(sbyte** _Arg)
     {
         return (_Arg);
     }
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores the 4-byte pointer value from _V0 into _Ptr. A null _Ptr is skipped.
     /// </summary>
-    internal unsafe static void dyu(std.gj* _Al, sbyte** _Ptr, sbyte** _V0)
+    internal unsafe static void dyu(std.allocator_char* _Al, sbyte** _Ptr, sbyte** _V0)
     {
         sbyte** _Ptr1 = _Ptr;
         bool thrown = false;
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static void dyv(std.gj* _Al, sbyte** _Ptr)
+    internal unsafe static void dyv(std.allocator_char* _Al, sbyte** _Ptr)
     {
         return;
     }
@@ -972,12 +972,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Does nothing: int elements need no per-element teardown.
     /// </summary>
-    internal unsafe static void dim(int* _First, int* _Last, std.gz* _Al, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static void DestroyRange(int* _First, int* _Last, std._Wrap_alloc_int* _Al, std._Scalar_ptr_iterator_tag param003)
     {
         return;
     }
 
-    internal unsafe static int* dyw(int* _First, int* _Last, int* _Dest, std.gz* _Al)
+    internal unsafe static int* UninitializedMove(int* _First, int* _Last, int* _Dest, std._Wrap_alloc_int* _Al)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -988,7 +988,7 @@ internal unsafe partial class Module1
         return ((int*)((int)T0 + (int)N));
     }
 
-    internal unsafe static int* dyx(int* _Src)
+    internal unsafe static int* Unchecked(int* _Src)
     {
         return (_Src);
     }
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static int* diq(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static int* CopyBackward(int* _First, int* _Last, int* _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         int* T1;
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
@@ -1025,12 +1025,12 @@ internal unsafe partial class Module1
         return (T1);
     }
 
-    internal unsafe static void dir(MediaFormat** _First, MediaFormat** _Last, std.he* _Al, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static void DestroyRange(MediaFormat** _First, MediaFormat** _Last, std._Wrap_alloc_MediaFormat_ptr* _Al, std._Scalar_ptr_iterator_tag param003)
     {
         return;
     }
 
-    internal unsafe static MediaFormat** dyz(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest, std.he* _Al)
+    internal unsafe static MediaFormat** UninitializedMove(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest, std._Wrap_alloc_MediaFormat_ptr* _Al)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -1039,7 +1039,7 @@ internal unsafe partial class Module1
         return ((MediaFormat**)((int)T0 + (int)N));
     }
 
-    internal unsafe static MediaFormat** dza(MediaFormat** _Src)
+    internal unsafe static MediaFormat** Unchecked(MediaFormat** _Src)
     {
         return (_Src);
     }
@@ -1061,7 +1061,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static MediaFormat** div(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static MediaFormat** CopyBackward(MediaFormat** _First, MediaFormat** _Last, MediaFormat** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         MediaFormat** T1;
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
@@ -1072,12 +1072,12 @@ internal unsafe partial class Module1
         return (T1);
     }
 
-    internal unsafe static void diw(AudioDevInfo** _First, AudioDevInfo** _Last, std.hj* _Al, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static void DestroyRange(AudioDevInfo** _First, AudioDevInfo** _Last, std._Wrap_alloc_AudioDevInfo_ptr* _Al, std._Scalar_ptr_iterator_tag param003)
     {
         return;
     }
 
-    internal unsafe static AudioDevInfo** dzc(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest, std.hj* _Al)
+    internal unsafe static AudioDevInfo** UninitializedMove(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest, std._Wrap_alloc_AudioDevInfo_ptr* _Al)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -1086,7 +1086,7 @@ internal unsafe partial class Module1
         return ((AudioDevInfo**)((int)T0 + (int)N));
     }
 
-    internal unsafe static AudioDevInfo** dzd(AudioDevInfo** _Src)
+    internal unsafe static AudioDevInfo** Unchecked(AudioDevInfo** _Src)
     {
         return (_Src);
     }
@@ -1108,7 +1108,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static AudioDevInfo** dja(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static AudioDevInfo** CopyBackward(AudioDevInfo** _First, AudioDevInfo** _Last, AudioDevInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         AudioDevInfo** T1;
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
@@ -1119,12 +1119,12 @@ internal unsafe partial class Module1
         return (T1);
     }
 
-    internal unsafe static void djb(VideoDevInfo** _First, VideoDevInfo** _Last, std.ho* _Al, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static void DestroyRange(VideoDevInfo** _First, VideoDevInfo** _Last, std._Wrap_alloc_VideoDevInfo_ptr* _Al, std._Scalar_ptr_iterator_tag param003)
     {
         return;
     }
 
-    internal unsafe static VideoDevInfo** dzf(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest, std.ho* _Al)
+    internal unsafe static VideoDevInfo** UninitializedMove(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest, std._Wrap_alloc_VideoDevInfo_ptr* _Al)
     {
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
 
@@ -1133,7 +1133,7 @@ internal unsafe partial class Module1
         return ((VideoDevInfo**)((int)T0 + (int)N));
     }
 
-    internal unsafe static VideoDevInfo** dzg(VideoDevInfo** _Src)
+    internal unsafe static VideoDevInfo** Unchecked(VideoDevInfo** _Src)
     {
         return (_Src);
     }
@@ -1156,7 +1156,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static VideoDevInfo** djf(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
+    internal unsafe static VideoDevInfo** CopyBackward(VideoDevInfo** _First, VideoDevInfo** _Last, VideoDevInfo** _Dest, std._Scalar_ptr_iterator_tag param003)
     {
         VideoDevInfo** T1;
         uint N = (uint)(4 * ((int)_Last - (int)_First >> 2));
@@ -1168,15 +1168,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Calls bjg(_, 0) on each 48-byte CodecFmtp in the range.
+    /// Calls DeletingDestructor(_, 0) on each 48-byte CodecFmtp in the range.
     /// </summary>
-    internal unsafe static void djg(CodecFmtp* _First, CodecFmtp* _Last, std.ht* _Al, std._Nonscalar_ptr_iterator_tag param003)
+    internal unsafe static void DestroyRange(CodecFmtp* _First, CodecFmtp* _Last, std._Wrap_alloc_CodecFmtp* _Al, std._Nonscalar_ptr_iterator_tag param003)
     {
         if (_First != _Last)
         {
             do
             {
-                bjg(_First, 0u);
+                DeletingDestructor(_First, 0u);
 
                 _First = (CodecFmtp*)((sbyte*)_First + 48);
 
@@ -1185,14 +1185,14 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal unsafe static CodecFmtp* dzi(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, std.ht* _Al)
+    internal unsafe static CodecFmtp* UninitializedMove(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, std._Wrap_alloc_CodecFmtp* _Al)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = new std._Nonscalar_ptr_iterator_tag();
-        // The extra 0 argument is passed to emr as given.
-        return emr(_First, _Last, _Dest, _Al, 0, _Tag);
+        // The extra 0 argument is passed to UninitMove as given.
+        return UninitMove(_First, _Last, _Dest, _Al, 0, _Tag);
     }
 
-    internal unsafe static CodecFmtp* dzj(CodecFmtp* _Src)
+    internal unsafe static CodecFmtp* Unchecked(CodecFmtp* _Src)
     {
         return (_Src);
     }
@@ -1209,9 +1209,9 @@ internal unsafe partial class Module1
 
             do
             {
-                ftj((std.eg*)_First, (std.eg*)_Val);
+                OperatorAssign((std.basic_string*)_First, (std.basic_string*)_Val);
 
-                ftj((std.eg*)((sbyte*)_First + 24), (std.eg*)_Val1);
+                OperatorAssign((std.basic_string*)((sbyte*)_First + 24), (std.basic_string*)_Val1);
 
                 _First = (CodecFmtp*)((sbyte*)_First + 48);
 

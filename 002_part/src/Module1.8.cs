@@ -11,7 +11,7 @@ partial class Module1
 	/// 24. The return value is the start of the copied block. An empty range returns _Dest
 	/// unchanged.
 	/// </summary>
-	internal unsafe static CodecFmtp* djk(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static CodecFmtp* CopyBackward(CodecFmtp* _First, CodecFmtp* _Last, CodecFmtp* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -23,8 +23,8 @@ partial class Module1
 				_Dest = (CodecFmtp*)((byte*)_Dest - 48);
 				// Copies the first half, then the second half at +24. Both halves must be copied
 				// for the element to be whole.
-				ftj((eg*)_Dest, (eg*)_Last);
-				ftj((eg*)((byte*)_Dest + 24), (eg*)((byte*)_Last + 24));
+				OperatorAssign((basic_string*)_Dest, (basic_string*)_Last);
+				OperatorAssign((basic_string*)((byte*)_Dest + 24), (basic_string*)((byte*)_Last + 24));
 			}
 			while (_Last != _First);
 		}
@@ -32,16 +32,16 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Runs bhs(…, 0) on each 88-byte SipHeader in [_First, _Last). The memory is not freed here.
+	/// Runs DeletingDestructor(…, 0) on each 88-byte SipHeader in [_First, _Last). The memory is not freed here.
 	/// An empty range does nothing.
 	/// </summary>
-	internal unsafe static void djl(SipHeader* _First, SipHeader* _Last, hy* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(SipHeader* _First, SipHeader* _Last, _Wrap_alloc_SipHeader* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				bhs(_First, 0u);
+				DeletingDestructor(_First, 0u);
 				_First = (SipHeader*)((byte*)_First + 88);
 			}
 			while (_First != _Last);
@@ -49,56 +49,56 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Passes on to emt with a default non-scalar tag, so class-type elements are copied one by one
+	/// Passes on to UninitMove with a default non-scalar tag, so class-type elements are copied one by one
 	/// and not by a raw memmove.
 	/// </summary>
-	internal unsafe static SipHeader* dzl(SipHeader* _First, SipHeader* _Last, SipHeader* _Dest, hy* _Al)
+	internal unsafe static SipHeader* UninitializedMove(SipHeader* _First, SipHeader* _Last, SipHeader* _Dest, _Wrap_alloc_SipHeader* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return emt(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
 	/// <summary>
 	/// Identity step. The pointer is already the raw address to use.
 	/// </summary>
-	internal unsafe static SipHeader* dzm(SipHeader* _Src)
+	internal unsafe static SipHeader* Unchecked(SipHeader* _Src)
 	{
 		return _Src;
 	}
 
 	/// <summary>
-	/// Runs avd on each 184-byte SipMultipartPart in order. An empty range does nothing.
+	/// Runs Destructor on each 184-byte SipMultipartPart in order. An empty range does nothing.
 	/// </summary>
-	internal unsafe static void djq(SipMultipartPart* _First, SipMultipartPart* _Last, ie* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(SipMultipartPart* _First, SipMultipartPart* _Last, _Wrap_alloc_SipMultipartPart* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				avd(_First);
+				Destructor(_First);
 				_First = (SipMultipartPart*)((byte*)_First + 184);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static SipMultipartPart* dzo(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, ie* _Al)
+	internal unsafe static SipMultipartPart* UninitializedMove(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, _Wrap_alloc_SipMultipartPart* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return emv(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static SipMultipartPart* dzp(SipMultipartPart* _Src)
+	internal unsafe static SipMultipartPart* Unchecked(SipMultipartPart* _Src)
 	{
 		return _Src;
 	}
 
 	/// <summary>
-	/// Gives every 184-byte element in [_First, _Last) the value *_Val through avi. _Val must not
+	/// Gives every 184-byte element in [_First, _Last) the value *_Val through OperatorAssign. _Val must not
 	/// lie inside the range, or later elements would get an already-overwritten value.
 	/// </summary>
 	internal unsafe static void dzq(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Val)
@@ -107,7 +107,7 @@ partial class Module1
 		{
 			do
 			{
-				avi(_First, _Val);
+				OperatorAssign(_First, _Val);
 				_First = (SipMultipartPart*)((byte*)_First + 184);
 			}
 			while (_First != _Last);
@@ -118,7 +118,7 @@ partial class Module1
 	/// Backward copy of 184-byte parts ending at _Dest. Going from the back keeps an overlapping
 	/// upper target from overwriting source parts not yet read. Returns the new start.
 	/// </summary>
-	internal unsafe static SipMultipartPart* dju(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static SipMultipartPart* CopyBackward(SipMultipartPart* _First, SipMultipartPart* _Last, SipMultipartPart* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -126,7 +126,7 @@ partial class Module1
 			{
 				_Last = (SipMultipartPart*)((byte*)_Last - 184);
 				_Dest = (SipMultipartPart*)((byte*)_Dest - 184);
-				avi(_Dest, _Last);
+				OperatorAssign(_Dest, _Last);
 			}
 			while (_Last != _First);
 		}
@@ -134,46 +134,46 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Runs bzu(…, true, 0) on each 24-byte eg in the range. The same call on ToneDigitMapDigit
+	/// Runs Tidy(…, true, 0) on each 24-byte eg in the range. The same call on ToneDigitMapDigit
 	/// treats the first 24 bytes of that type as an eg.
 	/// </summary>
-	internal unsafe static void djv(eg* _First, eg* _Last, ik* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(basic_string* _First, basic_string* _Last, _Wrap_alloc_string* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				bzu(_First, true, 0u);
-				_First = (eg*)((byte*)_First + 24);
+				Tidy(_First, true, 0u);
+				_First = (basic_string*)((byte*)_First + 24);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static eg* dzr(eg* _First, eg* _Last, eg* _Dest, ik* _Al)
+	internal unsafe static basic_string* UninitializedMove(basic_string* _First, basic_string* _Last, basic_string* _Dest, _Wrap_alloc_string* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return emx(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static eg* dzs(eg* _Src)
+	internal unsafe static basic_string* Unchecked(basic_string* _Src)
 	{
 		return _Src;
 	}
 
 	/// <summary>
-	/// Fills each 24-byte eg with a copy of *_Val through ftj.
+	/// Fills each 24-byte eg with a copy of *_Val through OperatorAssign.
 	/// </summary>
-	internal unsafe static void dzt(eg* _First, eg* _Last, eg* _Val)
+	internal unsafe static void dzt(basic_string* _First, basic_string* _Last, basic_string* _Val)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				ftj(_First, _Val);
-				_First = (eg*)((byte*)_First + 24);
+				OperatorAssign(_First, _Val);
+				_First = (basic_string*)((byte*)_First + 24);
 			}
 			while (_First != _Last);
 		}
@@ -182,15 +182,15 @@ partial class Module1
 	/// <summary>
 	/// Backward copy of 24-byte eg values ending at _Dest. Returns the start of the copied block.
 	/// </summary>
-	internal unsafe static eg* djz(eg* _First, eg* _Last, eg* _Dest, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static basic_string* CopyBackward(basic_string* _First, basic_string* _Last, basic_string* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				_Last = (eg*)((byte*)_Last - 24);
-				_Dest = (eg*)((byte*)_Dest - 24);
-				ftj(_Dest, _Last);
+				_Last = (basic_string*)((byte*)_Last - 24);
+				_Dest = (basic_string*)((byte*)_Dest - 24);
+				OperatorAssign(_Dest, _Last);
 			}
 			while (_Last != _First);
 		}
@@ -201,7 +201,7 @@ partial class Module1
 	/// Left empty on purpose. The elements are raw pointers, so there is nothing to tear down
 	/// before the storage is released.
 	/// </summary>
-	internal unsafe static void dka(AudioMedia** _First, AudioMedia** _Last, iq* _Al, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(AudioMedia** _First, AudioMedia** _Last, _Wrap_alloc_AudioMedia_ptr* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
@@ -210,13 +210,13 @@ partial class Module1
 	/// pointers and num = 12. memmove allows the ranges to overlap. The result is one past the last
 	/// pointer written at _Dest.
 	/// </summary>
-	internal unsafe static AudioMedia** dzu(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, iq* _Al)
+	internal unsafe static AudioMedia** UninitializedMove(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, _Wrap_alloc_AudioMedia_ptr* _Al)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (AudioMedia**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static AudioMedia** dzv(AudioMedia** _Src)
+	internal unsafe static AudioMedia** Unchecked(AudioMedia** _Src)
 	{
 		return _Src;
 	}
@@ -241,7 +241,7 @@ partial class Module1
 	/// The scalar form of a backward copy: one memmove into the block ending at _Dest. With 5
 	/// pointers, result = _Dest - 20 bytes.
 	/// </summary>
-	internal unsafe static AudioMedia** dke(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static AudioMedia** CopyBackward(AudioMedia** _First, AudioMedia** _Last, AudioMedia** _Dest, _Scalar_ptr_iterator_tag tag)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		AudioMedia** result = (AudioMedia**)((byte*)_Dest - (int)num);
@@ -252,20 +252,20 @@ partial class Module1
 	/// <summary>
 	/// Nothing to destroy for pointer elements.
 	/// </summary>
-	internal unsafe static void dkf(CodecInfo** _First, CodecInfo** _Last, iw* _Al, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(CodecInfo** _First, CodecInfo** _Last, _Wrap_alloc_CodecInfo_ptr* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
 	/// <summary>
 	/// Same whole-pointer memmove as for AudioMedia**. Returns _Dest plus the bytes copied.
 	/// </summary>
-	internal unsafe static CodecInfo** dzx(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, iw* _Al)
+	internal unsafe static CodecInfo** UninitializedMove(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, _Wrap_alloc_CodecInfo_ptr* _Al)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (CodecInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static CodecInfo** dzy(CodecInfo** _Src)
+	internal unsafe static CodecInfo** Unchecked(CodecInfo** _Src)
 	{
 		return _Src;
 	}
@@ -286,7 +286,7 @@ partial class Module1
 	/// <summary>
 	/// Copies the pointer block so it ends at _Dest. Returns its new start.
 	/// </summary>
-	internal unsafe static CodecInfo** dkj(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static CodecInfo** CopyBackward(CodecInfo** _First, CodecInfo** _Last, CodecInfo** _Dest, _Scalar_ptr_iterator_tag tag)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		CodecInfo** result = (CodecInfo**)((byte*)_Dest - (int)num);
@@ -295,36 +295,36 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Runs auk on each 176-byte AuthCredInfo in order.
+	/// Runs Destructor on each 176-byte AuthCredInfo in order.
 	/// </summary>
-	internal unsafe static void dkk(AuthCredInfo* _First, AuthCredInfo* _Last, jb* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(AuthCredInfo* _First, AuthCredInfo* _Last, _Wrap_alloc_AuthCredInfo* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				auk(_First);
+				Destructor(_First);
 				_First = (AuthCredInfo*)((byte*)_First + 176);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static AuthCredInfo* eaa(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, jb* _Al)
+	internal unsafe static AuthCredInfo* UninitializedMove(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, _Wrap_alloc_AuthCredInfo* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return enb(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static AuthCredInfo* eab(AuthCredInfo* _Src)
+	internal unsafe static AuthCredInfo* Unchecked(AuthCredInfo* _Src)
 	{
 		return _Src;
 	}
 
 	/// <summary>
-	/// Fills each 176-byte credential from *_Val through auo.
+	/// Fills each 176-byte credential from *_Val through OperatorAssign.
 	/// </summary>
 	internal unsafe static void eac(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Val)
 	{
@@ -332,7 +332,7 @@ partial class Module1
 		{
 			do
 			{
-				auo(_First, _Val);
+				OperatorAssign(_First, _Val);
 				_First = (AuthCredInfo*)((byte*)_First + 176);
 			}
 			while (_First != _Last);
@@ -343,7 +343,7 @@ partial class Module1
 	/// Backward copy of 176-byte credentials ending at _Dest, so an overlapping upper target is
 	/// safe.
 	/// </summary>
-	internal unsafe static AuthCredInfo* dko(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static AuthCredInfo* CopyBackward(AuthCredInfo* _First, AuthCredInfo* _Last, AuthCredInfo* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -351,7 +351,7 @@ partial class Module1
 			{
 				_Last = (AuthCredInfo*)((byte*)_Last - 176);
 				_Dest = (AuthCredInfo*)((byte*)_Dest - 176);
-				auo(_Dest, _Last);
+				OperatorAssign(_Dest, _Last);
 			}
 			while (_Last != _First);
 		}
@@ -361,20 +361,20 @@ partial class Module1
 	/// <summary>
 	/// Buddy pointers are not owned here, so no destruction is needed.
 	/// </summary>
-	internal unsafe static void dkp(Buddy** _First, Buddy** _Last, jg* _Al, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(Buddy** _First, Buddy** _Last, _Wrap_alloc_Buddy_ptr* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
 	/// <summary>
 	/// Whole-pointer memmove. For example, 8 bytes moves 2 pointers and returns _Dest + 8.
 	/// </summary>
-	internal unsafe static Buddy** ead(Buddy** _First, Buddy** _Last, Buddy** _Dest, jg* _Al)
+	internal unsafe static Buddy** UninitializedMove(Buddy** _First, Buddy** _Last, Buddy** _Dest, _Wrap_alloc_Buddy_ptr* _Al)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		return (Buddy**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static Buddy** eae(Buddy** _Src)
+	internal unsafe static Buddy** Unchecked(Buddy** _Src)
 	{
 		return _Src;
 	}
@@ -395,7 +395,7 @@ partial class Module1
 	/// <summary>
 	/// Backward block move of Buddy pointers. Returns _Dest minus the byte count.
 	/// </summary>
-	internal unsafe static Buddy** dkt(Buddy** _First, Buddy** _Last, Buddy** _Dest, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static Buddy** CopyBackward(Buddy** _First, Buddy** _Last, Buddy** _Dest, _Scalar_ptr_iterator_tag tag)
 	{
 		uint num = (uint)((int)((byte*)_Last - (byte*)_First >> 2) * 4);
 		Buddy** result = (Buddy**)((byte*)_Dest - (int)num);
@@ -406,83 +406,83 @@ partial class Module1
 	/// <summary>
 	/// Empty body: CallMediaInfo elements get no per-element teardown in this helper.
 	/// </summary>
-	internal unsafe static void dku(CallMediaInfo* _First, CallMediaInfo* _Last, jl* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(CallMediaInfo* _First, CallMediaInfo* _Last, _Wrap_alloc_CallMediaInfo* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static CallMediaInfo* eag(CallMediaInfo* _First, CallMediaInfo* _Last, CallMediaInfo* _Dest, jl* _Al)
+	internal unsafe static CallMediaInfo* UninitializedMove(CallMediaInfo* _First, CallMediaInfo* _Last, CallMediaInfo* _Dest, _Wrap_alloc_CallMediaInfo* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return ene(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static CallMediaInfo* eah(CallMediaInfo* _Src)
+	internal unsafe static CallMediaInfo* Unchecked(CallMediaInfo* _Src)
 	{
 		return _Src;
 	}
 
-	internal unsafe static void dkz(ToneDesc* _First, ToneDesc* _Last, jq* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(ToneDesc* _First, ToneDesc* _Last, _Wrap_alloc_ToneDesc* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static ToneDesc* eaj(ToneDesc* _First, ToneDesc* _Last, ToneDesc* _Dest, jq* _Al)
+	internal unsafe static ToneDesc* UninitializedMove(ToneDesc* _First, ToneDesc* _Last, ToneDesc* _Dest, _Wrap_alloc_ToneDesc* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return eng(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static ToneDesc* eak(ToneDesc* _Src)
+	internal unsafe static ToneDesc* Unchecked(ToneDesc* _Src)
 	{
 		return _Src;
 	}
 
-	internal unsafe static void dle(ToneDigit* _First, ToneDigit* _Last, jv* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(ToneDigit* _First, ToneDigit* _Last, _Wrap_alloc_ToneDigit* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static ToneDigit* eam(ToneDigit* _First, ToneDigit* _Last, ToneDigit* _Dest, jv* _Al)
+	internal unsafe static ToneDigit* UninitializedMove(ToneDigit* _First, ToneDigit* _Last, ToneDigit* _Dest, _Wrap_alloc_ToneDigit* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return eni(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static ToneDigit* ean(ToneDigit* _Src)
+	internal unsafe static ToneDigit* Unchecked(ToneDigit* _Src)
 	{
 		return _Src;
 	}
 
 	/// <summary>
-	/// Runs bzu(…, true, 0) only on the leading 24-byte eg of each 32-byte ToneDigitMapDigit. The
+	/// Runs Tidy(…, true, 0) only on the leading 24-byte eg of each 32-byte ToneDigitMapDigit. The
 	/// two ints at +24 and +28 need no teardown.
 	/// </summary>
-	internal unsafe static void dlj(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ka* _Al, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyRange(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, _Wrap_alloc_ToneDigitMapDigit* _Al, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				bzu((eg*)_First, true, 0u);
+				Tidy((basic_string*)_First, true, 0u);
 				_First = (ToneDigitMapDigit*)((byte*)_First + 32);
 			}
 			while (_First != _Last);
 		}
 	}
 
-	internal unsafe static ToneDigitMapDigit* eap(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, ka* _Al)
+	internal unsafe static ToneDigitMapDigit* UninitializedMove(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, _Wrap_alloc_ToneDigitMapDigit* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag p;
 		_Nonscalar_ptr_iterator_tag t = default(_Nonscalar_ptr_iterator_tag);
 		p = t;
-		return enk(_First, _Last, _Dest, _Al, 0, p);
+		return UninitMove(_First, _Last, _Dest, _Al, 0, p);
 	}
 
-	internal unsafe static ToneDigitMapDigit* eaq(ToneDigitMapDigit* _Src)
+	internal unsafe static ToneDigitMapDigit* Unchecked(ToneDigitMapDigit* _Src)
 	{
 		return _Src;
 	}
@@ -499,7 +499,7 @@ partial class Module1
 			byte* ptr2 = (byte*)_Val + 28;
 			do
 			{
-				ftj((eg*)_First, (eg*)_Val);
+				OperatorAssign((basic_string*)_First, (basic_string*)_Val);
 				*(int*)((byte*)_First + 24) = *(int*)ptr;
 				*(int*)((byte*)_First + 28) = *(int*)ptr2;
 				_First = (ToneDigitMapDigit*)((byte*)_First + 32);
@@ -509,10 +509,10 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Backward copy of 32-byte elements: the eg part through ftj, then two raw ints at +24 and
+	/// Backward copy of 32-byte elements: the eg part through OperatorAssign, then two raw ints at +24 and
 	/// +28.
 	/// </summary>
-	internal unsafe static ToneDigitMapDigit* dln(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, _Nonscalar_ptr_iterator_tag tag)
+	internal unsafe static ToneDigitMapDigit* CopyBackward(ToneDigitMapDigit* _First, ToneDigitMapDigit* _Last, ToneDigitMapDigit* _Dest, _Nonscalar_ptr_iterator_tag tag)
 	{
 		if (_First != _Last)
 		{
@@ -520,7 +520,7 @@ partial class Module1
 			{
 				_Last = (ToneDigitMapDigit*)((byte*)_Last - 32);
 				_Dest = (ToneDigitMapDigit*)((byte*)_Dest - 32);
-				ftj((eg*)_Dest, (eg*)_Last);
+				OperatorAssign((basic_string*)_Dest, (basic_string*)_Last);
 				*(int*)((byte*)_Dest + 24) = *(int*)((byte*)_Last + 24);
 				*(int*)((byte*)_Dest + 28) = *(int*)((byte*)_Last + 28);
 			}
@@ -533,7 +533,7 @@ partial class Module1
 	/// Always returns null. Only the pointer type matters to callers, and it picks the scalar
 	/// overload.
 	/// </summary>
-	internal unsafe static int* eas(int* value)
+	internal unsafe static int* ValType(int* value)
 	{
 		return null;
 	}
@@ -542,7 +542,7 @@ partial class Module1
 	/// Writes *_Pval into _Count ints from _First. A _Count of 0 writes nothing, and the check
 	/// keeps the unsigned counter from wrapping.
 	/// </summary>
-	internal unsafe static void eat(int* _First, uint _Count, int* _Pval, gz* al, int* valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(int* _First, uint _Count, int* _Pval, _Wrap_alloc_int* _Vector_iterator_string, int* valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		int* ptr = _First;
 		uint num = _Count;
@@ -558,7 +558,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static MediaFormat** eau(MediaFormat** value)
+	internal unsafe static MediaFormat** ValType(MediaFormat** value)
 	{
 		return null;
 	}
@@ -566,7 +566,7 @@ partial class Module1
 	/// <summary>
 	/// Fills _Count slots with the pointer in *_Pval. Zero count writes nothing.
 	/// </summary>
-	internal unsafe static void eav(MediaFormat** _First, uint _Count, MediaFormat** _Pval, he* al, MediaFormat** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(MediaFormat** _First, uint _Count, MediaFormat** _Pval, _Wrap_alloc_MediaFormat_ptr* _Vector_iterator_string, MediaFormat** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		MediaFormat** ptr = _First;
 		uint num = _Count;
@@ -582,12 +582,12 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static AudioDevInfo** eaw(AudioDevInfo** value)
+	internal unsafe static AudioDevInfo** ValType(AudioDevInfo** value)
 	{
 		return null;
 	}
 
-	internal unsafe static void eax(AudioDevInfo** _First, uint _Count, AudioDevInfo** _Pval, hj* al, AudioDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(AudioDevInfo** _First, uint _Count, AudioDevInfo** _Pval, _Wrap_alloc_AudioDevInfo_ptr* _Vector_iterator_string, AudioDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		AudioDevInfo** ptr = _First;
 		uint num = _Count;
@@ -603,12 +603,12 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static VideoDevInfo** eay(VideoDevInfo** value)
+	internal unsafe static VideoDevInfo** ValType(VideoDevInfo** value)
 	{
 		return null;
 	}
 
-	internal unsafe static void eaz(VideoDevInfo** _First, uint _Count, VideoDevInfo** _Pval, ho* al, VideoDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(VideoDevInfo** _First, uint _Count, VideoDevInfo** _Pval, _Wrap_alloc_VideoDevInfo_ptr* _Vector_iterator_string, VideoDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		VideoDevInfo** ptr = _First;
 		uint num = _Count;
@@ -624,32 +624,32 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static CodecFmtp* eba(CodecFmtp* value)
+	internal unsafe static CodecFmtp* ValType(CodecFmtp* value)
 	{
 		return null;
 	}
 
-	internal unsafe static SipHeader* ebc(SipHeader* value)
+	internal unsafe static SipHeader* ValType(SipHeader* value)
 	{
 		return null;
 	}
 
-	internal unsafe static SipMultipartPart* ebe(SipMultipartPart* value)
+	internal unsafe static SipMultipartPart* ValType(SipMultipartPart* value)
 	{
 		return null;
 	}
 
-	internal unsafe static eg* ebg(eg* value)
+	internal unsafe static basic_string* ValType(basic_string* value)
 	{
 		return null;
 	}
 
-	internal unsafe static AudioMedia** ebi(AudioMedia** value)
+	internal unsafe static AudioMedia** ValType(AudioMedia** value)
 	{
 		return null;
 	}
 
-	internal unsafe static void ebj(AudioMedia** _First, uint _Count, AudioMedia** _Pval, iq* al, AudioMedia** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(AudioMedia** _First, uint _Count, AudioMedia** _Pval, _Wrap_alloc_AudioMedia_ptr* _Vector_iterator_string, AudioMedia** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		AudioMedia** ptr = _First;
 		uint num = _Count;
@@ -665,12 +665,12 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static CodecInfo** ebk(CodecInfo** value)
+	internal unsafe static CodecInfo** ValType(CodecInfo** value)
 	{
 		return null;
 	}
 
-	internal unsafe static void ebl(CodecInfo** _First, uint _Count, CodecInfo** _Pval, iw* al, CodecInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(CodecInfo** _First, uint _Count, CodecInfo** _Pval, _Wrap_alloc_CodecInfo_ptr* _Vector_iterator_string, CodecInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		CodecInfo** ptr = _First;
 		uint num = _Count;
@@ -686,17 +686,17 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static AuthCredInfo* ebm(AuthCredInfo* value)
+	internal unsafe static AuthCredInfo* ValType(AuthCredInfo* value)
 	{
 		return null;
 	}
 
-	internal unsafe static Buddy** ebo(Buddy** value)
+	internal unsafe static Buddy** ValType(Buddy** value)
 	{
 		return null;
 	}
 
-	internal unsafe static void ebp(Buddy** _First, uint _Count, Buddy** _Pval, jg* al, Buddy** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(Buddy** _First, uint _Count, Buddy** _Pval, _Wrap_alloc_Buddy_ptr* _Vector_iterator_string, Buddy** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		Buddy** ptr = _First;
 		uint num = _Count;
@@ -712,22 +712,22 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static CallMediaInfo* ebq(CallMediaInfo* value)
+	internal unsafe static CallMediaInfo* ValType(CallMediaInfo* value)
 	{
 		return null;
 	}
 
-	internal unsafe static ToneDesc* ebs(ToneDesc* value)
+	internal unsafe static ToneDesc* ValType(ToneDesc* value)
 	{
 		return null;
 	}
 
-	internal unsafe static ToneDigit* ebu(ToneDigit* value)
+	internal unsafe static ToneDigit* ValType(ToneDigit* value)
 	{
 		return null;
 	}
 
-	internal unsafe static ToneDigitMapDigit* ebw(ToneDigitMapDigit* value)
+	internal unsafe static ToneDigitMapDigit* ValType(ToneDigitMapDigit* value)
 	{
 		return null;
 	}
@@ -735,7 +735,7 @@ partial class Module1
 	/// <summary>
 	/// A null _Ptr is skipped. Otherwise one int is stored in place.
 	/// </summary>
-	internal unsafe static void eby(gx* p, int* _Ptr, int* _Val)
+	internal unsafe static void Construct(allocator_int* p, int* _Ptr, int* _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -743,7 +743,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void ebz(hc* p, MediaFormat** _Ptr, MediaFormat** _Val)
+	internal unsafe static void Construct(allocator_MediaFormat_ptr* p, MediaFormat** _Ptr, MediaFormat** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -751,7 +751,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void eca(hh* p, AudioDevInfo** _Ptr, AudioDevInfo** _Val)
+	internal unsafe static void Construct(allocator_AudioDevInfo_ptr* p, AudioDevInfo** _Ptr, AudioDevInfo** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -759,7 +759,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void ecb(hm* p, VideoDevInfo** _Ptr, VideoDevInfo** _Val)
+	internal unsafe static void Construct(allocator_VideoDevInfo_ptr* p, VideoDevInfo** _Ptr, VideoDevInfo** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -768,10 +768,10 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Copy-constructs at _Ptr through bbt. If bbt throws, flag stays false and the finally block
+	/// Copy-constructs at _Ptr through Constructor. If Constructor throws, flag stays false and the finally block
 	/// frees the storage. A null _Ptr does nothing.
 	/// </summary>
-	internal unsafe static void ecc(hr* p, CodecFmtp* _Ptr, CodecFmtp* _Val)
+	internal unsafe static void ecc(allocator_CodecFmtp* p, CodecFmtp* _Ptr, CodecFmtp* _Val)
 	{
 		CodecFmtp* ptr = _Ptr;
 		bool flag = false;
@@ -782,7 +782,7 @@ partial class Module1
 				flag = true;
 				return;
 			}
-			bbt(_Ptr, _Val);
+			Constructor(_Ptr, _Val);
 			flag = true;
 		}
 		finally
@@ -795,10 +795,10 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Same guarded construct as above, through ats for SipHeader. The storage is freed only if ats
+	/// Same guarded construct as above, through Constructor for SipHeader. The storage is freed only if Constructor
 	/// throws.
 	/// </summary>
-	internal unsafe static void ecd(hw* p, SipHeader* _Ptr, SipHeader* _Val)
+	internal unsafe static void ecd(allocator_SipHeader* p, SipHeader* _Ptr, SipHeader* _Val)
 	{
 		SipHeader* ptr = _Ptr;
 		bool flag = false;
@@ -809,7 +809,7 @@ partial class Module1
 				flag = true;
 				return;
 			}
-			ats(_Ptr, _Val);
+			Constructor(_Ptr, _Val);
 			flag = true;
 		}
 		finally
@@ -822,9 +822,9 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Guarded construct for SipMultipartPart through avc. The storage is freed on an exception.
+	/// Guarded construct for SipMultipartPart through Constructor. The storage is freed on an exception.
 	/// </summary>
-	internal unsafe static void ece(ib* p, SipMultipartPart* _Ptr, SipMultipartPart* _Val)
+	internal unsafe static void ece(allocator_SipMultipartPart* p, SipMultipartPart* _Ptr, SipMultipartPart* _Val)
 	{
 		SipMultipartPart* ptr = _Ptr;
 		bool flag = false;
@@ -835,7 +835,7 @@ partial class Module1
 				flag = true;
 				return;
 			}
-			avc(_Ptr, _Val);
+			Constructor(_Ptr, _Val);
 			flag = true;
 		}
 		finally
@@ -848,13 +848,13 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Zeroes the words at +16 and +20, runs bzu(…, false, 0), then bpl copies all of _Val from
-	/// offset 0, with uint.MaxValue meaning the whole length. The fields are cleared first so bpl
+	/// Zeroes the words at +16 and +20, runs Tidy(…, false, 0), then Assign copies all of _Val from
+	/// offset 0, with uint.MaxValue meaning the whole length. The fields are cleared first so Assign
 	/// sees an empty target. An exception frees the storage.
 	/// </summary>
-	internal unsafe static void ecf(ii* p, eg* _Ptr, eg* _Val)
+	internal unsafe static void ecf(allocator_string* p, basic_string* _Ptr, basic_string* _Val)
 	{
-		eg* ptr = _Ptr;
+		basic_string* ptr = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -865,8 +865,8 @@ partial class Module1
 			}
 			*(int*)((byte*)_Ptr + 16) = 0;
 			*(int*)((byte*)_Ptr + 20) = 0;
-			bzu(_Ptr, false, 0u);
-			bpl(_Ptr, _Val, 0u, uint.MaxValue);
+			Tidy(_Ptr, false, 0u);
+			Assign(_Ptr, _Val, 0u, uint.MaxValue);
 			flag = true;
 		}
 		finally
@@ -878,7 +878,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void ecg(io* p, AudioMedia** _Ptr, AudioMedia** _Val)
+	internal unsafe static void ecg(allocator_AudioMedia_ptr* p, AudioMedia** _Ptr, AudioMedia** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -886,7 +886,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void ech(iu* p, CodecInfo** _Ptr, CodecInfo** _Val)
+	internal unsafe static void ech(allocator_CodecInfo_ptr* p, CodecInfo** _Ptr, CodecInfo** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -895,9 +895,9 @@ partial class Module1
 	}
 
 	/// <summary>
-	/// Guarded construct for AuthCredInfo through auj. The storage is freed if auj throws.
+	/// Guarded construct for AuthCredInfo through Constructor. The storage is freed if Constructor throws.
 	/// </summary>
-	internal unsafe static void eci(iz* p, AuthCredInfo* _Ptr, AuthCredInfo* _Val)
+	internal unsafe static void eci(allocator_AuthCredInfo* p, AuthCredInfo* _Ptr, AuthCredInfo* _Val)
 	{
 		AuthCredInfo* ptr = _Ptr;
 		bool flag = false;
@@ -908,7 +908,7 @@ partial class Module1
 				flag = true;
 				return;
 			}
-			auj(_Ptr, _Val);
+			Constructor(_Ptr, _Val);
 			flag = true;
 		}
 		finally
@@ -920,7 +920,7 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static void ecj(je* p, Buddy** _Ptr, Buddy** _Val)
+	internal unsafe static void ecj(allocator_Buddy_ptr* p, Buddy** _Ptr, Buddy** _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -931,43 +931,43 @@ partial class Module1
 	/// <summary>
 	/// Stores a raw pointer into a one-word iterator. These iterators are 4 bytes wide.
 	/// </summary>
-	internal unsafe static al* ecl(al* p, eg* _Right)
+	internal unsafe static _Vector_iterator_string* ecl(_Vector_iterator_string* p, basic_string* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static eg* ecm(al* p)
+	internal unsafe static basic_string* Unchecked(_Vector_iterator_string* p)
 	{
-		return *(eg**)p;
+		return *(basic_string**)p;
 	}
 
-	internal unsafe static eg* ecn(ak* p)
+	internal unsafe static basic_string* Unchecked(_Vector_const_iterator_string* p)
 	{
-		return *(eg**)p;
+		return *(basic_string**)p;
 	}
 
 	/// <summary>
 	/// Steps the iterator back by one 24-byte eg element.
 	/// </summary>
-	internal unsafe static am* eco(am* p)
+	internal unsafe static am* Increment(am* p)
 	{
 		*(int*)p = *(int*)p - 24;
 		return p;
 	}
 
-	internal unsafe static ao* ecq(ao* p, int* _Right)
+	internal unsafe static _Vector_iterator_int* ecq(_Vector_iterator_int* p, int* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static int* ecr(ao* p)
+	internal unsafe static int* Unchecked(_Vector_iterator_int* p)
 	{
 		return *(int**)p;
 	}
 
-	internal unsafe static int* ecs(an* p)
+	internal unsafe static int* Unchecked(_Vector_const_iterator_int* p)
 	{
 		return *(int**)p;
 	}
@@ -975,72 +975,72 @@ partial class Module1
 	/// <summary>
 	/// Steps the iterator back by one 4-byte int.
 	/// </summary>
-	internal unsafe static ap* ect(ap* p)
+	internal unsafe static ap* Increment(ap* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static ar* ecv(ar* p, SipHeader* _Right)
+	internal unsafe static _Vector_iterator_SipHeader* Rechecked(_Vector_iterator_SipHeader* p, SipHeader* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static SipHeader* ecw(ar* p)
+	internal unsafe static SipHeader* Unchecked(_Vector_iterator_SipHeader* p)
 	{
 		return *(SipHeader**)p;
 	}
 
-	internal unsafe static SipHeader* ecx(aq* p)
+	internal unsafe static SipHeader* Unchecked(_Vector_const_iterator_SipHeader* p)
 	{
 		return *(SipHeader**)p;
 	}
 
-	internal unsafe static au* ecy(au* p, AuthCredInfo* _Right)
+	internal unsafe static _Vector_iterator_AuthCredInfo* Rechecked(_Vector_iterator_AuthCredInfo* p, AuthCredInfo* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static AuthCredInfo* ecz(au* p)
+	internal unsafe static AuthCredInfo* Unchecked(_Vector_iterator_AuthCredInfo* p)
 	{
 		return *(AuthCredInfo**)p;
 	}
 
-	internal unsafe static AuthCredInfo* eda(at* p)
+	internal unsafe static AuthCredInfo* Unchecked(_Vector_const_iterator_AuthCredInfo* p)
 	{
 		return *(AuthCredInfo**)p;
 	}
 
-	internal unsafe static aw* edb(aw* p, SipMultipartPart* _Right)
+	internal unsafe static _Vector_iterator_SipMultipartPart* Rechecked(_Vector_iterator_SipMultipartPart* p, SipMultipartPart* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static SipMultipartPart* edc(aw* p)
+	internal unsafe static SipMultipartPart* Unchecked(_Vector_iterator_SipMultipartPart* p)
 	{
 		return *(SipMultipartPart**)p;
 	}
 
-	internal unsafe static SipMultipartPart* edd(av* p)
+	internal unsafe static SipMultipartPart* Unchecked(_Vector_const_iterator_SipMultipartPart* p)
 	{
 		return *(SipMultipartPart**)p;
 	}
 
-	internal unsafe static ay* ede(ay* p, Buddy** _Right)
+	internal unsafe static _Vector_iterator_Buddy_ptr* Rechecked(_Vector_iterator_Buddy_ptr* p, Buddy** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static Buddy** edf(ay* p)
+	internal unsafe static Buddy** Unchecked(_Vector_iterator_Buddy_ptr* p)
 	{
 		return *(Buddy***)p;
 	}
 
-	internal unsafe static Buddy** edg(ax* p)
+	internal unsafe static Buddy** Unchecked(_Vector_const_iterator_Buddy_ptr* p)
 	{
 		return *(Buddy***)p;
 	}
@@ -1048,70 +1048,70 @@ partial class Module1
 	/// <summary>
 	/// Steps back by one 4-byte pointer slot.
 	/// </summary>
-	internal unsafe static az* edh(az* p)
+	internal unsafe static az* Increment(az* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static bb* edj(bb* p, AudioMedia** _Right)
+	internal unsafe static _Vector_iterator_AudioMedia_ptr* Rechecked(_Vector_iterator_AudioMedia_ptr* p, AudioMedia** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static AudioMedia** edk(bb* p)
+	internal unsafe static AudioMedia** Unchecked(_Vector_iterator_AudioMedia_ptr* p)
 	{
 		return *(AudioMedia***)p;
 	}
 
-	internal unsafe static AudioMedia** edl(ba* p)
+	internal unsafe static AudioMedia** Unchecked(_Vector_const_iterator_AudioMedia_ptr* p)
 	{
 		return *(AudioMedia***)p;
 	}
 
-	internal unsafe static bc* edm(bc* p)
+	internal unsafe static bc* Increment(bc* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static be* edp(be* p, ToneDesc* _Right)
+	internal unsafe static _Vector_iterator_ToneDesc* Rechecked(_Vector_iterator_ToneDesc* p, ToneDesc* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static ToneDesc* edq(be* p)
+	internal unsafe static ToneDesc* Unchecked(_Vector_iterator_ToneDesc* p)
 	{
 		return *(ToneDesc**)p;
 	}
 
-	internal unsafe static ToneDesc* edr(bd* p)
+	internal unsafe static ToneDesc* Unchecked(_Vector_const_iterator_ToneDesc* p)
 	{
 		return *(ToneDesc**)p;
 	}
 
-	internal unsafe static bg* edt(bg* p, ToneDigit* _Right)
+	internal unsafe static _Vector_iterator_ToneDigit* Rechecked(_Vector_iterator_ToneDigit* p, ToneDigit* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static ToneDigit* edu(bg* p)
+	internal unsafe static ToneDigit* Unchecked(_Vector_iterator_ToneDigit* p)
 	{
 		return *(ToneDigit**)p;
 	}
 
-	internal unsafe static ToneDigit* edv(bf* p)
+	internal unsafe static ToneDigit* Unchecked(_Vector_const_iterator_ToneDigit* p)
 	{
 		return *(ToneDigit**)p;
 	}
 
 	/// <summary>
-	/// Guarded construct for ToneDigitMapDigit through ayi. The storage is freed on an exception.
+	/// Guarded construct for ToneDigitMapDigit through Constructor. The storage is freed on an exception.
 	/// </summary>
-	internal unsafe static void edw(jy* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _Val)
+	internal unsafe static void edw(allocator_ToneDigitMapDigit* p, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _Val)
 	{
 		ToneDigitMapDigit* ptr = _Ptr;
 		bool flag = false;
@@ -1122,7 +1122,7 @@ partial class Module1
 				flag = true;
 				return;
 			}
-			ayi(_Ptr, _Val);
+			Constructor(_Ptr, _Val);
 			flag = true;
 		}
 		finally
@@ -1134,133 +1134,133 @@ partial class Module1
 		}
 	}
 
-	internal unsafe static bi* edx(bi* p, ToneDigitMapDigit* _Right)
+	internal unsafe static _Vector_iterator_ToneDigitMapDigit* Rechecked(_Vector_iterator_ToneDigitMapDigit* p, ToneDigitMapDigit* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static ToneDigitMapDigit* edy(bi* p)
+	internal unsafe static ToneDigitMapDigit* Unchecked(_Vector_iterator_ToneDigitMapDigit* p)
 	{
 		return *(ToneDigitMapDigit**)p;
 	}
 
-	internal unsafe static ToneDigitMapDigit* edz(bh* p)
+	internal unsafe static ToneDigitMapDigit* Unchecked(_Vector_const_iterator_ToneDigitMapDigit* p)
 	{
 		return *(ToneDigitMapDigit**)p;
 	}
 
-	internal unsafe static bk* eea(bk* p, MediaFormat** _Right)
+	internal unsafe static _Vector_iterator_MediaFormat_ptr* Rechecked(_Vector_iterator_MediaFormat_ptr* p, MediaFormat** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static MediaFormat** eeb(bk* p)
+	internal unsafe static MediaFormat** Unchecked(_Vector_iterator_MediaFormat_ptr* p)
 	{
 		return *(MediaFormat***)p;
 	}
 
-	internal unsafe static MediaFormat** eec(bj* p)
+	internal unsafe static MediaFormat** Unchecked(_Vector_const_iterator_MediaFormat_ptr* p)
 	{
 		return *(MediaFormat***)p;
 	}
 
-	internal unsafe static bl* eed(bl* p)
+	internal unsafe static bl* Increment(bl* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static bn* eef(bn* p, AudioDevInfo** _Right)
+	internal unsafe static _Vector_iterator_AudioDevInfo_ptr* Rechecked(_Vector_iterator_AudioDevInfo_ptr* p, AudioDevInfo** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static AudioDevInfo** eeg(bn* p)
+	internal unsafe static AudioDevInfo** Unchecked(_Vector_iterator_AudioDevInfo_ptr* p)
 	{
 		return *(AudioDevInfo***)p;
 	}
 
-	internal unsafe static AudioDevInfo** eeh(bm* p)
+	internal unsafe static AudioDevInfo** Unchecked(_Vector_const_iterator_AudioDevInfo_ptr* p)
 	{
 		return *(AudioDevInfo***)p;
 	}
 
-	internal unsafe static bo* eei(bo* p)
+	internal unsafe static bo* Increment(bo* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static bq* eek(bq* p, CodecInfo** _Right)
+	internal unsafe static _Vector_iterator_CodecInfo_ptr* Rechecked(_Vector_iterator_CodecInfo_ptr* p, CodecInfo** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static CodecInfo** eel(bq* p)
+	internal unsafe static CodecInfo** Unchecked(_Vector_iterator_CodecInfo_ptr* p)
 	{
 		return *(CodecInfo***)p;
 	}
 
-	internal unsafe static CodecInfo** eem(bp* p)
+	internal unsafe static CodecInfo** Unchecked(_Vector_const_iterator_CodecInfo_ptr* p)
 	{
 		return *(CodecInfo***)p;
 	}
 
-	internal unsafe static br* een(br* p)
+	internal unsafe static br* Increment(br* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static bt* eep(bt* p, VideoDevInfo** _Right)
+	internal unsafe static _Vector_iterator_VideoDevInfo_ptr* Rechecked(_Vector_iterator_VideoDevInfo_ptr* p, VideoDevInfo** _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static VideoDevInfo** eeq(bt* p)
+	internal unsafe static VideoDevInfo** Unchecked(_Vector_iterator_VideoDevInfo_ptr* p)
 	{
 		return *(VideoDevInfo***)p;
 	}
 
-	internal unsafe static VideoDevInfo** eer(bs* p)
+	internal unsafe static VideoDevInfo** Unchecked(_Vector_const_iterator_VideoDevInfo_ptr* p)
 	{
 		return *(VideoDevInfo***)p;
 	}
 
-	internal unsafe static bu* ees(bu* p)
+	internal unsafe static bu* Increment(bu* p)
 	{
 		*(int*)p = *(int*)p + -4;
 		return p;
 	}
 
-	internal unsafe static bw* eeu(bw* p, CodecFmtp* _Right)
+	internal unsafe static _Vector_iterator_CodecFmtp* Rechecked(_Vector_iterator_CodecFmtp* p, CodecFmtp* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static CodecFmtp* eev(bw* p)
+	internal unsafe static CodecFmtp* Unchecked(_Vector_iterator_CodecFmtp* p)
 	{
 		return *(CodecFmtp**)p;
 	}
 
-	internal unsafe static CodecFmtp* eew(bv* p)
+	internal unsafe static CodecFmtp* Unchecked(_Vector_const_iterator_CodecFmtp* p)
 	{
 		return *(CodecFmtp**)p;
 	}
 
-	internal unsafe static bz* eex(bz* p, CallMediaInfo* _Right)
+	internal unsafe static _Vector_iterator_CallMediaInfo* Rechecked(_Vector_iterator_CallMediaInfo* p, CallMediaInfo* _Right)
 	{
 		*(int*)p = (int)_Right;
 		return p;
 	}
 
-	internal unsafe static CallMediaInfo* eey(bz* p)
+	internal unsafe static CallMediaInfo* Unchecked(_Vector_iterator_CallMediaInfo* p)
 	{
 		return *(CallMediaInfo**)p;
 	}

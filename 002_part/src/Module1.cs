@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-    internal unsafe static uint bpy(std.et* p)
+    internal unsafe static uint Size(std.vector_int* p)
     {
         // Element count of a pointer-sized vector: (last - first) / 4 bytes. The vector is three
         // 32-bit words: first at offset 0, last at offset 4, end of storage at offset 8. Example:
@@ -8,12 +8,12 @@ internal partial class Module1
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static int* bpz(std.et* p, uint _Pos)
+    internal unsafe static int* Subscript(std.vector_int* p, uint _Pos)
     {
         return (int*)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void bqa(std.et* p, int* _Val)
+    internal unsafe static void PushBack(std.vector_int* p, int* _Val)
     {
         int* last = (int*)*(int*)((byte*)p + 4);
         // Branch on whether _Val points outside the live range [first, last). A value outside the
@@ -24,7 +24,7 @@ internal partial class Module1
             // Grow by at least one slot when last has reached the end of storage; after this call
             // the words at offsets 4 and 8 may point into a new buffer.
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cak(p, 1u);
+                Reserve(p, 1u);
             // Reload last after the possible growth, because the earlier pointer may refer to
             // freed storage.
             int* t2 = (int*)*(int*)((byte*)p + 4);
@@ -52,7 +52,7 @@ internal partial class Module1
             // the new first after growth.
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cak(p, 1u);
+                Reserve(p, 1u);
             int* t = (int*)*(int*)((byte*)p + 4);
             if (t != null)
                 *t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -60,26 +60,26 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.ao* bqb(std.et* p, std.ao* t, std.an _Where, int* _Val)
+    internal unsafe static std._Vector_iterator_int* Insert(std.vector_int* p, std._Vector_iterator_int* t, std._Vector_const_iterator_int _Where, int* _Val)
     {
         // Inserts exactly one copy of *_Val before _Where and writes the resulting iterator into
         // t, which is also returned.
-        cam(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bqd(std.et* p)
+    internal unsafe static void Clear(std.vector_int* p)
     {
         // Clear only resets last to first; the pointer elements need no per-element teardown and
         // capacity is kept.
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
     /// <summary>
     /// Default construction: all three words zero means an empty vector with no storage.
     /// </summary>
-    internal unsafe static std.fc* bqe(std.fc* p)
+    internal unsafe static std.vector_MediaFormat_ptr* Constructor(std.vector_MediaFormat_ptr* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -88,67 +88,67 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Count constructor: the words must be zeroed before cav fills _Count copies of *_Val, so a
+    /// Count constructor: the words must be zeroed before ConstructN fills _Count copies of *_Val, so a
     /// failure inside it leaves a valid empty vector.
     /// </summary>
-    internal unsafe static std.fc* bqe(std.fc* p, uint _Count, pj.MediaFormat** _Val)
+    internal unsafe static std.vector_MediaFormat_ptr* Constructor(std.vector_MediaFormat_ptr* p, uint _Count, pj.MediaFormat** _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cav(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bqf(std.fc* p)
+    internal unsafe static void Destructor(std.vector_MediaFormat_ptr* p)
     {
-        cbe(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bqi(std.fc* p)
+    internal unsafe static uint Capacity(std.vector_MediaFormat_ptr* p)
     {
         // Capacity in elements, taken from the end-of-storage word at offset 8 rather than last.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static std.bk* bqj(std.fc* p, std.bk* t)
+    internal unsafe static std._Vector_iterator_MediaFormat_ptr* Begin(std.vector_MediaFormat_ptr* p, std._Vector_iterator_MediaFormat_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bj* bqj(std.fc* p, std.bj* t)
+    internal unsafe static std._Vector_const_iterator_MediaFormat_ptr* Begin(std.vector_MediaFormat_ptr* p, std._Vector_const_iterator_MediaFormat_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bk* bqk(std.fc* p, std.bk* t)
+    internal unsafe static std._Vector_iterator_MediaFormat_ptr* End(std.vector_MediaFormat_ptr* p, std._Vector_iterator_MediaFormat_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.bj* bqk(std.fc* p, std.bj* t)
+    internal unsafe static std._Vector_const_iterator_MediaFormat_ptr* End(std.vector_MediaFormat_ptr* p, std._Vector_const_iterator_MediaFormat_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint bqn(std.fc* p)
+    internal unsafe static uint Size(std.vector_MediaFormat_ptr* p)
     {
         // Size in elements, (last - first) / 4; zero when empty or never allocated.
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static pj.MediaFormat** bqo(std.fc* p, uint _Pos)
+    internal unsafe static pj.MediaFormat** Subscript(std.vector_MediaFormat_ptr* p, uint _Pos)
     {
         // No bounds check: _Pos must be below the size, or the returned pointer lies past the live
         // elements.
         return (pj.MediaFormat**)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void bqp(std.fc* p, pj.MediaFormat** _Val)
+    internal unsafe static void PushBack(std.vector_MediaFormat_ptr* p, pj.MediaFormat** _Val)
     {
         pj.MediaFormat** last = (pj.MediaFormat**)*(int*)((byte*)p + 4);
         // Same aliasing rule as the int push-back: a value inside the buffer is tracked by index
@@ -156,7 +156,7 @@ internal partial class Module1
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cbd(p, 1u);
+                Reserve(p, 1u);
             pj.MediaFormat** t2 = (pj.MediaFormat**)*(int*)((byte*)p + 4);
             pj.MediaFormat** t3 = t2, free = t3;
             try
@@ -175,11 +175,11 @@ internal partial class Module1
         }
         else
         {
-            // Index of the aliased element, recomputed against the new first after cbd may
+            // Index of the aliased element, recomputed against the new first after Reserve may
             // reallocate.
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cbd(p, 1u);
+                Reserve(p, 1u);
             pj.MediaFormat** t = (pj.MediaFormat**)*(int*)((byte*)p + 4);
             if (t != null)
                 *(int*)t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -187,19 +187,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bk* bqq(std.fc* p, std.bk* t, std.bj _Where, pj.MediaFormat** _Val)
+    internal unsafe static std._Vector_iterator_MediaFormat_ptr* Insert(std.vector_MediaFormat_ptr* p, std._Vector_iterator_MediaFormat_ptr* t, std._Vector_const_iterator_MediaFormat_ptr _Where, pj.MediaFormat** _Val)
     {
-        cbf(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bqs(std.fc* p)
+    internal unsafe static void Clear(std.vector_MediaFormat_ptr* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.fd* bqt(std.fd* p)
+    internal unsafe static std.vector_AudioDevInfo_ptr* Constructor(std.vector_AudioDevInfo_ptr* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -207,69 +207,69 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.fd* bqt(std.fd* p, uint _Count, pj.AudioDevInfo** _Val)
+    internal unsafe static std.vector_AudioDevInfo_ptr* Constructor(std.vector_AudioDevInfo_ptr* p, uint _Count, pj.AudioDevInfo** _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cbo(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bqu(std.fd* p)
+    internal unsafe static void Destructor(std.vector_AudioDevInfo_ptr* p)
     {
-        cbw(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bqw(std.fd* p)
+    internal unsafe static uint Capacity(std.vector_AudioDevInfo_ptr* p)
     {
         // Capacity in elements for the AudioDevInfo pointer vector.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static std.bn* bqx(std.fd* p, std.bn* t)
+    internal unsafe static std._Vector_iterator_AudioDevInfo_ptr* Begin(std.vector_AudioDevInfo_ptr* p, std._Vector_iterator_AudioDevInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bm* bqx(std.fd* p, std.bm* t)
+    internal unsafe static std._Vector_const_iterator_AudioDevInfo_ptr* Begin(std.vector_AudioDevInfo_ptr* p, std._Vector_const_iterator_AudioDevInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bn* bqy(std.fd* p, std.bn* t)
+    internal unsafe static std._Vector_iterator_AudioDevInfo_ptr* End(std.vector_AudioDevInfo_ptr* p, std._Vector_iterator_AudioDevInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.bm* bqy(std.fd* p, std.bm* t)
+    internal unsafe static std._Vector_const_iterator_AudioDevInfo_ptr* End(std.vector_AudioDevInfo_ptr* p, std._Vector_const_iterator_AudioDevInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint brb(std.fd* p)
+    internal unsafe static uint Size(std.vector_AudioDevInfo_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static pj.AudioDevInfo** brc(std.fd* p, uint _Pos)
+    internal unsafe static pj.AudioDevInfo** Subscript(std.vector_AudioDevInfo_ptr* p, uint _Pos)
     {
         return (pj.AudioDevInfo**)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void brd(std.fd* p, pj.AudioDevInfo** _Val)
+    internal unsafe static void PushBack(std.vector_AudioDevInfo_ptr* p, pj.AudioDevInfo** _Val)
     {
         pj.AudioDevInfo** last = (pj.AudioDevInfo**)*(int*)((byte*)p + 4);
-        // An in-buffer _Val is handled by index so that growth through cbv cannot leave it
+        // An in-buffer _Val is handled by index so that growth through Reserve cannot leave it
         // dangling.
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cbv(p, 1u);
+                Reserve(p, 1u);
             pj.AudioDevInfo** t2 = (pj.AudioDevInfo**)*(int*)((byte*)p + 4);
             pj.AudioDevInfo** t3 = t2, free = t3;
             try
@@ -292,7 +292,7 @@ internal partial class Module1
             // possibly moved buffer.
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cbv(p, 1u);
+                Reserve(p, 1u);
             pj.AudioDevInfo** t = (pj.AudioDevInfo**)*(int*)((byte*)p + 4);
             if (t != null)
                 *(int*)t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -300,19 +300,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bn* bre(std.fd* p, std.bn* t, std.bm _Where, pj.AudioDevInfo** _Val)
+    internal unsafe static std._Vector_iterator_AudioDevInfo_ptr* Insert(std.vector_AudioDevInfo_ptr* p, std._Vector_iterator_AudioDevInfo_ptr* t, std._Vector_const_iterator_AudioDevInfo_ptr _Where, pj.AudioDevInfo** _Val)
     {
-        cbx(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void brg(std.fd* p)
+    internal unsafe static void Clear(std.vector_AudioDevInfo_ptr* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.ff* brh(std.ff* p)
+    internal unsafe static std.vector_VideoDevInfo_ptr* Constructor(std.vector_VideoDevInfo_ptr* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -320,68 +320,68 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.ff* brh(std.ff* p, uint _Count, pj.VideoDevInfo** _Val)
+    internal unsafe static std.vector_VideoDevInfo_ptr* Constructor(std.vector_VideoDevInfo_ptr* p, uint _Count, pj.VideoDevInfo** _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cce(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bri(std.ff* p)
+    internal unsafe static void Destructor(std.vector_VideoDevInfo_ptr* p)
     {
-        ccm(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint brk(std.ff* p)
+    internal unsafe static uint Capacity(std.vector_VideoDevInfo_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static std.bt* brl(std.ff* p, std.bt* t)
+    internal unsafe static std._Vector_iterator_VideoDevInfo_ptr* Begin(std.vector_VideoDevInfo_ptr* p, std._Vector_iterator_VideoDevInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bs* brl(std.ff* p, std.bs* t)
+    internal unsafe static std._Vector_const_iterator_VideoDevInfo_ptr* Begin(std.vector_VideoDevInfo_ptr* p, std._Vector_const_iterator_VideoDevInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bt* brm(std.ff* p, std.bt* t)
+    internal unsafe static std._Vector_iterator_VideoDevInfo_ptr* End(std.vector_VideoDevInfo_ptr* p, std._Vector_iterator_VideoDevInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.bs* brm(std.ff* p, std.bs* t)
+    internal unsafe static std._Vector_const_iterator_VideoDevInfo_ptr* End(std.vector_VideoDevInfo_ptr* p, std._Vector_const_iterator_VideoDevInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint brp(std.ff* p)
+    internal unsafe static uint Size(std.vector_VideoDevInfo_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static pj.VideoDevInfo** brq(std.ff* p, uint _Pos)
+    internal unsafe static pj.VideoDevInfo** Subscript(std.vector_VideoDevInfo_ptr* p, uint _Pos)
     {
         return (pj.VideoDevInfo**)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void brr(std.ff* p, pj.VideoDevInfo** _Val)
+    internal unsafe static void PushBack(std.vector_VideoDevInfo_ptr* p, pj.VideoDevInfo** _Val)
     {
         pj.VideoDevInfo** last = (pj.VideoDevInfo**)*(int*)((byte*)p + 4);
         // Out-of-range check for the VideoDevInfo pointer push-back; in-range values go by index
-        // because ccl may reallocate.
+        // because Reserve may reallocate.
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                ccl(p, 1u);
+                Reserve(p, 1u);
             pj.VideoDevInfo** t2 = (pj.VideoDevInfo**)*(int*)((byte*)p + 4);
             pj.VideoDevInfo** t3 = t2, free = t3;
             try
@@ -402,7 +402,7 @@ internal partial class Module1
         {
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                ccl(p, 1u);
+                Reserve(p, 1u);
             pj.VideoDevInfo** t = (pj.VideoDevInfo**)*(int*)((byte*)p + 4);
             if (t != null)
                 *(int*)t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -410,19 +410,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bt* brs(std.ff* p, std.bt* t, std.bs _Where, pj.VideoDevInfo** _Val)
+    internal unsafe static std._Vector_iterator_VideoDevInfo_ptr* Insert(std.vector_VideoDevInfo_ptr* p, std._Vector_iterator_VideoDevInfo_ptr* t, std._Vector_const_iterator_VideoDevInfo_ptr _Where, pj.VideoDevInfo** _Val)
     {
-        ccn(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bru(std.ff* p)
+    internal unsafe static void Clear(std.vector_VideoDevInfo_ptr* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.fg* brv(std.fg* p)
+    internal unsafe static std.vector_CodecFmtp* Constructor(std.vector_CodecFmtp* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -430,73 +430,73 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.fg* brv(std.fg* p, uint _Count, pj.CodecFmtp* _Val)
+    internal unsafe static std.vector_CodecFmtp* Constructor(std.vector_CodecFmtp* p, uint _Count, pj.CodecFmtp* _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        ccu(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void brw(std.fg* p)
+    internal unsafe static void Destructor(std.vector_CodecFmtp* p)
     {
-        cdd(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint brz(std.fg* p)
+    internal unsafe static uint Capacity(std.vector_CodecFmtp* p)
     {
         // CodecFmtp elements are 48 bytes each, so capacity is (end - first) / 48. Example: 96
         // bytes of storage gives 2.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 48);
     }
 
-    internal unsafe static std.bw* bsa(std.fg* p, std.bw* t)
+    internal unsafe static std._Vector_iterator_CodecFmtp* Begin(std.vector_CodecFmtp* p, std._Vector_iterator_CodecFmtp* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bv* bsa(std.fg* p, std.bv* t)
+    internal unsafe static std._Vector_const_iterator_CodecFmtp* Begin(std.vector_CodecFmtp* p, std._Vector_const_iterator_CodecFmtp* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bw* bsb(std.fg* p, std.bw* t)
+    internal unsafe static std._Vector_iterator_CodecFmtp* End(std.vector_CodecFmtp* p, std._Vector_iterator_CodecFmtp* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.bv* bsb(std.fg* p, std.bv* t)
+    internal unsafe static std._Vector_const_iterator_CodecFmtp* End(std.vector_CodecFmtp* p, std._Vector_const_iterator_CodecFmtp* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint bsc(std.fg* p)
+    internal unsafe static uint Size(std.vector_CodecFmtp* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 48);
     }
 
-    internal unsafe static pj.CodecFmtp* bsd(std.fg* p, uint _Pos)
+    internal unsafe static pj.CodecFmtp* Subscript(std.vector_CodecFmtp* p, uint _Pos)
     {
         // Element address is first + _Pos * 48; _Pos is not checked against the size.
         return (pj.CodecFmtp*)((int)(_Pos * 48) + *(int*)(byte*)p);
     }
 
-    internal unsafe static std.bw* bsf(std.fg* p, std.bw* t, std.bv _Where, pj.CodecFmtp* _Val)
+    internal unsafe static std._Vector_iterator_CodecFmtp* Insert(std.vector_CodecFmtp* p, std._Vector_iterator_CodecFmtp* t, std._Vector_const_iterator_CodecFmtp _Where, pj.CodecFmtp* _Val)
     {
-        cde(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bsh(std.fg* p)
+    internal unsafe static void Clear(std.vector_CodecFmtp* p)
     {
         // Unlike the pointer vectors, clear must run each element's teardown before resetting
         // last, or the element contents would be left unreleased.
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         pj.CodecFmtp* t;
         pj.CodecFmtp* last = (pj.CodecFmtp*)*(int*)((byte*)p + 4);
         t = (pj.CodecFmtp*)*(int*)(byte*)p;
@@ -506,7 +506,7 @@ internal partial class Module1
             {
                 // Per-element teardown with flag 0, which tears the element down in place without
                 // freeing its storage.
-                bjg(t, 0u);
+                DeletingDestructor(t, 0u);
                 // Step by the 48-byte element size; the loop ends exactly at last because the live
                 // range is a whole number of elements.
                 t = (pj.CodecFmtp*)((byte*)t + 48);
@@ -517,7 +517,7 @@ internal partial class Module1
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.eu* bsi(std.eu* p)
+    internal unsafe static std.vector_SipHeader* Constructor(std.vector_SipHeader* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -525,71 +525,71 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.eu* bsi(std.eu* p, uint _Count, pj.SipHeader* _Val)
+    internal unsafe static std.vector_SipHeader* Constructor(std.vector_SipHeader* p, uint _Count, pj.SipHeader* _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cdn(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bsj(std.eu* p)
+    internal unsafe static void Destructor(std.vector_SipHeader* p)
     {
-        cdw(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bsm(std.eu* p)
+    internal unsafe static uint Capacity(std.vector_SipHeader* p)
     {
         // SipHeader elements are 88 bytes, so capacity is (end - first) / 88.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 88);
     }
 
-    internal unsafe static std.ar* bsn(std.eu* p, std.ar* t)
+    internal unsafe static std._Vector_iterator_SipHeader* Begin(std.vector_SipHeader* p, std._Vector_iterator_SipHeader* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.aq* bsn(std.eu* p, std.aq* t)
+    internal unsafe static std._Vector_const_iterator_SipHeader* Begin(std.vector_SipHeader* p, std._Vector_const_iterator_SipHeader* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.ar* bso(std.eu* p, std.ar* t)
+    internal unsafe static std._Vector_iterator_SipHeader* End(std.vector_SipHeader* p, std._Vector_iterator_SipHeader* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.aq* bso(std.eu* p, std.aq* t)
+    internal unsafe static std._Vector_const_iterator_SipHeader* End(std.vector_SipHeader* p, std._Vector_const_iterator_SipHeader* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint bsp(std.eu* p)
+    internal unsafe static uint Size(std.vector_SipHeader* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 88);
     }
 
-    internal unsafe static pj.SipHeader* bsq(std.eu* p, uint _Pos)
+    internal unsafe static pj.SipHeader* Subscript(std.vector_SipHeader* p, uint _Pos)
     {
         // Element address is first + _Pos * 88 with no bounds check.
         return (pj.SipHeader*)((int)(_Pos * 88) + *(int*)(byte*)p);
     }
 
-    internal unsafe static std.ar* bss(std.eu* p, std.ar* t, std.aq _Where, pj.SipHeader* _Val)
+    internal unsafe static std._Vector_iterator_SipHeader* Insert(std.vector_SipHeader* p, std._Vector_iterator_SipHeader* t, std._Vector_const_iterator_SipHeader _Where, pj.SipHeader* _Val)
     {
-        cdx(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bsu(std.eu* p)
+    internal unsafe static void Clear(std.vector_SipHeader* p)
     {
         // Each 88-byte header is torn down in order before the size is reset to zero.
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         pj.SipHeader* t;
         pj.SipHeader* last = (pj.SipHeader*)*(int*)((byte*)p + 4);
         t = (pj.SipHeader*)*(int*)(byte*)p;
@@ -597,7 +597,7 @@ internal partial class Module1
         {
             do
             {
-                bhs(t, 0u);
+                DeletingDestructor(t, 0u);
                 t = (pj.SipHeader*)((byte*)t + 88);
             }
             while (t != last);
@@ -606,7 +606,7 @@ internal partial class Module1
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.ew* bsv(std.ew* p)
+    internal unsafe static std.vector_SipMultipartPart* Constructor(std.vector_SipMultipartPart* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -614,77 +614,77 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.ew* bsv(std.ew* p, uint _Count, pj.SipMultipartPart* _Val)
+    internal unsafe static std.vector_SipMultipartPart* Constructor(std.vector_SipMultipartPart* p, uint _Count, pj.SipMultipartPart* _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        ceg(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bsw(std.ew* p)
+    internal unsafe static void Destructor(std.vector_SipMultipartPart* p)
     {
-        cep(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bsz(std.ew* p)
+    internal unsafe static uint Capacity(std.vector_SipMultipartPart* p)
     {
         // SipMultipartPart elements are 184 bytes; capacity is (end - first) / 184.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 184);
     }
 
-    internal unsafe static std.aw* bta(std.ew* p, std.aw* t)
+    internal unsafe static std._Vector_iterator_SipMultipartPart* Begin(std.vector_SipMultipartPart* p, std._Vector_iterator_SipMultipartPart* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.av* bta(std.ew* p, std.av* t)
+    internal unsafe static std._Vector_const_iterator_SipMultipartPart* Begin(std.vector_SipMultipartPart* p, std._Vector_const_iterator_SipMultipartPart* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.aw* btb(std.ew* p, std.aw* t)
+    internal unsafe static std._Vector_iterator_SipMultipartPart* End(std.vector_SipMultipartPart* p, std._Vector_iterator_SipMultipartPart* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.av* btb(std.ew* p, std.av* t)
+    internal unsafe static std._Vector_const_iterator_SipMultipartPart* End(std.vector_SipMultipartPart* p, std._Vector_const_iterator_SipMultipartPart* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint btc(std.ew* p)
+    internal unsafe static uint Size(std.vector_SipMultipartPart* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 184);
     }
 
-    internal unsafe static pj.SipMultipartPart* btd(std.ew* p, uint _Pos)
+    internal unsafe static pj.SipMultipartPart* Subscript(std.vector_SipMultipartPart* p, uint _Pos)
     {
         return (pj.SipMultipartPart*)((int)(_Pos * 184) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void bte(std.ew* p, pj.SipMultipartPart* _Val)
+    internal unsafe static void PushBack(std.vector_SipMultipartPart* p, pj.SipMultipartPart* _Val)
     {
         pj.SipMultipartPart* last = (pj.SipMultipartPart*)*(int*)((byte*)p + 4);
-        // Elements here are copy-constructed by avc rather than copied as a word, but the aliasing
+        // Elements here are copy-constructed by Constructor rather than copied as a word, but the aliasing
         // rule is the same: a value inside the buffer is tracked by index across growth.
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                ceo(p, 1u);
+                Reserve(p, 1u);
             pj.SipMultipartPart* t2 = (pj.SipMultipartPart*)*(int*)((byte*)p + 4);
             pj.SipMultipartPart* t3 = t2, free = t3;
             try
             {
-                // Copy-construct into the raw slot at last; if avc throws, the slot is released
+                // Copy-construct into the raw slot at last; if Constructor throws, the slot is released
                 // and last is left unchanged.
                 if (t3 != null)
-                    avc(t3, _Val);
+                    Constructor(t3, _Val);
             }
             catch
             {
@@ -700,15 +700,15 @@ internal partial class Module1
             // Example: _Val at first + 368 gives off 2, since 368 / 184 is 2.
             int off = ((int)_Val - *(int*)(byte*)p) / 184;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                ceo(p, 1u);
+                Reserve(p, 1u);
             pj.SipMultipartPart* t = (pj.SipMultipartPart*)*(int*)((byte*)p + 4);
-            // The in-buffer branch also guards the copy because avc can throw, unlike the word
+            // The in-buffer branch also guards the copy because Constructor can throw, unlike the word
             // copies in the pointer vectors.
             pj.SipMultipartPart* free = t;
             try
             {
                 if (t != null)
-                    avc(t, (pj.SipMultipartPart*)(off * 184 + *(int*)(byte*)p));
+                    Constructor(t, (pj.SipMultipartPart*)(off * 184 + *(int*)(byte*)p));
             }
             catch
             {
@@ -721,22 +721,22 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.aw* btf(std.ew* p, std.aw* t, std.av _Where, pj.SipMultipartPart* _Val)
+    internal unsafe static std._Vector_iterator_SipMultipartPart* Insert(std.vector_SipMultipartPart* p, std._Vector_iterator_SipMultipartPart* t, std._Vector_const_iterator_SipMultipartPart _Where, pj.SipMultipartPart* _Val)
     {
-        ceq(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void bth(std.ew* p)
+    internal unsafe static void Clear(std.vector_SipMultipartPart* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         // Destroys the range [first, last) before last is reset, so each part's owned contents are
         // released.
-        cel(p, *(int*)(byte*)p, *(int*)((byte*)p + 4));
+        Destroy(p, *(int*)(byte*)p, *(int*)((byte*)p + 4));
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.es* bti(std.es* p)
+    internal unsafe static std.vector_string* Constructor(std.vector_string* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -744,91 +744,91 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.es* bti(std.es* p, uint _Count, std.eg* _Val)
+    internal unsafe static std.vector_string* Constructor(std.vector_string* p, uint _Count, std.basic_string* _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cez(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static std.es* btj(std.es* p, std.es* _Right)
+    internal unsafe static std.vector_string* OperatorAssign(std.vector_string* p, std.vector_string* _Right)
     {
         // Self-assignment is skipped; clearing p first would destroy the source elements before
         // they are copied.
         if (p != _Right)
         {
-            // Release the current contents before copying, so cfa starts from an empty vector.
-            cfj(p);
-            cfa(p, _Right);
+            // Release the current contents before copying, so AssignRv starts from an empty vector.
+            Tidy(p);
+            AssignRv(p, _Right);
         }
 
         return p;
     }
 
-    internal unsafe static void btk(std.es* p)
+    internal unsafe static void Destructor(std.vector_string* p)
     {
-        cfj(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint btm(std.es* p)
+    internal unsafe static uint Capacity(std.vector_string* p)
     {
         // Elements of type eg are 24 bytes; capacity is (end - first) / 24.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 24);
     }
 
-    internal unsafe static std.al* btn(std.es* p, std.al* t)
+    internal unsafe static std._Vector_iterator_string* Begin(std.vector_string* p, std._Vector_iterator_string* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.ak* btn(std.es* p, std.ak* t)
+    internal unsafe static std._Vector_const_iterator_string* Begin(std.vector_string* p, std._Vector_const_iterator_string* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.al* bto(std.es* p, std.al* t)
+    internal unsafe static std._Vector_iterator_string* End(std.vector_string* p, std._Vector_iterator_string* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.ak* bto(std.es* p, std.ak* t)
+    internal unsafe static std._Vector_const_iterator_string* End(std.vector_string* p, std._Vector_const_iterator_string* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint btr(std.es* p)
+    internal unsafe static uint Size(std.vector_string* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 24);
     }
 
-    internal unsafe static std.eg* bts(std.es* p, uint _Pos)
+    internal unsafe static std.basic_string* Subscript(std.vector_string* p, uint _Pos)
     {
         // Element address is first + _Pos * 24; _Pos must be below the size.
-        return (std.eg*)((int)(_Pos * 24) + *(int*)(byte*)p);
+        return (std.basic_string*)((int)(_Pos * 24) + *(int*)(byte*)p);
     }
 
-    internal unsafe static std.al* btu(std.es* p, std.al* t, std.ak _Where, std.eg* _Val)
+    internal unsafe static std._Vector_iterator_string* Insert(std.vector_string* p, std._Vector_iterator_string* t, std._Vector_const_iterator_string _Where, std.basic_string* _Val)
     {
-        cfk(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void btw(std.es* p)
+    internal unsafe static void Clear(std.vector_string* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         // Destroys every 24-byte element in [first, last) before last is reset, keeping the
         // capacity.
-        cff(p, *(int*)(byte*)p, *(int*)((byte*)p + 4));
+        Destroy(p, *(int*)(byte*)p, *(int*)((byte*)p + 4));
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.ey* btx(std.ey* p)
+    internal unsafe static std.vector_AudioMedia_ptr* Constructor(std.vector_AudioMedia_ptr* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -836,68 +836,68 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.ey* btx(std.ey* p, uint _Count, pj.AudioMedia** _Val)
+    internal unsafe static std.vector_AudioMedia_ptr* Constructor(std.vector_AudioMedia_ptr* p, uint _Count, pj.AudioMedia** _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cft(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bty(std.ey* p)
+    internal unsafe static void Destructor(std.vector_AudioMedia_ptr* p)
     {
-        cgb(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bua(std.ey* p)
+    internal unsafe static uint Capacity(std.vector_AudioMedia_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static std.bb* bub(std.ey* p, std.bb* t)
+    internal unsafe static std._Vector_iterator_AudioMedia_ptr* Begin(std.vector_AudioMedia_ptr* p, std._Vector_iterator_AudioMedia_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.ba* bub(std.ey* p, std.ba* t)
+    internal unsafe static std._Vector_const_iterator_AudioMedia_ptr* Begin(std.vector_AudioMedia_ptr* p, std._Vector_const_iterator_AudioMedia_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bb* buc(std.ey* p, std.bb* t)
+    internal unsafe static std._Vector_iterator_AudioMedia_ptr* End(std.vector_AudioMedia_ptr* p, std._Vector_iterator_AudioMedia_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.ba* buc(std.ey* p, std.ba* t)
+    internal unsafe static std._Vector_const_iterator_AudioMedia_ptr* End(std.vector_AudioMedia_ptr* p, std._Vector_const_iterator_AudioMedia_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint buf(std.ey* p)
+    internal unsafe static uint Size(std.vector_AudioMedia_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static pj.AudioMedia** bug(std.ey* p, uint _Pos)
+    internal unsafe static pj.AudioMedia** Subscript(std.vector_AudioMedia_ptr* p, uint _Pos)
     {
         return (pj.AudioMedia**)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void buh(std.ey* p, pj.AudioMedia** _Val)
+    internal unsafe static void PushBack(std.vector_AudioMedia_ptr* p, pj.AudioMedia** _Val)
     {
         pj.AudioMedia** last = (pj.AudioMedia**)*(int*)((byte*)p + 4);
-        // Aliasing check for the AudioMedia pointer push-back; growth through cga may move the
+        // Aliasing check for the AudioMedia pointer push-back; growth through Reserve may move the
         // buffer.
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cga(p, 1u);
+                Reserve(p, 1u);
             pj.AudioMedia** t2 = (pj.AudioMedia**)*(int*)((byte*)p + 4);
             pj.AudioMedia** t3 = t2, free = t3;
             try
@@ -918,7 +918,7 @@ internal partial class Module1
         {
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cga(p, 1u);
+                Reserve(p, 1u);
             pj.AudioMedia** t = (pj.AudioMedia**)*(int*)((byte*)p + 4);
             if (t != null)
                 *(int*)t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -926,19 +926,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bb* bui(std.ey* p, std.bb* t, std.ba _Where, pj.AudioMedia** _Val)
+    internal unsafe static std._Vector_iterator_AudioMedia_ptr* Insert(std.vector_AudioMedia_ptr* p, std._Vector_iterator_AudioMedia_ptr* t, std._Vector_const_iterator_AudioMedia_ptr _Where, pj.AudioMedia** _Val)
     {
-        cgc(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void buk(std.ey* p)
+    internal unsafe static void Clear(std.vector_AudioMedia_ptr* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.fe* bul(std.fe* p)
+    internal unsafe static std.vector_CodecInfo_ptr* Constructor(std.vector_CodecInfo_ptr* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -946,68 +946,68 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.fe* bul(std.fe* p, uint _Count, pj.CodecInfo** _Val)
+    internal unsafe static std.vector_CodecInfo_ptr* Constructor(std.vector_CodecInfo_ptr* p, uint _Count, pj.CodecInfo** _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cgj(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bum(std.fe* p)
+    internal unsafe static void Destructor(std.vector_CodecInfo_ptr* p)
     {
-        cgr(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint buo(std.fe* p)
+    internal unsafe static uint Capacity(std.vector_CodecInfo_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static std.bq* bup(std.fe* p, std.bq* t)
+    internal unsafe static std._Vector_iterator_CodecInfo_ptr* Begin(std.vector_CodecInfo_ptr* p, std._Vector_iterator_CodecInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bp* bup(std.fe* p, std.bp* t)
+    internal unsafe static std._Vector_const_iterator_CodecInfo_ptr* Begin(std.vector_CodecInfo_ptr* p, std._Vector_const_iterator_CodecInfo_ptr* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.bq* buq(std.fe* p, std.bq* t)
+    internal unsafe static std._Vector_iterator_CodecInfo_ptr* End(std.vector_CodecInfo_ptr* p, std._Vector_iterator_CodecInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.bp* buq(std.fe* p, std.bp* t)
+    internal unsafe static std._Vector_const_iterator_CodecInfo_ptr* End(std.vector_CodecInfo_ptr* p, std._Vector_const_iterator_CodecInfo_ptr* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint but(std.fe* p)
+    internal unsafe static uint Size(std.vector_CodecInfo_ptr* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 4);
     }
 
-    internal unsafe static pj.CodecInfo** buu(std.fe* p, uint _Pos)
+    internal unsafe static pj.CodecInfo** Subscript(std.vector_CodecInfo_ptr* p, uint _Pos)
     {
         return (pj.CodecInfo**)((int)(_Pos * 4) + *(int*)(byte*)p);
     }
 
-    internal unsafe static void buv(std.fe* p, pj.CodecInfo** _Val)
+    internal unsafe static void PushBack(std.vector_CodecInfo_ptr* p, pj.CodecInfo** _Val)
     {
         pj.CodecInfo** last = (pj.CodecInfo**)*(int*)((byte*)p + 4);
-        // Aliasing check for the CodecInfo pointer push-back; growth through cgq may move the
+        // Aliasing check for the CodecInfo pointer push-back; growth through Reserve may move the
         // buffer.
         if ((ulong)_Val >= (ulong)last || (uint)*(int*)(byte*)p > (ulong)_Val)
         {
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cgq(p, 1u);
+                Reserve(p, 1u);
             pj.CodecInfo** t2 = (pj.CodecInfo**)*(int*)((byte*)p + 4);
             pj.CodecInfo** t3 = t2, free = t3;
             try
@@ -1028,7 +1028,7 @@ internal partial class Module1
         {
             int off = ((int)_Val - *(int*)(byte*)p) / 4;
             if (*(int*)((byte*)p + 4) == *(int*)((byte*)p + 8))
-                cgq(p, 1u);
+                Reserve(p, 1u);
             pj.CodecInfo** t = (pj.CodecInfo**)*(int*)((byte*)p + 4);
             if (t != null)
                 *(int*)t = *(int*)(off * 4 + *(int*)(byte*)p);
@@ -1036,19 +1036,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.bq* buw(std.fe* p, std.bq* t, std.bp _Where, pj.CodecInfo** _Val)
+    internal unsafe static std._Vector_iterator_CodecInfo_ptr* Insert(std.vector_CodecInfo_ptr* p, std._Vector_iterator_CodecInfo_ptr* t, std._Vector_const_iterator_CodecInfo_ptr _Where, pj.CodecInfo** _Val)
     {
-        cgs(p, t, _Where, 1u, _Val);
+        InsertN(p, t, _Where, 1u, _Val);
         return t;
     }
 
-    internal unsafe static void buy(std.fe* p)
+    internal unsafe static void Clear(std.vector_CodecInfo_ptr* p)
     {
-        fih((std._Container_base0*)p);
+        OrphanAll((std._Container_base0*)p);
         *(int*)((byte*)p + 4) = *(int*)(byte*)p;
     }
 
-    internal unsafe static std.ev* buz(std.ev* p)
+    internal unsafe static std.vector_AuthCredInfo* Constructor(std.vector_AuthCredInfo* p)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
@@ -1056,57 +1056,57 @@ internal partial class Module1
         return p;
     }
 
-    internal unsafe static std.ev* buz(std.ev* p, uint _Count, pj.AuthCredInfo* _Val)
+    internal unsafe static std.vector_AuthCredInfo* Constructor(std.vector_AuthCredInfo* p, uint _Count, pj.AuthCredInfo* _Val)
     {
         *(int*)(byte*)p = 0;
         *(int*)((byte*)p + 4) = 0;
         *(int*)((byte*)p + 8) = 0;
-        cgz(p, _Count, _Val);
+        ConstructN(p, _Count, _Val);
         return p;
     }
 
-    internal unsafe static void bva(std.ev* p)
+    internal unsafe static void Destructor(std.vector_AuthCredInfo* p)
     {
-        chi(p);
+        Tidy(p);
     }
 
-    internal unsafe static uint bvd(std.ev* p)
+    internal unsafe static uint Capacity(std.vector_AuthCredInfo* p)
     {
         // AuthCredInfo elements are 176 bytes; capacity is (end - first) / 176. Example: 352 bytes
         // of storage gives 2.
         return (uint)((*(int*)((byte*)p + 8) - *(int*)(byte*)p) / 176);
     }
 
-    internal unsafe static std.au* bve(std.ev* p, std.au* t)
+    internal unsafe static std._Vector_iterator_AuthCredInfo* Begin(std.vector_AuthCredInfo* p, std._Vector_iterator_AuthCredInfo* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.at* bve(std.ev* p, std.at* t)
+    internal unsafe static std._Vector_const_iterator_AuthCredInfo* Begin(std.vector_AuthCredInfo* p, std._Vector_const_iterator_AuthCredInfo* t)
     {
         *(int*)t = *(int*)(byte*)p;
         return t;
     }
 
-    internal unsafe static std.au* bvf(std.ev* p, std.au* t)
+    internal unsafe static std._Vector_iterator_AuthCredInfo* End(std.vector_AuthCredInfo* p, std._Vector_iterator_AuthCredInfo* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static std.at* bvf(std.ev* p, std.at* t)
+    internal unsafe static std._Vector_const_iterator_AuthCredInfo* End(std.vector_AuthCredInfo* p, std._Vector_const_iterator_AuthCredInfo* t)
     {
         *(int*)t = *(int*)((byte*)p + 4);
         return t;
     }
 
-    internal unsafe static uint bvg(std.ev* p)
+    internal unsafe static uint Size(std.vector_AuthCredInfo* p)
     {
         return (uint)((*(int*)((byte*)p + 4) - *(int*)(byte*)p) / 176);
     }
 
-    internal unsafe static pj.AuthCredInfo* bvh(std.ev* p, uint _Pos)
+    internal unsafe static pj.AuthCredInfo* Subscript(std.vector_AuthCredInfo* p, uint _Pos)
     {
         // Element address is first + _Pos * 176 with no bounds check.
         return (pj.AuthCredInfo*)((int)(_Pos * 176) + *(int*)(byte*)p);

@@ -30,17 +30,17 @@ internal unsafe partial class Module1
     {
         memmove(p, _Right, _Size);
         foreach (int o in _Strings)
-            StrCopy((std.eg*)((byte*)p + o), (std.eg*)((byte*)_Right + o));
+            StrCopy((std.basic_string*)((byte*)p + o), (std.basic_string*)((byte*)_Right + o));
         return p;
     }
 
     static void PjDestroy(void* p, int[] _Strings)
     {
         foreach (int o in _Strings)
-            bzu((std.eg*)((byte*)p + o), true, 0u);
+            Tidy((std.basic_string*)((byte*)p + o), true, 0u);
     }
 
-    internal static SipHeader* ats(SipHeader* p, SipHeader* _Right)
+    internal static SipHeader* Constructor(SipHeader* p, SipHeader* _Right)
     {
         return (SipHeader*)PjCopy(p, _Right, 88u, SipHeaderStrings);
     }
@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Scalar deleting destructor: flag bit 0 also frees the object.
     /// </summary>
-    internal static void* bhs(SipHeader* p, uint _Flags)
+    internal static void* DeletingDestructor(SipHeader* p, uint _Flags)
     {
         PjDestroy(p, SipHeaderStrings);
         if ((_Flags & 1) != 0)
@@ -56,12 +56,12 @@ internal unsafe partial class Module1
         return p;
     }
 
-    internal static CodecFmtp* bbt(CodecFmtp* p, CodecFmtp* _Right)
+    internal static CodecFmtp* Constructor(CodecFmtp* p, CodecFmtp* _Right)
     {
         return (CodecFmtp*)PjCopy(p, _Right, 48u, CodecFmtpStrings);
     }
 
-    internal static void* bjg(CodecFmtp* p, uint _Flags)
+    internal static void* DeletingDestructor(CodecFmtp* p, uint _Flags)
     {
         PjDestroy(p, CodecFmtpStrings);
         if ((_Flags & 1) != 0)
@@ -69,22 +69,22 @@ internal unsafe partial class Module1
         return p;
     }
 
-    internal static ToneDigitMapDigit* ayi(ToneDigitMapDigit* p, ToneDigitMapDigit* _Right)
+    internal static ToneDigitMapDigit* Constructor(ToneDigitMapDigit* p, ToneDigitMapDigit* _Right)
     {
         return (ToneDigitMapDigit*)PjCopy(p, _Right, 32u, ToneDigitMapDigitStrings);
     }
 
-    internal static AuthCredInfo* auj(AuthCredInfo* p, AuthCredInfo* _Right)
+    internal static AuthCredInfo* Constructor(AuthCredInfo* p, AuthCredInfo* _Right)
     {
         return (AuthCredInfo*)PjCopy(p, _Right, 176u, AuthCredInfoStrings);
     }
 
-    internal static void auk(AuthCredInfo* p)
+    internal static void Destructor(AuthCredInfo* p)
     {
         PjDestroy(p, AuthCredInfoStrings);
     }
 
-    internal static AuthCredInfo* auo(AuthCredInfo* p, AuthCredInfo* _Right)
+    internal static AuthCredInfo* OperatorAssign(AuthCredInfo* p, AuthCredInfo* _Right)
     {
         return (AuthCredInfo*)PjAssign(Elem.AuthCredInfo, p, _Right);
     }
@@ -92,30 +92,30 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy constructor: the header vector gets its own copies of the headers.
     /// </summary>
-    internal static SipMultipartPart* avc(SipMultipartPart* p, SipMultipartPart* _Right)
+    internal static SipMultipartPart* Constructor(SipMultipartPart* p, SipMultipartPart* _Right)
     {
         PjCopy(p, _Right, 184u, SipMultipartPartStrings);
         VecConstructRange(Elem.SipHeader, p, (byte*)*(int*)_Right, (byte*)*(int*)((byte*)_Right + 4));
         return p;
     }
 
-    internal static void avd(SipMultipartPart* p)
+    internal static void Destructor(SipMultipartPart* p)
     {
         PjDestroy(p, SipMultipartPartStrings);
-        cdw((std.eu*)p);
+        Tidy((std.vector_SipHeader*)p);
     }
 
-    internal static SipMultipartPart* avi(SipMultipartPart* p, SipMultipartPart* _Right)
+    internal static SipMultipartPart* OperatorAssign(SipMultipartPart* p, SipMultipartPart* _Right)
     {
         return (SipMultipartPart*)PjAssign(Elem.SipMultipartPart, p, _Right);
     }
 
     // std::swap for the classes: copy to a temporary, assign across, assign back.
-    internal static void epj(SipHeader* _Left, SipHeader* _Right) { ElemSwap(Elem.SipHeader, (byte*)_Left, (byte*)_Right); }
-    internal static void epq(AuthCredInfo* _Left, AuthCredInfo* _Right) { ElemSwap(Elem.AuthCredInfo, (byte*)_Left, (byte*)_Right); }
-    internal static void epx(SipMultipartPart* _Left, SipMultipartPart* _Right) { ElemSwap(Elem.SipMultipartPart, (byte*)_Left, (byte*)_Right); }
-    internal static void erg(ToneDigitMapDigit* _Left, ToneDigitMapDigit* _Right) { ElemSwap(Elem.ToneDigitMapDigit, (byte*)_Left, (byte*)_Right); }
-    internal static void esp(CodecFmtp* _Left, CodecFmtp* _Right) { ElemSwap(Elem.CodecFmtp, (byte*)_Left, (byte*)_Right); }
+    internal static void Swap(SipHeader* _Left, SipHeader* _Right) { ElemSwap(Elem.SipHeader, (byte*)_Left, (byte*)_Right); }
+    internal static void Swap(AuthCredInfo* _Left, AuthCredInfo* _Right) { ElemSwap(Elem.AuthCredInfo, (byte*)_Left, (byte*)_Right); }
+    internal static void Swap(SipMultipartPart* _Left, SipMultipartPart* _Right) { ElemSwap(Elem.SipMultipartPart, (byte*)_Left, (byte*)_Right); }
+    internal static void Swap(ToneDigitMapDigit* _Left, ToneDigitMapDigit* _Right) { ElemSwap(Elem.ToneDigitMapDigit, (byte*)_Left, (byte*)_Right); }
+    internal static void Swap(CodecFmtp* _Left, CodecFmtp* _Right) { ElemSwap(Elem.CodecFmtp, (byte*)_Left, (byte*)_Right); }
 
     // Copy assignment: the old members are released, then _Right's copied in.
     static void* PjAssign(Elem e, void* p, void* _Right)
@@ -132,12 +132,12 @@ internal unsafe partial class Module1
     {
         switch (e)
         {
-            case Elem.String: StrCopy((std.eg*)p, (std.eg*)_Right); break;
-            case Elem.CodecFmtp: bbt((CodecFmtp*)p, (CodecFmtp*)_Right); break;
-            case Elem.ToneDigitMapDigit: ayi((ToneDigitMapDigit*)p, (ToneDigitMapDigit*)_Right); break;
-            case Elem.SipHeader: ats((SipHeader*)p, (SipHeader*)_Right); break;
-            case Elem.AuthCredInfo: auj((AuthCredInfo*)p, (AuthCredInfo*)_Right); break;
-            case Elem.SipMultipartPart: avc((SipMultipartPart*)p, (SipMultipartPart*)_Right); break;
+            case Elem.String: StrCopy((std.basic_string*)p, (std.basic_string*)_Right); break;
+            case Elem.CodecFmtp: Constructor((CodecFmtp*)p, (CodecFmtp*)_Right); break;
+            case Elem.ToneDigitMapDigit: Constructor((ToneDigitMapDigit*)p, (ToneDigitMapDigit*)_Right); break;
+            case Elem.SipHeader: Constructor((SipHeader*)p, (SipHeader*)_Right); break;
+            case Elem.AuthCredInfo: Constructor((AuthCredInfo*)p, (AuthCredInfo*)_Right); break;
+            case Elem.SipMultipartPart: Constructor((SipMultipartPart*)p, (SipMultipartPart*)_Right); break;
             default: memmove(p, _Right, (uint)e & 0xffff); break;
         }
     }
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     static void ElemAssign(Elem e, byte* p, byte* _Right)
     {
         if (e == Elem.String)
-            ftj((std.eg*)p, (std.eg*)_Right);
+            OperatorAssign((std.basic_string*)p, (std.basic_string*)_Right);
         else if ((uint)e < 0x10000)
             memmove(p, _Right, (uint)e);
         else
@@ -157,11 +157,11 @@ internal unsafe partial class Module1
         switch (e)
         {
             case Elem.String:
-            case Elem.ToneDigitMapDigit: bzu((std.eg*)p, true, 0u); break;
-            case Elem.CodecFmtp: bjg((CodecFmtp*)p, 0u); break;
-            case Elem.SipHeader: bhs((SipHeader*)p, 0u); break;
-            case Elem.AuthCredInfo: auk((AuthCredInfo*)p); break;
-            case Elem.SipMultipartPart: avd((SipMultipartPart*)p); break;
+            case Elem.ToneDigitMapDigit: Tidy((std.basic_string*)p, true, 0u); break;
+            case Elem.CodecFmtp: DeletingDestructor((CodecFmtp*)p, 0u); break;
+            case Elem.SipHeader: DeletingDestructor((SipHeader*)p, 0u); break;
+            case Elem.AuthCredInfo: Destructor((AuthCredInfo*)p); break;
+            case Elem.SipMultipartPart: Destructor((SipMultipartPart*)p); break;
         }
     }
 

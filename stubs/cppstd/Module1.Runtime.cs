@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// std::_Xbad_alloc: an allocation failed or its byte count would not fit in 32 bits.
     /// </summary>
-    internal static void ftc()
+    internal static void XbadAlloc()
     {
         throw new OutOfMemoryException("bad allocation");
     }
@@ -32,14 +32,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// _Container_base0::_Orphan_all: without iterator debugging no iterator is tracked, so nothing to do.
     /// </summary>
-    internal static void fih(std._Container_base0* p)
+    internal static void OrphanAll(std._Container_base0* p)
     {
     }
 
     /// <summary>
     /// _Container_base0::_Swap_all: likewise nothing to exchange.
     /// </summary>
-    internal static void fii(std._Container_base0* p, std._Container_base0* _Right)
+    internal static void SwapAll(std._Container_base0* p, std._Container_base0* _Right)
     {
     }
 }

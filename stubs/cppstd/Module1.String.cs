@@ -5,23 +5,23 @@ using System;
 
 internal unsafe partial class Module1
 {
-    static sbyte* StrPtr(std.eg* s)
+    static sbyte* StrPtr(std.basic_string* s)
     {
         return *(uint*)((byte*)s + 20) >= 16 ? *(sbyte**)s : (sbyte*)s;
     }
 
     // _Eos: sets the size and writes the terminating zero.
-    static void StrEos(std.eg* s, uint _Newsize)
+    static void StrEos(std.basic_string* s, uint _Newsize)
     {
         *(uint*)((byte*)s + 16) = _Newsize;
         StrPtr(s)[_Newsize] = 0;
     }
 
     // _Grow: makes room for _Newsize characters, keeping the first _Keep; false when _Newsize is 0.
-    static bool StrGrow(std.eg* s, uint _Newsize, uint _Keep)
+    static bool StrGrow(std.basic_string* s, uint _Newsize, uint _Keep)
     {
         if (_Newsize > MaxSize(s))
-            ftc();
+            XbadAlloc();
         uint cap = *(uint*)((byte*)s + 20);
         if (cap < _Newsize)
         {
@@ -33,10 +33,10 @@ internal unsafe partial class Module1
                 newCap = cap + cap / 2;
             sbyte* buf = (sbyte*)@new(newCap + 1);
             if (buf == null)
-                ftc();
+                XbadAlloc();
             if (_Keep != 0)
                 memmove(buf, StrPtr(s), _Keep);
-            bzu(s, true, 0u);
+            Tidy(s, true, 0u);
             *(sbyte**)s = buf;
             *(uint*)((byte*)s + 20) = newCap;
             StrEos(s, _Keep);
@@ -46,20 +46,20 @@ internal unsafe partial class Module1
         return _Newsize != 0;
     }
 
-    // Copy constructor, as Construct(std.ii*, ...) builds it.
-    static void StrCopy(std.eg* p, std.eg* _Right)
+    // Copy constructor, as Construct(std.allocator_string*, ...) builds it.
+    static void StrCopy(std.basic_string* p, std.basic_string* _Right)
     {
         *(int*)((byte*)p + 16) = 0;
         *(int*)((byte*)p + 20) = 0;
-        bzu(p, false, 0u);
-        bpl(p, _Right, 0u, uint.MaxValue);
+        Tidy(p, false, 0u);
+        Assign(p, _Right, 0u, uint.MaxValue);
     }
 
     /// <summary>
     /// _Tidy(built, newsize): a built string on the heap moves its first _Newsize characters back into
     /// the small buffer and frees the block; the string is then small with _Newsize characters.
     /// </summary>
-    internal static void bzu(std.eg* p, bool _Built, uint _Newsize)
+    internal static void Tidy(std.basic_string* p, bool _Built, uint _Newsize)
     {
         if (_Built && *(uint*)((byte*)p + 20) >= 16)
         {
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// assign(right, roff, count): at most _Count characters of _Right from _Roff on.
     /// </summary>
-    internal static std.eg* bpl(std.eg* p, std.eg* _Right, uint _Roff, uint _Count)
+    internal static std.basic_string* Assign(std.basic_string* p, std.basic_string* _Right, uint _Roff, uint _Count)
     {
         uint size = *(uint*)((byte*)_Right + 16);
         if (size < _Roff)
@@ -102,19 +102,19 @@ internal unsafe partial class Module1
     /// <summary>
     /// operator=(const string&amp;): the whole of _Right.
     /// </summary>
-    internal static std.eg* ftj(std.eg* p, std.eg* _Right)
+    internal static std.basic_string* OperatorAssign(std.basic_string* p, std.basic_string* _Right)
     {
-        return bpl(p, _Right, 0u, uint.MaxValue);
+        return Assign(p, _Right, 0u, uint.MaxValue);
     }
 
     /// <summary>
     /// operator=(string&amp;&amp;): takes over _Right's buffer (or its small characters) and leaves _Right empty.
     /// </summary>
-    internal static std.eg* bpj(std.eg* p, std.eg* _Right)
+    internal static std.basic_string* Assign(std.basic_string* p, std.basic_string* _Right)
     {
         if (p != _Right)
         {
-            bzu(p, true, 0u);
+            Tidy(p, true, 0u);
             memmove(p, _Right, 24u);
             *(uint*)((byte*)_Right + 20) = 15;
             *(uint*)((byte*)_Right + 16) = 0;
@@ -126,21 +126,21 @@ internal unsafe partial class Module1
     /// <summary>
     /// allocator::construct(ptr, string&amp;&amp;): builds an empty string at _Ptr and moves _Val into it.
     /// </summary>
-    internal static void ekz(std.ii* _Al, std.eg* _Ptr, std.eg* _Val)
+    internal static void StrMoveConstruct(std.allocator_string* _Al, std.basic_string* _Ptr, std.basic_string* _Val)
     {
         if (_Ptr != null)
         {
             *(int*)((byte*)_Ptr + 16) = 0;
             *(int*)((byte*)_Ptr + 20) = 0;
-            bzu(_Ptr, false, 0u);
-            bpj(_Ptr, _Val);
+            Tidy(_Ptr, false, 0u);
+            Assign(_Ptr, _Val);
         }
     }
 
     /// <summary>
     /// compare(off, n0, ptr, count): bytes compared unsigned as memcmp does, then the shorter is less.
     /// </summary>
-    internal static int bpo(std.eg* p, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static int Compare(std.basic_string* p, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         uint size = *(uint*)((byte*)p + 16);
         if (size < _Off)
@@ -158,10 +158,10 @@ internal unsafe partial class Module1
     /// <summary>
     /// assign(const char*, count). A pointer into this string's own characters is taken as a substring.
     /// </summary>
-    internal static std.eg* cwn(std.eg* p, sbyte* _Ptr, uint _Count)
+    internal static std.basic_string* Assign(std.basic_string* p, sbyte* _Ptr, uint _Count)
     {
-        if (cow(p, _Ptr))
-            return bpl(p, p, (uint)(_Ptr - StrPtr(p)), _Count);
+        if (Inside(p, _Ptr))
+            return Assign(p, p, (uint)(_Ptr - StrPtr(p)), _Count);
         if (StrGrow(p, _Count, 0u))
         {
             memmove(StrPtr(p), _Ptr, _Count);
@@ -174,7 +174,7 @@ internal unsafe partial class Module1
     /// swap(string&amp;, string&amp;): exchanges the two 24-byte representations; no character is copied
     /// between buffers.
     /// </summary>
-    internal static void euc(std.eg* _Left, std.eg* _Right)
+    internal static void StrSwap(std.basic_string* _Left, std.basic_string* _Right)
     {
         SwapBytes(_Left, _Right, 24u);
     }

@@ -23,7 +23,7 @@ internal unsafe partial class Module1
     {
         if (*(int*)v != 0)
         {
-            fih((std._Container_base0*)v);
+            OrphanAll((std._Container_base0*)v);
             for (byte* q = VecFirst(v); q != VecLast(v); q += (uint)e & 0xffff)
                 ElemDestroy(e, q);
             delete(VecFirst(v));
@@ -38,10 +38,10 @@ internal unsafe partial class Module1
         if (_Count == 0)
             return false;
         if (_Count > VecMax(e))
-            ftc();
+            XbadAlloc();
         byte* buf = (byte*)@new(_Count * ((uint)e & 0xffff));
         if (buf == null)
-            ftc();
+            XbadAlloc();
         VecSet(v, buf, buf, buf + _Count * ((uint)e & 0xffff));
         return true;
     }
@@ -54,14 +54,14 @@ internal unsafe partial class Module1
             return;
         uint used = (uint)(VecLast(v) - VecFirst(v)) / size;
         if (VecMax(e) - used < _Count)
-            ftc();
+            XbadAlloc();
         uint cap = (uint)(VecEnd(v) - VecFirst(v)) / size;
         uint newCap = VecMax(e) - cap / 2 < cap ? 0 : cap + cap / 2;
         if (newCap < used + _Count)
             newCap = used + _Count;
         byte* buf = (byte*)@new(newCap * size);
         if (buf == null)
-            ftc();
+            XbadAlloc();
         byte* last = UninitCopy(e, VecFirst(v), VecLast(v), buf);
         VecTidy(e, v);
         VecSet(v, buf, last, buf + newCap * size);
@@ -116,112 +116,112 @@ internal unsafe partial class Module1
     }
 
     // _Reserve
-    internal static void cak(std.et* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
-    internal static void cbd(std.fc* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
-    internal static void cbv(std.fd* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
-    internal static void ccl(std.ff* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
-    internal static void ceo(std.ew* p, uint _Count) { VecReserve(Elem.SipMultipartPart, p, _Count); }
-    internal static void cga(std.ey* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
-    internal static void cgq(std.fe* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_int* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_MediaFormat_ptr* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_AudioDevInfo_ptr* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_VideoDevInfo_ptr* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_SipMultipartPart* p, uint _Count) { VecReserve(Elem.SipMultipartPart, p, _Count); }
+    internal static void Reserve(std.vector_AudioMedia_ptr* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
+    internal static void Reserve(std.vector_CodecInfo_ptr* p, uint _Count) { VecReserve(Elem.Word, p, _Count); }
 
     // _Insert_n: the iterator to the first inserted element goes into t.
-    internal static std.ao* cam(std.et* p, std.ao* t, std.an _Where, uint _Count, int* _Val)
+    internal static std._Vector_iterator_int* InsertN(std.vector_int* p, std._Vector_iterator_int* t, std._Vector_const_iterator_int _Where, uint _Count, int* _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bk* cbf(std.fc* p, std.bk* t, std.bj _Where, uint _Count, MediaFormat** _Val)
+    internal static std._Vector_iterator_MediaFormat_ptr* InsertN(std.vector_MediaFormat_ptr* p, std._Vector_iterator_MediaFormat_ptr* t, std._Vector_const_iterator_MediaFormat_ptr _Where, uint _Count, MediaFormat** _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bn* cbx(std.fd* p, std.bn* t, std.bm _Where, uint _Count, AudioDevInfo** _Val)
+    internal static std._Vector_iterator_AudioDevInfo_ptr* InsertN(std.vector_AudioDevInfo_ptr* p, std._Vector_iterator_AudioDevInfo_ptr* t, std._Vector_const_iterator_AudioDevInfo_ptr _Where, uint _Count, AudioDevInfo** _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bt* ccn(std.ff* p, std.bt* t, std.bs _Where, uint _Count, VideoDevInfo** _Val)
+    internal static std._Vector_iterator_VideoDevInfo_ptr* InsertN(std.vector_VideoDevInfo_ptr* p, std._Vector_iterator_VideoDevInfo_ptr* t, std._Vector_const_iterator_VideoDevInfo_ptr _Where, uint _Count, VideoDevInfo** _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bw* cde(std.fg* p, std.bw* t, std.bv _Where, uint _Count, CodecFmtp* _Val)
+    internal static std._Vector_iterator_CodecFmtp* InsertN(std.vector_CodecFmtp* p, std._Vector_iterator_CodecFmtp* t, std._Vector_const_iterator_CodecFmtp _Where, uint _Count, CodecFmtp* _Val)
     {
         *(int*)t = VecInsert(Elem.CodecFmtp, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.ar* cdx(std.eu* p, std.ar* t, std.aq _Where, uint _Count, SipHeader* _Val)
+    internal static std._Vector_iterator_SipHeader* InsertN(std.vector_SipHeader* p, std._Vector_iterator_SipHeader* t, std._Vector_const_iterator_SipHeader _Where, uint _Count, SipHeader* _Val)
     {
         *(int*)t = VecInsert(Elem.SipHeader, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.aw* ceq(std.ew* p, std.aw* t, std.av _Where, uint _Count, SipMultipartPart* _Val)
+    internal static std._Vector_iterator_SipMultipartPart* InsertN(std.vector_SipMultipartPart* p, std._Vector_iterator_SipMultipartPart* t, std._Vector_const_iterator_SipMultipartPart _Where, uint _Count, SipMultipartPart* _Val)
     {
         *(int*)t = VecInsert(Elem.SipMultipartPart, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.al* cfk(std.es* p, std.al* t, std.ak _Where, uint _Count, std.eg* _Val)
+    internal static std._Vector_iterator_string* InsertN(std.vector_string* p, std._Vector_iterator_string* t, std._Vector_const_iterator_string _Where, uint _Count, std.basic_string* _Val)
     {
         *(int*)t = VecInsert(Elem.String, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bb* cgc(std.ey* p, std.bb* t, std.ba _Where, uint _Count, AudioMedia** _Val)
+    internal static std._Vector_iterator_AudioMedia_ptr* InsertN(std.vector_AudioMedia_ptr* p, std._Vector_iterator_AudioMedia_ptr* t, std._Vector_const_iterator_AudioMedia_ptr _Where, uint _Count, AudioMedia** _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
-    internal static std.bq* cgs(std.fe* p, std.bq* t, std.bp _Where, uint _Count, CodecInfo** _Val)
+    internal static std._Vector_iterator_CodecInfo_ptr* InsertN(std.vector_CodecInfo_ptr* p, std._Vector_iterator_CodecInfo_ptr* t, std._Vector_const_iterator_CodecInfo_ptr _Where, uint _Count, CodecInfo** _Val)
     {
         *(int*)t = VecInsert(Elem.Word, p, (byte*)_Where._Ptr, _Count, (byte*)_Val);
         return t;
     }
 
     // _Construct_n: _Count copies of *_Val in fresh storage.
-    internal static void cav(std.fc* p, uint _Count, MediaFormat** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
-    internal static void cbo(std.fd* p, uint _Count, AudioDevInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
-    internal static void cce(std.ff* p, uint _Count, VideoDevInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
-    internal static void ccu(std.fg* p, uint _Count, CodecFmtp* _Val) { VecConstructN(Elem.CodecFmtp, p, _Count, (byte*)_Val); }
-    internal static void cdn(std.eu* p, uint _Count, SipHeader* _Val) { VecConstructN(Elem.SipHeader, p, _Count, (byte*)_Val); }
-    internal static void ceg(std.ew* p, uint _Count, SipMultipartPart* _Val) { VecConstructN(Elem.SipMultipartPart, p, _Count, (byte*)_Val); }
-    internal static void cez(std.es* p, uint _Count, std.eg* _Val) { VecConstructN(Elem.String, p, _Count, (byte*)_Val); }
-    internal static void cft(std.ey* p, uint _Count, AudioMedia** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
-    internal static void cgj(std.fe* p, uint _Count, CodecInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
-    internal static void cgz(std.ev* p, uint _Count, AuthCredInfo* _Val) { VecConstructN(Elem.AuthCredInfo, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_MediaFormat_ptr* p, uint _Count, MediaFormat** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_AudioDevInfo_ptr* p, uint _Count, AudioDevInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_VideoDevInfo_ptr* p, uint _Count, VideoDevInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_CodecFmtp* p, uint _Count, CodecFmtp* _Val) { VecConstructN(Elem.CodecFmtp, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_SipHeader* p, uint _Count, SipHeader* _Val) { VecConstructN(Elem.SipHeader, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_SipMultipartPart* p, uint _Count, SipMultipartPart* _Val) { VecConstructN(Elem.SipMultipartPart, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_string* p, uint _Count, std.basic_string* _Val) { VecConstructN(Elem.String, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_AudioMedia_ptr* p, uint _Count, AudioMedia** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_CodecInfo_ptr* p, uint _Count, CodecInfo** _Val) { VecConstructN(Elem.Word, p, _Count, (byte*)_Val); }
+    internal static void ConstructN(std.vector_AuthCredInfo* p, uint _Count, AuthCredInfo* _Val) { VecConstructN(Elem.AuthCredInfo, p, _Count, (byte*)_Val); }
 
     // _Tidy: destroy the elements, free the storage, zero the three words.
-    internal static void cbe(std.fc* p) { VecTidy(Elem.Word, p); }
-    internal static void cbw(std.fd* p) { VecTidy(Elem.Word, p); }
-    internal static void ccm(std.ff* p) { VecTidy(Elem.Word, p); }
-    internal static void cdd(std.fg* p) { VecTidy(Elem.CodecFmtp, p); }
+    internal static void Tidy(std.vector_MediaFormat_ptr* p) { VecTidy(Elem.Word, p); }
+    internal static void Tidy(std.vector_AudioDevInfo_ptr* p) { VecTidy(Elem.Word, p); }
+    internal static void Tidy(std.vector_VideoDevInfo_ptr* p) { VecTidy(Elem.Word, p); }
+    internal static void Tidy(std.vector_CodecFmtp* p) { VecTidy(Elem.CodecFmtp, p); }
 
     // _Destroy(first, last) given the raw pointer words.
-    internal static void cel(std.ew* p, int _First, int _Last) { cel(p, (SipMultipartPart*)_First, (SipMultipartPart*)_Last); }
-    internal static void cff(std.es* p, int _First, int _Last) { cff(p, (std.eg*)_First, (std.eg*)_Last); }
+    internal static void Destroy(std.vector_SipMultipartPart* p, int _First, int _Last) { Destroy(p, (SipMultipartPart*)_First, (SipMultipartPart*)_Last); }
+    internal static void Destroy(std.vector_string* p, int _First, int _Last) { Destroy(p, (std.basic_string*)_First, (std.basic_string*)_Last); }
 
     // vector(first, last): storage for the range, then a copy of each element.
-    internal static void dnu(std.es* p, std.al _First, std.al _Last) { VecConstructRange(Elem.String, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void doh(std.et* p, std.ao _First, std.ao _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dou(std.eu* p, std.ar _First, std.ar _Last) { VecConstructRange(Elem.SipHeader, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dpc(std.ev* p, std.au _First, std.au _Last) { VecConstructRange(Elem.AuthCredInfo, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dpk(std.ew* p, std.aw _First, std.aw _Last) { VecConstructRange(Elem.SipMultipartPart, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dps(std.ex* p, std.ay _First, std.ay _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dqf(std.ey* p, std.bb _First, std.bb _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dqs(std.ez* p, std.be _First, std.be _Last) { VecConstructRange(Elem.ToneDesc, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dra(std.fa* p, std.bg _First, std.bg _Last) { VecConstructRange(Elem.ToneDigit, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dri(std.fb* p, std.bi _First, std.bi _Last) { VecConstructRange(Elem.ToneDigitMapDigit, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void drq(std.fc* p, std.bk _First, std.bk _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dsd(std.fd* p, std.bn _First, std.bn _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dsq(std.fe* p, std.bq _First, std.bq _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dte(std.ff* p, std.bt _First, std.bt _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dtr(std.fg* p, std.bw _First, std.bw _Last) { VecConstructRange(Elem.CodecFmtp, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
-    internal static void dtz(std.fh* p, std.bz _First, std.bz _Last) { VecConstructRange(Elem.CallMediaInfo, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_string* p, std._Vector_iterator_string _First, std._Vector_iterator_string _Last) { VecConstructRange(Elem.String, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_int* p, std._Vector_iterator_int _First, std._Vector_iterator_int _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_SipHeader* p, std._Vector_iterator_SipHeader _First, std._Vector_iterator_SipHeader _Last) { VecConstructRange(Elem.SipHeader, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_AuthCredInfo* p, std._Vector_iterator_AuthCredInfo _First, std._Vector_iterator_AuthCredInfo _Last) { VecConstructRange(Elem.AuthCredInfo, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_SipMultipartPart* p, std._Vector_iterator_SipMultipartPart _First, std._Vector_iterator_SipMultipartPart _Last) { VecConstructRange(Elem.SipMultipartPart, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_Buddy_ptr* p, std._Vector_iterator_Buddy_ptr _First, std._Vector_iterator_Buddy_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_AudioMedia_ptr* p, std._Vector_iterator_AudioMedia_ptr _First, std._Vector_iterator_AudioMedia_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_ToneDesc* p, std._Vector_iterator_ToneDesc _First, std._Vector_iterator_ToneDesc _Last) { VecConstructRange(Elem.ToneDesc, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_ToneDigit* p, std._Vector_iterator_ToneDigit _First, std._Vector_iterator_ToneDigit _Last) { VecConstructRange(Elem.ToneDigit, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_ToneDigitMapDigit* p, std._Vector_iterator_ToneDigitMapDigit _First, std._Vector_iterator_ToneDigitMapDigit _Last) { VecConstructRange(Elem.ToneDigitMapDigit, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_MediaFormat_ptr* p, std._Vector_iterator_MediaFormat_ptr _First, std._Vector_iterator_MediaFormat_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_AudioDevInfo_ptr* p, std._Vector_iterator_AudioDevInfo_ptr _First, std._Vector_iterator_AudioDevInfo_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_CodecInfo_ptr* p, std._Vector_iterator_CodecInfo_ptr _First, std._Vector_iterator_CodecInfo_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_VideoDevInfo_ptr* p, std._Vector_iterator_VideoDevInfo_ptr _First, std._Vector_iterator_VideoDevInfo_ptr _Last) { VecConstructRange(Elem.Word, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_CodecFmtp* p, std._Vector_iterator_CodecFmtp _First, std._Vector_iterator_CodecFmtp _Last) { VecConstructRange(Elem.CodecFmtp, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
+    internal static void Construct(std.vector_CallMediaInfo* p, std._Vector_iterator_CallMediaInfo _First, std._Vector_iterator_CallMediaInfo _Last) { VecConstructRange(Elem.CallMediaInfo, p, (byte*)_First._Ptr, (byte*)_Last._Ptr); }
 }

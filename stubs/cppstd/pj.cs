@@ -23,7 +23,7 @@ namespace pj
 }
 
 // SwigValueWrapper<pj::VideoWindow>: its SwigMovePointer owns one native pointer.
-internal struct fi
+internal struct SwigValueWrapper_VideoWindow
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)] internal unsafe struct SwigMovePointer { internal pj.VideoWindow* ptr; }
 }
