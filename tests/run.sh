@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds everything (program, stand-ins, 002_part, tests) and runs the tests under Mono, with the
+# Builds everything (program, stand-ins, Module1, tests) and runs the tests under Mono, with the
 # provisioning-server stand-in and an Xvfb display started for them and stopped after.
 set -euo pipefail
 cd "$(dirname "$0")/.."

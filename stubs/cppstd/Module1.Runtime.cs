@@ -1,5 +1,5 @@
 // Stands in for the C runtime and the MSVC standard library support routines that Module1 calls and the
-// decompiled sources do not hold: operator new (malloc, the pair of Module1.7's free), placement delete,
+// decompiled sources do not hold: operator new (malloc, the pair of Module1.UninitializedCopy.cs's free), placement delete,
 // std::_Xbad_alloc and the release-mode iterator-debugging hooks of std::_Container_base0.
 using System;
 using System.Runtime.CompilerServices;
