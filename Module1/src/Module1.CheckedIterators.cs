@@ -542,7 +542,7 @@ partial class Module1
 	/// Writes *_Pval into _Count ints from _First. A _Count of 0 writes nothing, and the check
 	/// keeps the unsigned counter from wrapping.
 	/// </summary>
-	internal unsafe static void UninitFillN(int* _First, uint _Count, int* _Pval, _Wrap_alloc_int* _Vector_iterator_string, int* valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(int* _First, uint _Count, int* _Pval, _Wrap_alloc_int* al, int* valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		int* ptr = _First;
 		uint num = _Count;
@@ -566,7 +566,7 @@ partial class Module1
 	/// <summary>
 	/// Fills _Count slots with the pointer in *_Pval. Zero count writes nothing.
 	/// </summary>
-	internal unsafe static void UninitFillN(MediaFormat** _First, uint _Count, MediaFormat** _Pval, _Wrap_alloc_MediaFormat_ptr* _Vector_iterator_string, MediaFormat** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(MediaFormat** _First, uint _Count, MediaFormat** _Pval, _Wrap_alloc_MediaFormat_ptr* al, MediaFormat** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		MediaFormat** ptr = _First;
 		uint num = _Count;
@@ -587,7 +587,7 @@ partial class Module1
 		return null;
 	}
 
-	internal unsafe static void UninitFillN(AudioDevInfo** _First, uint _Count, AudioDevInfo** _Pval, _Wrap_alloc_AudioDevInfo_ptr* _Vector_iterator_string, AudioDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(AudioDevInfo** _First, uint _Count, AudioDevInfo** _Pval, _Wrap_alloc_AudioDevInfo_ptr* al, AudioDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		AudioDevInfo** ptr = _First;
 		uint num = _Count;
@@ -608,7 +608,7 @@ partial class Module1
 		return null;
 	}
 
-	internal unsafe static void UninitFillN(VideoDevInfo** _First, uint _Count, VideoDevInfo** _Pval, _Wrap_alloc_VideoDevInfo_ptr* _Vector_iterator_string, VideoDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(VideoDevInfo** _First, uint _Count, VideoDevInfo** _Pval, _Wrap_alloc_VideoDevInfo_ptr* al, VideoDevInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		VideoDevInfo** ptr = _First;
 		uint num = _Count;
@@ -649,7 +649,7 @@ partial class Module1
 		return null;
 	}
 
-	internal unsafe static void UninitFillN(AudioMedia** _First, uint _Count, AudioMedia** _Pval, _Wrap_alloc_AudioMedia_ptr* _Vector_iterator_string, AudioMedia** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(AudioMedia** _First, uint _Count, AudioMedia** _Pval, _Wrap_alloc_AudioMedia_ptr* al, AudioMedia** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		AudioMedia** ptr = _First;
 		uint num = _Count;
@@ -670,7 +670,7 @@ partial class Module1
 		return null;
 	}
 
-	internal unsafe static void UninitFillN(CodecInfo** _First, uint _Count, CodecInfo** _Pval, _Wrap_alloc_CodecInfo_ptr* _Vector_iterator_string, CodecInfo** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(CodecInfo** _First, uint _Count, CodecInfo** _Pval, _Wrap_alloc_CodecInfo_ptr* al, CodecInfo** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		CodecInfo** ptr = _First;
 		uint num = _Count;
@@ -696,7 +696,7 @@ partial class Module1
 		return null;
 	}
 
-	internal unsafe static void UninitFillN(Buddy** _First, uint _Count, Buddy** _Pval, _Wrap_alloc_Buddy_ptr* _Vector_iterator_string, Buddy** valueType, _Scalar_ptr_iterator_tag tag)
+	internal unsafe static void UninitFillN(Buddy** _First, uint _Count, Buddy** _Pval, _Wrap_alloc_Buddy_ptr* al, Buddy** valueType, _Scalar_ptr_iterator_tag tag)
 	{
 		Buddy** ptr = _First;
 		uint num = _Count;
