@@ -153,7 +153,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as Construct: Constructor construction at _Ptr, with delete on a throw.
+    /// Same as Construct: construction through Constructor at _Ptr, with delete on a throw.
     /// </summary>
     internal unsafe static void dvy(std.allocator_SipHeader* _Al, SipHeader* _Ptr, SipHeader* _V0)
     {
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as Construct: Constructor construction at _Ptr, with delete on a throw.
+    /// Same as Construct: construction through Constructor at _Ptr, with delete on a throw.
     /// </summary>
     internal unsafe static void dwg(std.allocator_SipMultipartPart* _Al, SipMultipartPart* _Ptr, SipMultipartPart* _V0)
     {
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dxh: Constructor construction at _Ptr, with delete on a throw.
+    /// Same as dxh: construction through Constructor at _Ptr, with delete on a throw.
     /// </summary>
     internal unsafe static void dxj(std.allocator_AuthCredInfo* _Al, AuthCredInfo* _Ptr, AuthCredInfo* _V0)
     {
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same as dyo: Constructor construction at _Ptr, with delete on a throw.
+    /// Same as dyo: construction through Constructor at _Ptr, with delete on a throw.
     /// </summary>
     internal unsafe static void dyq(std.allocator_ToneDigitMapDigit* _Al, ToneDigitMapDigit* _Ptr, ToneDigitMapDigit* _V0)
     {
