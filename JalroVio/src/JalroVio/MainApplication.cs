@@ -71,11 +71,11 @@ namespace JalroVio
         private ToastManager toastManager;
         #endregion
         #region "Colour Constants"
-        private Color signout_color = Color.FromArgb(251, 35, 35);
-        private Color Abort_color = Color.FromArgb(147, 147, 147);
+        private Color signout_color = Constants.Calvitor_Red;
+        private Color Abort_color = Constants.Abort_color;
         private Color headerBar_color = Constants.ColorGaldeviaMain;
-        private Color calvitor_blue = Constants.ColorGaldeviaMain;
-        private Color calvitor_lightGray = Constants.ColorGaldeviaGrayBackground;
+        private Color selectedTab_color = Constants.ColorGaldeviaMain;
+        private Color searchBackground_color = Constants.ColorGaldeviaGrayBackground;
         #endregion
         #region "Toast Constants"
         public Dictionary<int, global::Views.CallPanel> currentActiveCallPanelMap = new Dictionary<int, global::Views.CallPanel>();
@@ -1118,7 +1118,7 @@ namespace JalroVio
         {
             foreach (Button button in TabButtons)
             {
-                button.ForeColor = (button == tab) ? calvitor_blue : Constants.ColorGaldeviaGrayText;
+                button.ForeColor = (button == tab) ? selectedTab_color : Constants.ColorGaldeviaGrayText;
             }
             tab.Controls.Add(tabSelectionLabel);
             tabSelectionLabel.Location = new Point((tab.Width - tabSelectionLabel.Width) / 2, tab.Height - tabSelectionLabel.Height);
@@ -1167,7 +1167,7 @@ namespace JalroVio
 
             contactSearch = new TextBox();
             contactSearch.BorderStyle = BorderStyle.None;
-            contactSearch.BackColor = calvitor_lightGray;
+            contactSearch.BackColor = searchBackground_color;
             contactSearch.Font = Constants.Robo_13Reg_Font;
             contactSearch.AutoSize = false;
             contactSearch.Size = new Size(328, 20);
@@ -1283,7 +1283,7 @@ namespace JalroVio
         {
             foreach (Button button in new Button[] { favoritesTab, corporateTab, allContactTab })
             {
-                button.ForeColor = (button == tab) ? calvitor_blue : Constants.ColorGaldeviaGrayText;
+                button.ForeColor = (button == tab) ? selectedTab_color : Constants.ColorGaldeviaGrayText;
             }
             if (tab == favoritesTab)
                 shownContactList = FavoritesContactPanel;
@@ -1514,7 +1514,7 @@ namespace JalroVio
             Label name = new Label();
             name.Text = contactDisplayName(contact);
             name.Font = Constants.Robo_17Reg_Font;
-            name.ForeColor = Color.FromArgb(55, 55, 55);
+            name.ForeColor = Constants.HeaderBar;
             name.AutoSize = false;
             name.Size = new Size(300, 30);
             name.TextAlign = ContentAlignment.MiddleLeft;
@@ -1551,7 +1551,7 @@ namespace JalroVio
             text.Name = heading;
             text.Text = value;
             text.Font = Constants.Robo_15Reg_Font;
-            text.ForeColor = Color.FromArgb(55, 55, 55);
+            text.ForeColor = Constants.HeaderBar;
             text.AutoSize = false;
             text.Size = new Size(320, 22);
             text.Margin = new Padding(20, 2, 0, 6);

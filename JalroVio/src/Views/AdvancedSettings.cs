@@ -33,7 +33,7 @@ namespace Views
         /// </summary>
         private int MAX_ATTACHMENT_SIZE = 10 * 1024 * 1024; // (10 MB)
         private bool NeedContactsRestart = false;
-        Color borderColor = ColorTranslator.FromHtml("#CDCDCD");
+        Color borderColor = Constants.borderColor;
 
         /// <summary>
         /// Prefilled body of the support email. The user completes the numbered sections in
@@ -49,7 +49,7 @@ namespace Views
 
         public AdvancedSettings()
         {
-            Color BackColorLeftPanel = ColorTranslator.FromHtml("#F1F1F1");
+            Color BackColorLeftPanel = Constants.Calvitor_LightGray;
             // initLocale writes to controls that exist only after InitializeComponent.
             InitializeComponent();
             initLocale();
@@ -145,8 +145,8 @@ namespace Views
             }
 
             buildOptionsContainer("TroubleshootOptions");
-            TroubleshootOptions.BackColor = Color.FromArgb(99, 181, 186);
-            Troubleshoot.BackColor = Color.FromArgb(99, 181, 186);
+            TroubleshootOptions.BackColor = Constants.Calvitor_Blue;
+            Troubleshoot.BackColor = Constants.Calvitor_Blue;
             OptionClicked.Text = JalroVio.locale.Strings.troubleshoot;
         }
 
@@ -164,8 +164,8 @@ namespace Views
             }
 
             AboutContainer.Show();
-            AboutOptions.BackColor = Color.FromArgb(99, 181, 186);
-            About.BackColor = Color.FromArgb(99, 181, 186);
+            AboutOptions.BackColor = Constants.Calvitor_Blue;
+            About.BackColor = Constants.Calvitor_Blue;
             OptionClicked.Text = JalroVio.locale.Strings.about;
         }
 
@@ -184,8 +184,8 @@ namespace Views
             }
 
             buildOptionsContainer("SupportOptions");
-            Support.BackColor = Color.FromArgb(99, 181, 186);
-            SupportOptions.BackColor = Color.FromArgb(99, 181, 186);
+            Support.BackColor = Constants.Calvitor_Blue;
+            SupportOptions.BackColor = Constants.Calvitor_Blue;
             OptionClicked.Text = JalroVio.locale.Strings.support;
         }
 
@@ -203,8 +203,8 @@ namespace Views
             }
 
             buildOptionsContainer("AccountOptions");
-            this.Account.BackColor = Color.FromArgb(99, 181, 186);
-            AccountOptions.BackColor = Color.FromArgb(99, 181, 186);
+            this.Account.BackColor = Constants.Calvitor_Blue;
+            AccountOptions.BackColor = Constants.Calvitor_Blue;
             OptionClicked.Text = JalroVio.locale.Strings.account;
         }
 
@@ -248,7 +248,7 @@ namespace Views
                 ReportProblem.AutoSize = false;
                 ReportProblem.Location = new Point(20, 10);
                 ReportProblem.Size = new Size(270, 25);
-                ReportProblem.ForeColor = Color.FromArgb(55, 55, 55);
+                ReportProblem.ForeColor = Constants.HeaderBar;
                 ReportProblem.Margin = new Padding(0);
                 ReportProblem.FlatStyle = FlatStyle.Flat;
                 ReportProblem.BorderStyle = BorderStyle.None;
@@ -259,7 +259,7 @@ namespace Views
                 GenerateSupportReportBtn.Font = Constants.RoboLight_13Reg_Font;
                 GenerateSupportReportBtn.TextAlign = ContentAlignment.MiddleCenter;
                 GenerateSupportReportBtn.AutoSize = false;
-                GenerateSupportReportBtn.BackColor = Color.FromArgb(55, 55, 55);
+                GenerateSupportReportBtn.BackColor = Constants.HeaderBar;
                 GenerateSupportReportBtn.FlatStyle = FlatStyle.Flat;
                 GenerateSupportReportBtn.ForeColor = Color.FromArgb(255, 255, 255);
                 GenerateSupportReportBtn.Location = new Point(55, 36);
@@ -295,7 +295,7 @@ namespace Views
                 ReportProblemByExport.AutoSize = false;
                 ReportProblemByExport.Location = new Point(20, 95);
                 ReportProblemByExport.Size = new Size(270, 25);
-                ReportProblemByExport.ForeColor = Color.FromArgb(55, 55, 55);
+                ReportProblemByExport.ForeColor = Constants.HeaderBar;
                 ReportProblemByExport.Margin = new Padding(0);
                 ReportProblemByExport.FlatStyle = FlatStyle.Flat;
                 ReportProblemByExport.BorderStyle = BorderStyle.None;
@@ -306,7 +306,7 @@ namespace Views
                 DownloadLogs.Font = Constants.RoboLight_13Reg_Font;
                 DownloadLogs.TextAlign = ContentAlignment.MiddleCenter;
                 DownloadLogs.AutoSize = false;
-                DownloadLogs.BackColor = Color.FromArgb(55, 55, 55);
+                DownloadLogs.BackColor = Constants.HeaderBar;
                 DownloadLogs.FlatStyle = FlatStyle.Flat;
                 DownloadLogs.ForeColor = Color.FromArgb(255, 255, 255);
                 DownloadLogs.Location = new Point(55, 120);
@@ -319,7 +319,7 @@ namespace Views
                 WriteUsAboutProblem.AutoSize = false;
                 WriteUsAboutProblem.Location = new Point(20, 155);
                 WriteUsAboutProblem.Size = new Size(270, 30);
-                WriteUsAboutProblem.ForeColor = Color.FromArgb(55, 55, 55);
+                WriteUsAboutProblem.ForeColor = Constants.HeaderBar;
                 WriteUsAboutProblem.Margin = new Padding(0);
                 WriteUsAboutProblem.FlatStyle = FlatStyle.Flat;
                 WriteUsAboutProblem.BorderStyle = BorderStyle.None;
@@ -331,7 +331,7 @@ namespace Views
                 Email.AutoSize = false;
                 Email.Location = new Point(20, 185);
                 Email.Size = new Size(270, 25);
-                Email.ForeColor = Color.FromArgb(55, 55, 55);
+                Email.ForeColor = Constants.HeaderBar;
                 Email.Margin = new Padding(0);
                 Email.FlatStyle = FlatStyle.Flat;
                 Email.BorderStyle = BorderStyle.None;
@@ -342,7 +342,7 @@ namespace Views
                 emailText.AutoSize = false;
                 emailText.Location = new Point(20, 210);
                 emailText.Size = new Size(270, 30);        
-                emailText.ForeColor = Color.FromArgb(55, 55, 55);
+                emailText.ForeColor = Constants.HeaderBar;
                 emailText.Margin = new Padding(0);
                 emailText.ReadOnly = true;
                 emailText.BorderStyle = BorderStyle.None;
@@ -373,7 +373,7 @@ namespace Views
                 ring_Tone.AutoSize = false;
                 ring_Tone.Location = new Point(15, 5);
                 ring_Tone.Size = new Size(270, 40);
-                ring_Tone.ForeColor = Color.FromArgb(55, 55, 55);
+                ring_Tone.ForeColor = Constants.HeaderBar;
                 ring_Tone.Margin = new Padding(0);
                 ring_Tone.FlatStyle = FlatStyle.Flat;
                 ring_Tone.BorderStyle = BorderStyle.None;
@@ -417,7 +417,7 @@ namespace Views
                 changeRingTone.Font = Constants.Robo_13Reg_Font;
                 changeRingTone.TextAlign = ContentAlignment.MiddleCenter;
                 changeRingTone.AutoSize = false;
-                changeRingTone.ForeColor = Color.FromArgb(55, 55, 55);
+                changeRingTone.ForeColor = Constants.HeaderBar;
                 changeRingTone.Location = new Point(190, 80);
                 changeRingTone.Size = new Size(90, 30);
                 changeRingTone.Click += new EventHandler(changeRingTone_Click);
@@ -457,7 +457,7 @@ namespace Views
                 contactsConfig.AutoSize = false;
                 contactsConfig.Location = new Point(15, 120);
                 contactsConfig.Size = new Size(270, 40);
-                contactsConfig.ForeColor = Color.FromArgb(55, 55, 55);
+                contactsConfig.ForeColor = Constants.HeaderBar;
                 contactsConfig.Margin = new Padding(0);
                 contactsConfig.FlatStyle = FlatStyle.Flat;
                 contactsConfig.BorderStyle = BorderStyle.None;
@@ -514,7 +514,7 @@ namespace Views
                 logLevel.AutoSize = false;
                 logLevel.Location = new Point(25, 5);
                 logLevel.Size = new Size(140, 65);
-                logLevel.ForeColor = Color.FromArgb(55, 55, 55);
+                logLevel.ForeColor = Constants.HeaderBar;
                 logLevel.Margin = new Padding(0);
                 logLevel.FlatStyle = FlatStyle.Flat;
                 logLevel.BorderStyle = BorderStyle.None;
@@ -529,7 +529,7 @@ namespace Views
                 level.Items.Add(JalroVio.locale.Strings.all);
                 level.Font = Constants.RoboLight_13Reg_Font;
                 level.AutoSize = false;
-                level.ForeColor = Color.FromArgb(55, 55, 55);
+                level.ForeColor = Constants.HeaderBar;
                 level.Location = new Point(170, 25);
                 level.IntegralHeight = false;
                 level.MaxDropDownItems = 5;
@@ -552,7 +552,7 @@ namespace Views
                 pjsipLevel.AutoSize = false;
                 pjsipLevel.Location = new Point(25, 55);
                 pjsipLevel.Size = new Size(140, 65);
-                pjsipLevel.ForeColor = Color.FromArgb(55, 55, 55);
+                pjsipLevel.ForeColor = Constants.HeaderBar;
                 pjsipLevel.Margin = new Padding(0);
                 pjsipLevel.FlatStyle = FlatStyle.Flat;
                 pjsipLevel.BorderStyle = BorderStyle.None;
@@ -568,7 +568,7 @@ namespace Views
                 SIPLevel.Items.Add(JalroVio.locale.Strings.all);
                 SIPLevel.Font = Constants.RoboLight_13Reg_Font;
                 SIPLevel.AutoSize = false;
-                SIPLevel.ForeColor = Color.FromArgb(55, 55, 55);
+                SIPLevel.ForeColor = Constants.HeaderBar;
                 SIPLevel.Location = new Point(170, 75);
                 SIPLevel.IntegralHeight = false;
                 SIPLevel.MaxDropDownItems = 5;
@@ -591,7 +591,7 @@ namespace Views
                 pjsipLevelNote.AutoSize = false;
                 pjsipLevelNote.Location = new Point(25, 70);
                 pjsipLevelNote.Size = new Size(240, 180);
-                pjsipLevelNote.ForeColor = Color.FromArgb(55, 55, 55);
+                pjsipLevelNote.ForeColor = Constants.HeaderBar;
                 pjsipLevelNote.Margin = new Padding(0);
                 pjsipLevelNote.FlatStyle = FlatStyle.Flat;
                 pjsipLevelNote.BorderStyle = BorderStyle.None;

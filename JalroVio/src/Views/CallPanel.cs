@@ -331,7 +331,7 @@ namespace Views
       endCallButton.Margin = new Padding(0);
       endCallButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       endCallButton.BackColor = Color.Transparent;
-      endCallButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      endCallButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       endCallButton.FlatAppearance.BorderSize = 0;
       endCallButton.FlatStyle = FlatStyle.Flat;
       endCallButton.BackgroundImage = Properties.Resources.end_call;
@@ -353,7 +353,7 @@ namespace Views
       this.CallHoldButton.Margin = new Padding(0);
       this.CallHoldButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       this.CallHoldButton.BackColor = Color.Transparent;
-      this.CallHoldButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      this.CallHoldButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       this.CallHoldButton.FlatAppearance.MouseDownBackColor = Color.Transparent;
       this.CallHoldButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
       this.CallHoldButton.FlatAppearance.BorderSize = 0;
@@ -376,7 +376,7 @@ namespace Views
       this.CallMuteButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
       this.CallMuteButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       this.CallMuteButton.BackColor = Color.Transparent;
-      this.CallMuteButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      this.CallMuteButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       this.CallMuteButton.FlatAppearance.BorderSize = 0;
       this.CallMuteButton.FlatStyle = FlatStyle.Flat;
       this.CallMuteButton.Margin = new Padding(0);
@@ -398,7 +398,7 @@ namespace Views
       dtmfButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
       dtmfButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       dtmfButton.BackColor = Color.Transparent;
-      dtmfButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      dtmfButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       dtmfButton.FlatStyle = FlatStyle.Flat;
       dtmfButton.BackgroundImage = Properties.Resources.dtmf_call;
       dtmfButton.BackgroundImageLayout = ImageLayout.Center;
@@ -418,7 +418,7 @@ namespace Views
       transferButton.FlatAppearance.MouseOverBackColor = Color.Transparent;
       transferButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       transferButton.BackColor = Color.Transparent;
-      transferButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      transferButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       transferButton.FlatStyle = FlatStyle.Flat;
       transferButton.BackgroundImage = Properties.Resources.transfer_mid_call;
       transferButton.BackgroundImageLayout = ImageLayout.Center;
@@ -852,7 +852,7 @@ namespace Views
       Panel outputStringPanel = new Panel();
       outputStringPanel.Size = new Size(360, 45);
       outputStringPanel.Margin = new Padding(0);
-      outputStringPanel.BackColor = Color.FromArgb(241, 241, 241);
+      outputStringPanel.BackColor = Constants.Calvitor_LightGray;
 
       this.DtmfDigitDialed = new Label();
       this.DtmfDigitDialed.Name = "DtmfDigitDialed";
@@ -922,7 +922,7 @@ namespace Views
       endCallButton.Margin = new Padding(0);
       endCallButton.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
       endCallButton.BackColor = Color.Transparent;
-      endCallButton.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
+      endCallButton.FlatAppearance.BorderColor = Constants.TransparentColor;
       endCallButton.FlatAppearance.BorderSize = 0;
       endCallButton.FlatStyle = FlatStyle.Flat;
       endCallButton.BackgroundImage = Properties.Resources.end_call;

@@ -45,7 +45,7 @@ namespace JalroVio.Views
             View = View.Details;
             // Reading Handle here creates the window, so the scroll bar can be hidden at
             // construction.
-            ShowScrollBar(this.Handle, 0 /*SB_HORZ*/, 0); // hide horizontal scroll bar
+            ShowScrollBar(this.Handle, SB_HORZ, 0); // hide horizontal scroll bar
             Columns.Add(new ColumnHeader());
             DrawItem += VirtualList_DrawItem;
             RetrieveVirtualItem += VirtualList_RetrieveVirtualItem;
