@@ -100,7 +100,7 @@ namespace JalroVio
         bool isAdvSettingsCreated = false;
         #endregion
         #region "DialPad"
-        public Dictionary<string, int> dict = new Dictionary<string, int>();
+        public Dictionary<string, int> letterGroupDigits = new Dictionary<string, int>();
         public List<char> allowedCharInCall = new List<char>();
         private PictureBox ClearAll;
         private PictureBox ClearDigit;
@@ -208,12 +208,12 @@ namespace JalroVio
                 // embedded browser views use the chosen engine; a failure is only logged.
                 RegistryKey browserEmulator = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", true);
 
-                // If FeatureControl itself is missing, bc is null and CreateSubKey throws into the
-                // catch below.
+                // If FeatureControl itself is missing, featureControlKey is null and CreateSubKey
+                // throws into the catch below.
                 if (browserEmulator == null)
                 {
-                    RegistryKey bc = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
-                    browserEmulator = bc.CreateSubKey("FEATURE_BROWSER_EMULATION");
+                    RegistryKey featureControlKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer\Main\FeatureControl", true);
+                    browserEmulator = featureControlKey.CreateSubKey("FEATURE_BROWSER_EMULATION");
                 }
                 browserEmulator.SetValue(execFileName, Constants.IE11_Edge, RegistryValueKind.DWord);
                 browserEmulator.Close();
@@ -402,14 +402,14 @@ namespace JalroVio
 
             #region "DialPad"
             //DTMF
-            dict.Add("ABC", 2);
-            dict.Add("DEF", 3);
-            dict.Add("GHI", 4);
-            dict.Add("JKL", 5);
-            dict.Add("MNO", 6);
-            dict.Add("PQRS", 7);
-            dict.Add("TUV", 8);
-            dict.Add("WXYZ", 9);
+            letterGroupDigits.Add("ABC", 2);
+            letterGroupDigits.Add("DEF", 3);
+            letterGroupDigits.Add("GHI", 4);
+            letterGroupDigits.Add("JKL", 5);
+            letterGroupDigits.Add("MNO", 6);
+            letterGroupDigits.Add("PQRS", 7);
+            letterGroupDigits.Add("TUV", 8);
+            letterGroupDigits.Add("WXYZ", 9);
 
             //Allowed Chars - could be used for PSTN ones
             allowedCharInCall.Add('*');
@@ -635,8 +635,7 @@ namespace JalroVio
         {
             if (this.InvokeRequired)
             {
-                var method = new MethodInvoker(createLoginProgressPanel);
-                this.Invoke(method);
+                this.Invoke(new MethodInvoker(createLoginProgressPanel));
                 return;
             }
             log.Debug("create LoginProgressPanel ");
@@ -814,8 +813,7 @@ namespace JalroVio
             log.Debug("doRestSignIn");
             if (this.InvokeRequired)
             {
-                var method = new MethodInvoker(handleSSO);
-                this.Invoke(method);
+                this.Invoke(new MethodInvoker(handleSSO));
             }
             else
             {
@@ -877,8 +875,7 @@ namespace JalroVio
                 // continuation runs elsewhere.
                 if (this.InvokeRequired)
                 {
-                    var method = new MethodInvoker(handleSip);
-                    this.Invoke(method);
+                    this.Invoke(new MethodInvoker(handleSip));
                 }
                 else
                 {
@@ -1732,7 +1729,7 @@ namespace JalroVio
         }
 
         /// <summary>
-        /// Typed or pasted letters become their key's digit through dict ("CALL" gives 2255); any
+        /// Typed or pasted letters become their key's digit through letterGroupDigits ("CALL" gives 2255); any
         /// character that is neither a digit nor in allowedCharInCall is dropped.
         /// </summary>
         private void TargetTextBox_TextChanged(object sender, EventArgs e)
@@ -1745,7 +1742,7 @@ namespace JalroVio
                     number += c;
                     continue;
                 }
-                foreach (KeyValuePair<string, int> letters in dict)
+                foreach (KeyValuePair<string, int> letters in letterGroupDigits)
                 {
                     if (letters.Key.IndexOf(char.ToUpperInvariant(c)) >= 0)
                         number += letters.Value;

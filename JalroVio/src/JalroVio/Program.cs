@@ -67,7 +67,7 @@ namespace JalroVio
                     Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
                     // Set the unhandled exception mode to force all Windows Forms errors to go through our handler.
-                    AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(sipStack_UnhandledException);
+                    AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
                     // Add global unobserved exception monitor (mainly from Tasks)
                     TaskScheduler.UnobservedTaskException += (sender, args) =>
@@ -175,7 +175,7 @@ namespace JalroVio
         /// <summary>
         /// Handle unhandled .NET errors
         /// </summary>
-        static void sipStack_UnhandledException(object sender, UnhandledExceptionEventArgs e)
+        static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             // Only logs; when e.IsTerminating is true the runtime still ends the process after
             // this handler.
@@ -184,14 +184,14 @@ namespace JalroVio
                 // A thrown object that is not an Exception makes this cast fail, which sends
                 // control to the catch below and exits the application.
                 Exception ex = (Exception)e.ExceptionObject;
-                log.Error("Unhandled sipStack_UnhandledException exception message:" + ex.Message);
-                log.Error("Unhandled sipStack_UnhandledException exception stack trace:\n\n" + ex.StackTrace);
+                log.Error("Unhandled CurrentDomain_UnhandledException exception message:" + ex.Message);
+                log.Error("Unhandled CurrentDomain_UnhandledException exception stack trace:\n\n" + ex.StackTrace);
             }
             catch (Exception ex)
             {
                 try
                 {
-                    log.Error("Fatal exception happend inside sipStack_UnhandledException: \n\n" + ex.StackTrace);
+                    log.Error("Fatal exception happend inside CurrentDomain_UnhandledException: \n\n" + ex.StackTrace);
                 }
                 finally
                 {

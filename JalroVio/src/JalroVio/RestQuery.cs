@@ -182,8 +182,7 @@ namespace JalroVio
         {
             // This returns a new sorted list each time, and the stored contacts keep their arrival
             // order.
-            var sortedContacts = contacts.OrderBy(x => x.first_name).ToList();
-            return sortedContacts;
+            return contacts.OrderBy(x => x.first_name).ToList();
         }
 
         /// <summary>
@@ -450,20 +449,20 @@ namespace JalroVio
 
         void fetchMailBoxInfo()
         {
-            VLCNetworkManager.fetchMailBoxInfo(userAuthDict, delegate (Dictionary<string, object> devicesDict)
+            VLCNetworkManager.fetchMailBoxInfo(userAuthDict, delegate (Dictionary<string, object> mailBoxDict)
             {
                 lock (sipCredentials)
-                if (!devicesDict.ContainsKey("Error"))
+                if (!mailBoxDict.ContainsKey("Error"))
                 {
                     log.Debug("fetchMailBoxInfo complete");
-                    sipCredentials.Add("mailbox", devicesDict["mailbox"].ToString());
+                    sipCredentials.Add("mailbox", mailBoxDict["mailbox"].ToString());
                 }
                 else
                 {
                     // The server's message is replaced, so a mailbox failure always reports the
                     // text "failed".
-                    devicesDict["Error"] = "failed";
-                    string message = devicesDict["Error"].ToString();
+                    mailBoxDict["Error"] = "failed";
+                    string message = mailBoxDict["Error"].ToString();
                     log.Debug("fetchMailBoxInfo REST query failed with error: " + message);
                     if (!sipCredentials.ContainsKey("result"))
                     {

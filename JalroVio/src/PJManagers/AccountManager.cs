@@ -163,9 +163,8 @@ namespace PJManagers
             callInfo.connectTimer = info.connectDuration;
             callInfo.remOffer = info.remOfferer;
 
-            CallManager callMngr = CallManager.Instance;
             // The session is stored under its call id before the window is told about the call.
-            callMngr.updateActiveCallMap(iprm.callId, iCall);
+            CallManager.Instance.updateActiveCallMap(iprm.callId, iCall);
             // The task reads this call's copy, not the field a next call overwrites.
             callInformation incomingInfo = callInfo;
 

@@ -163,7 +163,7 @@ namespace PJManagers
                 sipTpConfig.qosParams.so_prio = 24; // arbitrarily highest setting from testing sample
 
                 /* Falling back to use TCP always. */
-                int transportAccountId = ep.transportCreate(pjsip_transport_type_e.PJSIP_TRANSPORT_TCP, sipTpConfig);
+                int transportId = ep.transportCreate(pjsip_transport_type_e.PJSIP_TRANSPORT_TCP, sipTpConfig);
 
                 // Start the library
                 ep.libStart();
@@ -189,7 +189,7 @@ namespace PJManagers
                 // A realm of "*" answers a digest challenge from any realm. Data type 0 means the
                 // password is sent as plain text rather than a digest.
                 cred = new AuthCredInfo("digest", "*", username, 0, password);
-                TransportInfo info = ep.transportGetInfo(transportAccountId);
+                TransportInfo info = ep.transportGetInfo(transportId);
                 string proxy = "<sip:" + domainName + ":" + port + ";transport=" + info.typeName + ";hide>";
                 log.Debug("account config proxy: " + proxy);
                 acfg.sipConfig.proxies.Add(proxy);

@@ -67,22 +67,22 @@ namespace Utils
         /// </summary>
         private void maintainAllContacts()
         {
-            List<ContactDetails> temp = new List<ContactDetails>();
+            List<ContactDetails> merged = new List<ContactDetails>();
 
-            List<ContactDetails> _local = outlookContacts;
-            if (_local != null && _local.Count > 0)
+            List<ContactDetails> source = outlookContacts;
+            if (source != null && source.Count > 0)
             {
-                temp.AddRange(_local);
+                merged.AddRange(source);
             }
 
-            _local = corporateContacts;
-            if (_local != null && _local.Count > 0)
+            source = corporateContacts;
+            if (source != null && source.Count > 0)
             {
-                temp.AddRange(_local);
+                merged.AddRange(source);
             }
 
             allContacts =
-            temp.OrderBy(x => x.first_name).
+            merged.OrderBy(x => x.first_name).
              ToList();
         }
 

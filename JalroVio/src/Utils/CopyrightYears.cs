@@ -52,8 +52,7 @@ namespace Utils
 
             // Replaces every occurrence of the year. In 2024, "(c) 2018 Acme" becomes "(c)
             // 2016-2024 Acme".
-            var newCopyright = cr.Replace(beginningYrs, newBeginPlusEnd);
-            return newCopyright;
+            return cr.Replace(beginningYrs, newBeginPlusEnd);
 
         }
     }

@@ -20,12 +20,12 @@ namespace Utils
 
         private string favoriteContactsFile;
         private List<string> Favourites = new List<string>();
-        private string filePath;
+        private string directoryPath;
 
         public ManageFavorites(string applicationPath)
         {
-            filePath = applicationPath+"\\";
-            log.Debug("Application path: "+filePath);
+            directoryPath = applicationPath+"\\";
+            log.Debug("Application path: "+directoryPath);
         }
 
         public static void Init(string applicationPath)
@@ -48,7 +48,7 @@ namespace Utils
         public void Read(string user)
         {
             log.Debug("readFromFile");
-            favoriteContactsFile = filePath + user + "_favorites.txt";
+            favoriteContactsFile = directoryPath + user + "_favorites.txt";
             try
             {
                 Favourites.Clear();

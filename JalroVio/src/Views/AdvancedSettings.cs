@@ -495,7 +495,7 @@ namespace Views
                 OutlookContacts.Font = Constants.Robo_12Reg_Font;
                 // Click is used rather than CheckedChanged, so setting Checked above does not
                 // trigger a write. By the time Click fires, Checked already holds the new state.
-                OutlookContacts.Click += new EventHandler(disableOutlookContacts);
+                OutlookContacts.Click += new EventHandler(outlookContacts_Click);
                 
                 addContentsTo.Controls.Add(ring_Tone);
                 addContentsTo.Controls.Add(defaultRingTone);
@@ -606,7 +606,7 @@ namespace Views
             }
         }
 
-        private void disableOutlookContacts(object sender, EventArgs e)
+        private void outlookContacts_Click(object sender, EventArgs e)
         {
             var check = (CheckBox)sender;
             log.Debug("enableOutlookContacts checked = " + check.Checked);
@@ -638,15 +638,13 @@ namespace Views
             log.Info("buildCommmonPanel");
             // Same size and offset as AboutContainer, so every option panel fills the same area
             // inside OptionsContainer.
-            Panel common = new Panel
+            return new Panel
             {
                 Size = new Size(300, 240),
                 Name = panelName,
                 Location = new Point(3, 3),
                 Margin = new Padding(0)
             };
-
-            return common;
         }
 
         private void Container_Paint(object sender, PaintEventArgs e)
@@ -759,9 +757,7 @@ namespace Views
             // no message.
             if (directories.Count > 0)
             {
-                bool retVal = ZipDirectories(directories, "*.dmp", innerZipFile, outputFile, zipFileName);
-
-                if (retVal == true)
+                if (ZipDirectories(directories, "*.dmp", innerZipFile, outputFile, zipFileName))
                 {
                     log.Debug("Log zip is successful");
                 }
@@ -836,7 +832,7 @@ namespace Views
                 // addressed to the account's support address.
                 if (!downloadLogs)
                 {
-                    Create(email(), toSubject, toBody, outputFile);
+                    CreateMail(email(), toSubject, toBody, outputFile);
 
                 }
                 else
@@ -924,7 +920,7 @@ namespace Views
             Registry.SetValue(Constants.keyName, "siploglevel", selectNumber, RegistryValueKind.DWord);
         }
 
-        public void Create(string address, string subject, string body, string fileToAttach)
+        public void CreateMail(string address, string subject, string body, string fileToAttach)
         {
             try
             {

@@ -15,17 +15,17 @@ namespace Views
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// doAutoSignIn only presets the check box; MainApplication calls doAutoSignIn() itself
+        /// staySignedIn only presets the check box; MainApplication calls doAutoSignIn() itself
         /// once the view is shown.
         /// </summary>
-        public ManualLogin(bool doAutoSignIn)
+        public ManualLogin(bool staySignedIn)
         {
             InitializeComponent();
 
             SignInButton.Click += SignInButton_Click;
             BackLink.LinkClicked += BackLink_LinkClicked;
 
-            this.StaySignedInCheckBox.Checked = doAutoSignIn;
+            this.StaySignedInCheckBox.Checked = staySignedIn;
         }
 
         #region "Sign in"

@@ -18,8 +18,8 @@ namespace Views
     {
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private string userEmailId;
-        private Bitmap searchIcon = JalroVio.Properties.Resources.search_close;
-        private Bitmap clearIcon = JalroVio.Properties.Resources.search;
+        private Bitmap clearIcon = JalroVio.Properties.Resources.search_close;
+        private Bitmap searchIcon = JalroVio.Properties.Resources.search;
         Stopwatch watch = new Stopwatch();
         System.Windows.Forms.Timer searchContactTimer = new System.Windows.Forms.Timer();
         List<ContactDetails> allContacts;
@@ -389,31 +389,31 @@ namespace Views
             ExtnRow.Name = extnType;
             ExtnRow.Margin = new Padding(10, 0, 0, 0);
 
-            Label workExtnText = new Label();
-            workExtnText.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            workExtnText.Location = new System.Drawing.Point(10, 10);
-            workExtnText.BackColor = System.Drawing.Color.Transparent;
-            workExtnText.ForeColor = Constants.Calvitor_Red;
-            workExtnText.Font = Constants.RoboMedium_13Reg_Font;
-            workExtnText.AutoSize = false;
-            workExtnText.Text = extnType;
-            workExtnText.Size = new System.Drawing.Size(200, 15);
-            workExtnText.Height = Math.Max(workExtnText.Height, TextRenderer.MeasureText("Ag", workExtnText.Font).Height);
-            workExtnText.TextAlign = ContentAlignment.MiddleLeft;
+            Label numberTypeLabel = new Label();
+            numberTypeLabel.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            numberTypeLabel.Location = new System.Drawing.Point(10, 10);
+            numberTypeLabel.BackColor = System.Drawing.Color.Transparent;
+            numberTypeLabel.ForeColor = Constants.Calvitor_Red;
+            numberTypeLabel.Font = Constants.RoboMedium_13Reg_Font;
+            numberTypeLabel.AutoSize = false;
+            numberTypeLabel.Text = extnType;
+            numberTypeLabel.Size = new System.Drawing.Size(200, 15);
+            numberTypeLabel.Height = Math.Max(numberTypeLabel.Height, TextRenderer.MeasureText("Ag", numberTypeLabel.Font).Height);
+            numberTypeLabel.TextAlign = ContentAlignment.MiddleLeft;
 
-            Label workExtension = new Label();
-            workExtension.Location = new System.Drawing.Point(10, 35);
-            workExtension.BackColor = System.Drawing.Color.Transparent;
-            workExtension.ForeColor = System.Drawing.Color.FromArgb(55, 55, 55);
-            workExtension.Font = Constants.Robo_15Reg_Font;
-            workExtension.Name = "Extension";
-            workExtension.AutoSize = false;
+            Label numberLabel = new Label();
+            numberLabel.Location = new System.Drawing.Point(10, 35);
+            numberLabel.BackColor = System.Drawing.Color.Transparent;
+            numberLabel.ForeColor = System.Drawing.Color.FromArgb(55, 55, 55);
+            numberLabel.Font = Constants.Robo_15Reg_Font;
+            numberLabel.Name = "Extension";
+            numberLabel.AutoSize = false;
             // The shown text is also the dial string, because transferCall reads this label's Text
             // back to build the SIP URI. Anything that changes how the number is displayed changes
             // where the call goes.
-            workExtension.Text = contactExtn.Substring(contactExtn, 0, 22);
-            workExtension.Size = new System.Drawing.Size(200, 20);
-            workExtension.TextAlign = ContentAlignment.MiddleLeft;
+            numberLabel.Text = contactExtn.Substring(contactExtn, 0, 22);
+            numberLabel.Size = new System.Drawing.Size(200, 20);
+            numberLabel.TextAlign = ContentAlignment.MiddleLeft;
             PictureBox transferIcon = new PictureBox();
             transferIcon.Location = new System.Drawing.Point(295, 15);
             transferIcon.Image = JalroVio.Properties.Resources.transfer_in_detailed_contact;
@@ -421,9 +421,9 @@ namespace Views
             transferIcon.BackColor = System.Drawing.Color.Transparent;
             transferIcon.Click += new EventHandler(transferCall);
 
-            ExtnRow.Controls.Add(workExtnText);
+            ExtnRow.Controls.Add(numberTypeLabel);
             ExtnRow.Controls.Add(transferIcon);
-            ExtnRow.Controls.Add(workExtension);
+            ExtnRow.Controls.Add(numberLabel);
             addToControl.Controls.Add(ExtnRow);
         }
 
@@ -566,11 +566,11 @@ namespace Views
             log.Debug("search contact for transfer " + TransferContactSearchTxtBox.Text);
             if (!TransferContactSearchTxtBox.Text.Equals(""))
             {
-                transferSearchIcon.Image = searchIcon;
+                transferSearchIcon.Image = clearIcon;
             }
             else
             {
-                transferSearchIcon.Image = clearIcon;
+                transferSearchIcon.Image = searchIcon;
             }
             if (TransferContactListContainer.Controls.ContainsKey("TransferContactList"))
             {

@@ -132,11 +132,10 @@ namespace JalroVio.EULA
             // is null and StreamReader throws.
             String fileName = "JalroVio.EULA." + EulaFile + ".rtf";
             Assembly _assembly = Assembly.GetExecutingAssembly();
-            using (Stream _textStreamReader = _assembly.GetManifestResourceStream(fileName))
-            using (StreamReader reader = new StreamReader(_textStreamReader))
+            using (Stream resourceStream = _assembly.GetManifestResourceStream(fileName))
+            using (StreamReader reader = new StreamReader(resourceStream))
             {
-                string rtf = reader.ReadToEnd();
-                Rtf.Rtf = rtf;
+                Rtf.Rtf = reader.ReadToEnd();
             }
         }
 

@@ -72,8 +72,8 @@ namespace JalroVio.PJManagers
 
         void Save()
         {
-            string sget = Destination;
-            if (sget == null || sget.Length == 0)
+            string destination = Destination;
+            if (destination == null || destination.Length == 0)
                 return;
 
             Settings.Default[StoreKey()] = PortLastUsed;
@@ -81,8 +81,8 @@ namespace JalroVio.PJManagers
         }
         void Load()
         {
-            string sget = Destination;
-            if (sget == null || sget.Length == 0)
+            string destination = Destination;
+            if (destination == null || destination.Length == 0)
                 return;
 
             try

@@ -469,24 +469,23 @@ namespace JalroVio.Views
         /// </summary>
         private void SetupColoredAvatar(String firstName, String lastName, Object tag)
         {
-            Byte bit = 0;
+            Byte nameHash = 0;
             try
             {
-                String tempName = firstName + ' ' + lastName;
-                Byte[] array = Encoding.UTF8.GetBytes(tempName);
-                for (int i = 0; i < array.Length; i++)
+                String fullName = firstName + ' ' + lastName;
+                Byte[] nameBytes = Encoding.UTF8.GetBytes(fullName);
+                for (int i = 0; i < nameBytes.Length; i++)
                 {
-                    byte tempByte = array[i];
-                    bit ^= tempByte;
+                    nameHash ^= nameBytes[i];
                 }
             }
             catch (Exception)
             {
             }
 
-            // A Byte is never negative, so bit % 6 is always 0 to 5 and the default branch is
+            // A Byte is never negative, so nameHash % 6 is always 0 to 5 and the default branch is
             // never reached.
-            switch (bit % 6)
+            switch (nameHash % 6)
             {
                 case 0:
                     avatar.Image = global::Utils.Constants.Avatar_light_green;

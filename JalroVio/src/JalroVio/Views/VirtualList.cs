@@ -122,10 +122,10 @@ namespace JalroVio.Views
             int ItemI = TopI + ItemY;
             // The template is set up again only when the mouse enters a different row; within the
             // same row it keeps the layout from the last setup.
-            bool IterateDeep = ItemI != LastMousePointedIndex;
+            bool rowChanged = ItemI != LastMousePointedIndex;
             int vx = x;
             int vy = y - (ItemHeight * ItemY);
-            if (IterateDeep)
+            if (rowChanged)
             {
                 if (LastMousePointedChildControl != null)
                     Tooltip.Hide(this);

@@ -40,10 +40,10 @@ namespace RestQuery.RestClientModel
             string account_id = VLCBaseRestClientModel.account_id;
             string auth_token = inputDict["auth_token"].ToString();
             // The server is asked for enabled, non-WebRTC softphones owned by owner_id.
-            string retVal = "https://" + VLCBaseRestClientModel.server_address + "/v1/accounts/" + account_id + "/devices?filter_owner_id=" + VLCBaseRestClientModel.owner_id + "&filter_not_media.webrtc=true&filter_device_type=softphone&filter_enabled=true";
+            string url = "https://" + VLCBaseRestClientModel.server_address + "/v1/accounts/" + account_id + "/devices?filter_owner_id=" + VLCBaseRestClientModel.owner_id + "&filter_not_media.webrtc=true&filter_device_type=softphone&filter_enabled=true";
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            dict.Add("URL", retVal);
+            dict.Add("URL", url);
             dict.Add("RequestMethod", "GET");
             dict.Add("auth_token", auth_token);
 

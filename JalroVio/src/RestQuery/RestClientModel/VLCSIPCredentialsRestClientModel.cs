@@ -159,10 +159,10 @@ namespace RestQuery.RestClientModel
             string account_id = VLCBaseRestClientModel.account_id;
             string auth_token = inputDict["auth_token"].ToString();
             string deviceID = inputDict["deviceID"].ToString();
-            string retVal = string.Format("https://{0}/v1/accounts/", VLCBaseRestClientModel.server_address);
+            string accountsUrl = string.Format("https://{0}/v1/accounts/", VLCBaseRestClientModel.server_address);
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            dict.Add("URL", retVal + account_id + "/devices/" + deviceID);
+            dict.Add("URL", accountsUrl + account_id + "/devices/" + deviceID);
             dict.Add("RequestMethod", "GET");
             dict.Add("auth_token", auth_token);
 

@@ -20,10 +20,10 @@ namespace RestQuery.RestClientModel
             log.Debug("formatInputData");
             string account_id = inputDict["account_id"].ToString();
             string auth_token_temp = inputDict["auth_token"].ToString();
-            string retVal = string.Format("https://{0}/v1/accounts/", VLCBaseRestClientModel.server_address);
+            string accountsUrl = string.Format("https://{0}/v1/accounts/", VLCBaseRestClientModel.server_address);
 
             Dictionary<string, object> dict = new Dictionary<string, object>();
-            dict.Add("URL", retVal + account_id);
+            dict.Add("URL", accountsUrl + account_id);
             dict.Add("RequestMethod", "GET");
             dict.Add("auth_token", auth_token_temp);
 

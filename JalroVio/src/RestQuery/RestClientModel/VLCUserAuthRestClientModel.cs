@@ -25,12 +25,12 @@ namespace RestQuery.RestClientModel
             string accountName = inputDict["account_name"].ToString();
             // The credentials string is "user:password"; a colon inside the user name makes a
             // different pair hash to the same input.
-            string concatenatedString = userName + ":" + pwd; 
+            string credentials = userName + ":" + pwd; 
             string passwordHash;
 
             using (MD5 md5Hash = MD5.Create())
             {
-                passwordHash = GetMd5Hash(md5Hash, concatenatedString);
+                passwordHash = GetMd5Hash(md5Hash, credentials);
             }
 
             // The account name is escaped as a JSON string; the hash is plain hex.
@@ -38,8 +38,7 @@ namespace RestQuery.RestClientModel
             string url = string.Format("https://{0}/v1/user_auth", server_address);
             // The keys "Body", "URL" and "RequestMethod" are the ones processPostRequest reads; a
             // PUT without "Body" throws there.
-            Dictionary<string, object> requestDict = new Dictionary<string, object> { { "Body", body }, { "URL", url }, { "RequestMethod", "PUT" } };
-            return requestDict;
+            return new Dictionary<string, object> { { "Body", body }, { "URL", url }, { "RequestMethod", "PUT" } };
         }
         
         public void storeInputData(Dictionary<string, object> inputDict)
