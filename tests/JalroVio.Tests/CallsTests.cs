@@ -16,7 +16,7 @@ using static JalroVio.Tests.Ui;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The call jobs through CallManager, AccountManager and CallSession with the pjsua2 stand-in
+    /// Calls through CallManager, AccountManager and CallSession with the pjsua2 stand-in
     /// (registered by RegistrationManager.Login as the program does), reaching MainApplication's
     /// "Calls" region. The stand-in's SIP port plays the far end of incoming calls.
     /// </summary>

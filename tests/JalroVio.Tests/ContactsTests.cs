@@ -13,7 +13,7 @@ using static JalroVio.Tests.Ui;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The contacts job: MainApplication's Contacts tab over the corporate contacts and the
+    /// Contacts: MainApplication's Contacts tab over the corporate contacts and the
     /// stand-in Outlook's, searched through ContactHelper, and favorites kept in ManageFavorites'
     /// file.
     /// </summary>

@@ -10,7 +10,7 @@ using static JalroVio.Tests.Ui;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The recent-calls job: calls written to the user's history file as the program writes them
+    /// Recent calls: calls written to the user's history file as the program writes them
     /// (doLogin opens the file, each ended call appends one entry), listed by the Recents tab newest
     /// first, searched, and trimmed to the newest 25.
     /// </summary>

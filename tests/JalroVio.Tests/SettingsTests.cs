@@ -11,7 +11,7 @@ using Xunit;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The support-report job of the Settings window: the folders zipped into an inner zip wrapped in
+    /// The support report of the Settings window: the folders zipped into an inner zip wrapped in
     /// a .piz, and a mail to the support address with the .piz attached (the Outlook stand-in's outbox).
     /// </summary>
     public class SettingsTests

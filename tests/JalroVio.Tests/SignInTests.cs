@@ -9,7 +9,7 @@ using static JalroVio.Tests.Ui;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The sign-in job against the stub provisioning server (tests/run.sh starts it): its REST part,
+    /// Sign-in against the stub provisioning server (tests/run.sh starts it): its REST part,
     /// and refused manual sign-ins as MainApplication shows them.
     /// </summary>
     [Collection("Program")]

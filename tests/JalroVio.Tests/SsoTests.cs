@@ -13,7 +13,7 @@ using static JalroVio.Tests.Ui;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The single sign-on job: the portal's token found in the stand-in desktop's address bar by
+    /// Single sign-on: the portal's token found in the stand-in desktop's address bar by
     /// CalvitorAccountManager and AccHandler, then SSOLoginView.doSSOLogin's token info from the stub
     /// server signing MainApplication in.
     /// </summary>

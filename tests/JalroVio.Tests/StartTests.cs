@@ -5,7 +5,7 @@ using Xunit;
 namespace JalroVio.Tests
 {
     /// <summary>
-    /// The start job: the licence agreement is asked for until it is accepted.
+    /// Start-up: the licence agreement is asked for until it is accepted.
     /// </summary>
     public class StartTests
     {
