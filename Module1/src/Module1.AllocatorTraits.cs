@@ -26,16 +26,16 @@ internal partial class Module1
         // _Myend - _Myfirst counts elements, not bytes, because pointer subtraction divides by the
         // element size. This is the total capacity, not the number of elements in use.
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
-        uint _Inc = ((uint)(_Size / 2));
+        uint _Inc = _Size / 2;
         // Writing the limit test as (max - _Inc) < _Size keeps _Inc + _Size from wrapping past
         // uint. When growth would pass 1073741823 elements, _Capacity becomes 0, so the comparison
         // below returns _Count.
-        if (((uint)(1073741823 - _Inc)) < _Size) 
+        if (1073741823 - _Inc < _Size)
             _Capacity = 0;
         else 
-            _Capacity = ((uint)(_Inc + _Size));
+            _Capacity = _Inc + _Size;
         // If _Capacity was zeroed by the limit test, _Count always wins here.
-        return ((_Capacity >= _Count ? ((uint)(_Capacity)) : ((uint)(_Count))));
+        return ((_Capacity >= _Count ? _Capacity : _Count));
     }
 
 
@@ -46,12 +46,12 @@ internal partial class Module1
     /// </summary>
     static internal unsafe pj.Buddy** Fill(std.vector_Buddy_ptr* p, pj.Buddy** _Ptr, uint _Count, pj.Buddy** _Pval)
     {   
-        pj.Buddy**_Dest = (pj.Buddy**)_Ptr;
-        for (uint _Count0 = ((uint)(_Count)); 0 < _Count0; --_Count0, _Dest+=1) 
+        pj.Buddy**_Dest = _Ptr;
+        for (uint _Count0 = _Count; 0 < _Count0; --_Count0, _Dest+=1)
             *_Dest = *_Pval;
         // Returns one past the last slot written. Example: a _Count of 3 returns _Ptr + 3, which
         // is 12 bytes on, since each slot is a 4-byte pointer.
-        return ((pj.Buddy**)(_Ptr + ((uint)(_Count))));
+        return _Ptr + _Count;
     }   
 
     //  allocator operators
@@ -136,14 +136,14 @@ internal partial class Module1
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
-        uint _Inc = ((uint)(_Size / 2));
+        uint _Inc = _Size / 2;
         // The limit matches MaxSize for the 32-byte element allocators, so a proposed capacity
         // never exceeds what Allocate accepts.
-        if (((uint)(0x7ffffff - _Inc)) < _Size) 
+        if (0x7ffffff - _Inc < _Size)
             _Capacity = 0;
         else 
-            _Capacity = ((uint)(_Inc + _Size));
-        return ((_Capacity >= _Count ? ((uint)(_Capacity)) : ((uint)(_Count))));
+            _Capacity = _Inc + _Size;
+        return ((_Capacity >= _Count ? _Capacity : _Count));
     }
 
 
@@ -310,15 +310,15 @@ internal partial class Module1
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
-        uint _Inc = ((uint)(_Size / 2));
+        uint _Inc = _Size / 2;
         // Subtracting first keeps the sum from wrapping. Example: _Size 300000000 gives _Inc
         // 150000000, and 357913941 - 150000000 < 300000000, so _Capacity becomes 0 and _Count is
         // returned.
-        if (((uint)(357913941 - _Inc)) < _Size) 
+        if (357913941 - _Inc < _Size)
             _Capacity = 0;
         else 
-            _Capacity = ((uint)(_Inc + _Size));
-        return ((_Capacity >= _Count ? ((uint)(_Capacity)) : ((uint)(_Count))));
+            _Capacity = _Inc + _Size;
+        return ((_Capacity >= _Count ? _Capacity : _Count));
     }
 
 
@@ -392,12 +392,12 @@ internal partial class Module1
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
-        uint _Inc = ((uint)(_Size / 2));
-        if (((uint)(0x1fffffff - _Inc)) < _Size) 
+        uint _Inc = _Size / 2;
+        if (0x1fffffff - _Inc < _Size)
             _Capacity = 0;
         else 
-            _Capacity = ((uint)(_Inc + _Size));
-        return ((_Capacity >= _Count ? ((uint)(_Capacity)) : ((uint)(_Count))));
+            _Capacity = _Inc + _Size;
+        return ((_Capacity >= _Count ? _Capacity : _Count));
     }
 
 
@@ -471,12 +471,12 @@ internal partial class Module1
     {   
         uint _Capacity;
         uint _Size = ((uint)(p->_Myend - p->_Myfirst));
-        uint _Inc = ((uint)(_Size / 2));
-        if (((uint)(0x7ffffff - _Inc)) < _Size) 
+        uint _Inc = _Size / 2;
+        if (0x7ffffff - _Inc < _Size)
             _Capacity = 0;
         else 
-            _Capacity = ((uint)(_Inc + _Size));
-        return ((_Capacity >= _Count ? ((uint)(_Capacity)) : ((uint)(_Count))));
+            _Capacity = _Inc + _Size;
+        return ((_Capacity >= _Count ? _Capacity : _Count));
     }
 
 
@@ -637,7 +637,7 @@ internal partial class Module1
     /// </summary>
     static internal unsafe uint MaxSize(std.basic_string* p)
     {   
-        return ((uint)(0xfffffffe));
+        return 0xfffffffe;
     }
 
     /// <summary>
@@ -1186,7 +1186,7 @@ internal partial class Module1
 
     static internal unsafe uint MaxSize(std._Wrap_alloc_char* p)
     {   //  estimate maximum array size
-        return ((uint)(0xffffffff));
+        return 0xffffffff;
     }
 
     static internal unsafe uint MaxSize(std.allocator_int* p)
@@ -1281,12 +1281,12 @@ internal partial class Module1
 
     static internal unsafe uint TraitsMaxSize(std.allocator_char* _Al)
     {   //  estimate maximum array size
-        return ((uint)(0xffffffff));
+        return 0xffffffff;
     }
 
     static internal unsafe uint MaxSize(std.allocator_char* p)
     {   //  estimate maximum array size
-        return ((uint)(0xffffffff));
+        return 0xffffffff;
     }
 
 

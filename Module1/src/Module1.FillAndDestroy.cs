@@ -1299,7 +1299,7 @@ internal partial class Module1
 		// An empty C string gives a count of zero without scanning; otherwise the length is the
 		// byte offset of the terminator, so "abc" gives 3. The pair is then built by the overload
 		// taking an explicit count.
-		if (*(sbyte*)_Ptr == 0)
+		if (*_Ptr == 0)
 		{
 			count = 0u;
 		}
@@ -1310,7 +1310,7 @@ internal partial class Module1
 			{
 				ptr++;
 			}
-			while (*(sbyte*)ptr != 0);
+			while (*ptr != 0);
 			// The terminating zero is never counted, so a string of length n produces count n.
 			count = (uint)((int)ptr - (int)_Ptr);
 		}
