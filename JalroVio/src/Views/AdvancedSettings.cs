@@ -33,7 +33,6 @@ namespace Views
         /// </summary>
         private int MAX_ATTACHMENT_SIZE = 10 * 1024 * 1024; // (10 MB)
         private bool NeedContactsRestart = false;
-        Color borderColor = Constants.borderColor;
 
         /// <summary>
         /// Prefilled body of the support email. The user completes the numbered sections in
@@ -656,12 +655,12 @@ namespace Views
             {
                 
                 ControlPaint.DrawBorder(e.Graphics, OptionsContainer.ClientRectangle,
-                        borderColor, ButtonBorderStyle.Solid);
+                        Constants.borderColor, ButtonBorderStyle.Solid);
             }
             else if (c.Name.Equals("SettingsOptionsMenu"))
             {
                 ControlPaint.DrawBorder(e.Graphics, SettingsOptionsMenu.ClientRectangle,
-                        borderColor, ButtonBorderStyle.Solid);
+                        Constants.borderColor, ButtonBorderStyle.Solid);
             }
         }
 
