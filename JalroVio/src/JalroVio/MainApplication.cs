@@ -1729,8 +1729,8 @@ namespace JalroVio
         }
 
         /// <summary>
-        /// Typed or pasted letters become their key's digit through letterGroupDigits ("CALL" gives 2255); any
-        /// character that is neither a digit nor in allowedCharInCall is dropped.
+        /// Typed or pasted letters become their key's digit through letterGroupDigits ("CALL" gives
+        /// 2255); any character that is neither a digit nor in allowedCharInCall is dropped.
         /// </summary>
         private void TargetTextBox_TextChanged(object sender, EventArgs e)
         {
